@@ -1,0 +1,11 @@
+namespace Talratix.Business
+{
+    public class BorrowerSubjects : Talratix.Data._BorrowerSubjects
+    {
+        #region Constructors
+        public BorrowerSubjects()
+        {
+        }
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,8 @@
+using Talratix.Data;
+
+namespace Talratix.Business
+{
+    public class DcProcessTransactionArchive : _DcProcessTransactionArchive
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Talratix.Data;
+using Talratix.Utilities;
+
+namespace Talratix.Business
+{
+    public class FixedTagParameters : _FixedTagParameters
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace Talratix.SIP2
+{
+	using System.Net.Sockets;
+
+    /// <summary>
+    /// One-character flag without a field ID, placed by position.
+    /// </summary>
+    [SIP2FixedLengthField(1)]
+    public class OffLineOkType : BooleanValueType 
+    { 
+        public OffLineOkType() : base() { }
+        public OffLineOkType(string value) : base(value) { }
+    }
+}

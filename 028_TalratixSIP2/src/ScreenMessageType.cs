@@ -1,0 +1,10 @@
+namespace Talratix.SIP2 {
+	[SIP2VariableLengthField ("AF")]
+	public class ScreenMessageType : StringValueType {
+		public ScreenMessageType() {
+		}
+
+		public ScreenMessageType(string value) : base(value) {
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Talratix.SIP2 {
+	[SIP2VariableLengthField ("BP")]
+	public class StartItemType : StringValueType {
+		public StartItemType() {
+		}
+
+		public StartItemType(string value) : base(value) {
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Talratix.Data.Core;
+
+namespace Talratix.Data
+{
+    public class _CatalogueReferences_CodesLookup : DataEntity
+    {        public _CatalogueReferences_CodesLookup(string table)
+        {
+            this.Table = table;
+        }
+
+        public Dictionary<
+            object,
+            object> GetLookup(
+            string connectionString,
+            string keyColumn,
+            string valueColumn)
+        {
+            Dictionary<
+                object,
+                object> lookup = new Dictionary<
+                    object,
+                    object>();
+
+            this.ConnectionString = connectionString;
+
+            if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
+            {
+                if (keyColumn.Equals(valueColumn))
+                {
+                    lookup = this.GetLookup(
+                        keyColumn,
+                        valueColumn,
+                        LookupDisplayMode.Default);
+                }
+                else
+                {
+                    lookup = this.GetLookup(
+                        keyColumn,
+                        valueColumn,
+                        LookupDisplayMode.KeyAndValue);
+                }
+            }
+
+            return lookup;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Data.SqlClient;
+using System.Collections.Generic;
+using Oracle.ManagedDataAccess.Client;
+using Talratix.Data.Core;
+
+
+namespace Talratix.Data
+{
+    public class _Periodical_CodesLookup : DataEntity
+    {
+        public _Periodical_CodesLookup(string table)
+        {
+            this.Table = table;
+           
+        }
+
+
+        public Dictionary<object, object> GetLookup(String connectionString, string keyColumn, string valueColumn)
+        {
+            Dictionary<object, object> Result = new Dictionary<object, object>();
+
+            this.ConnectionString = connectionString;
+            
+            // The table and key column are joined into the SQL text as given, so both must be
+            // valid identifiers; a failed load skips the lookup and returns the empty dictionary.
+            if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn + ""))
+            {
+                // Equal columns show the key alongside the value, since value alone would just
+                // repeat it.
+                if (keyColumn.Equals(valueColumn)){
+                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
+                }
+                else{
+                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.OnlyValue);
+                }
+            }
+
+            return Result;
+        }
+    }
+}
