@@ -37,7 +37,7 @@ namespace VELTARIX.OPEN.Utilities
             {
                 //get config
                 BindingType bType = (BindingType)System.Enum.Parse(typeof(BindingType), _veltarixSettingsManager.GetSetting(ConfigSettingsType.BindingType));
-                string endpointAddress = _veltarixSettingsManager.GetSetting(ConfigSettingsType.EndpointAddress);
+                string endpointAddress = _veltarixSettingsManager.GetSetting(ConfigSettingsType.EndPointAddress);
 
                 cache = new ChannelFactory<ICentralFrontendService>(
                     VeltarixServiceEndpoint.CreateBinding(bType),

@@ -100,7 +100,7 @@ namespace VELTARIX.OPEN.Utilities
                 try
                 {
                     // A missing or unrecognised setting leaves the level at INFO.
-                    logLevel = (LoggerLevel)Enum.Parse(typeof(LoggerLevel), settingsManager.GetSetting(ConfigSettingsType.LoggerLevel));
+                    logLevel = (LoggerLevel)Enum.Parse(typeof(LoggerLevel), settingsManager.GetSetting(ConfigSettingsType.LoggerLevel), true);
                 }
                 catch (Exception ex)
                 {

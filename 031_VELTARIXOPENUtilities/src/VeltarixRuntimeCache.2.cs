@@ -10,6 +10,7 @@ namespace VELTARIX.OPEN.Utilities
         /// </summary>
         Absolute = 0,
         Sliding = 1,
+        Medium = 2,
     }
 
     /// <summary>
@@ -50,5 +51,10 @@ namespace VELTARIX.OPEN.Utilities
         CoverImage = 26,
         StoredImages = 27,
         ImageFromThumbnail = 28,
+        Formats = 29,
+        CatelogueCoverImage = 30,
+        AllCatelogueImage = 31,
+        OpenTargetSettings = 32,
+        TalratixSettingsManager = 33,
     }
 }

@@ -35,7 +35,7 @@ namespace VELTARIX.OPEN.Utilities
                     if (!File.Exists(oFilemap.ExeConfigFilename))
                     {
                         File.WriteAllText(oFilemap.ExeConfigFilename,
-                            "<?xml version=\"1.0\" encoding=\"utf-8\" ?><configuration><appSettings><add key=\"BindingType\" value=\"Http\" /><add key=\"EndpointAddress\" value=\"http://central-host.example:8981/CentralFrontendService/CentralFrontendService.svc\" /><add key=\"LoggerLevel\" value=\"Warn\" /><add key=\"Currency\" value=\"$\" /></appSettings></configuration>");
+                            "<?xml version=\"1.0\" encoding=\"utf-8\" ?><configuration><appSettings><add key=\"BindingType\" value=\"Http\" /><add key=\"EndPointAddress\" value=\"http://central-host.example:8981/CentralFrontendService/CentralFrontendService.svc\" /><add key=\"LoggerLevel\" value=\"Warn\" /><add key=\"Currency\" value=\"$\" /></appSettings></configuration>");
                     }
 
                     cache = ConfigurationManager.OpenMappedExeConfiguration(oFilemap, ConfigurationUserLevel.None);

@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace VELTARIX.OPEN.Contracts.ServiceContract
+{
+    [ServiceContract]
+    public interface IFrontendService : IVeltarixService
+    {
+    }
+}

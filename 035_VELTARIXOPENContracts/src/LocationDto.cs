@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace VELTARIX.OPEN.Contracts.Datacontracts
+{
+    [DataContract]
+    public class LocationDto
+    {
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string ShortName { get; set; }
+    }
+}
