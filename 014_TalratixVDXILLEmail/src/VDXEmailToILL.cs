@@ -59,8 +59,8 @@ namespace Talratix.VDXILLEmail
         public VDXEmailToILL(Config config, string dbPrefix, string user, string errorPath)
         {
             connectionLOCAL = config.GetConnectString(dbPrefix, TalratixDatabase.Local);
-            connectionLIB = config.GetConnectString(dbPrefix, TalratixDatabase.Library);
-            connectionSTATS = config.GetConnectString(dbPrefix, TalratixDatabase.Statistics);
+            connectionLIB = config.GetConnectString(dbPrefix, TalratixDatabase.Lib);
+            connectionSTATS = config.GetConnectString(dbPrefix, TalratixDatabase.Stats);
             this.user = user;
             this.errorPath = errorPath;
             //
@@ -388,11 +388,11 @@ namespace Talratix.VDXILLEmail
                         // If we have an existing Stockitem we use its barcode to load the record for processing.
                         if (!String.IsNullOrEmpty(existingBarcode))
                         {
-                            if (iLoanRecord.LoadRecords(existingBarcode, ref loanError))
+                            if (iLoanRecord.LoadRecords(existingBarcode, out loanError))
                             {
                                 // Set the borrower and update the new request
                                 iLoanRecord.BorrowerBarcode = emailData.BorrowerBarcode;
-                                if (iLoanRecord.UpdateRecords(ref loanError))
+                                if (iLoanRecord.UpdateRecords(out loanError))
                                 {
                                     this.AddToAlertEmail(
                                         processingLocation,
@@ -430,7 +430,7 @@ namespace Talratix.VDXILLEmail
                             iLoanRecord.RequestingLibrary = emailData.RequestingLibrary;
                             iLoanRecord.CollectionLocation = emailData.CollectionLocation;
                             loanError = String.Empty;
-                            if (iLoanRecord.CreateRecords(ref loanError))
+                            if (iLoanRecord.CreateRecords(out loanError))
                             {
                                 this.AddToAlertEmail(
                                     processingLocation,

@@ -446,7 +446,7 @@ namespace DalroVex
 		}
 
 		/// <summary>
-		/// This refills comboBoxUser with the operators read through the prefix's Admin connection,
+		/// This refills comboBoxUser with the operators read through the prefix's Local connection,
 		/// sorted by name. An empty prefix leaves the list empty. Errors, including an unset
 		/// connection string, are shown only while comboBoxUser is visible. A load triggered while
 		/// its tab is hidden therefore fails silently and leaves the list empty.
@@ -462,7 +462,7 @@ namespace DalroVex
 				try
 				{
 					User operators = new User();
-					operators.ConnectionString = config.GetConnectString(prefix, TalratixDatabase.Admin);
+					operators.ConnectionString = config.GetConnectString(prefix, TalratixDatabase.Local);
 					
 					if (!string.IsNullOrEmpty(operators.ConnectionString))
 					{
@@ -503,14 +503,14 @@ namespace DalroVex
 		}
 
 		/// <summary>
-		/// This only warns. Every caller saves the selected prefix even when its TalratixUser
+		/// This only warns. Every caller saves the selected prefix even when its Local
 		/// connection string is empty.
 		/// </summary>
 		private void VerifyConnectString(string prefix)
 		{
 			// this check isn't so much that we need to use the talratix data but to
 			// make sure that the connection info has been set
-			if (string.IsNullOrEmpty(config.GetConnectString(prefix, TalratixDatabase.TalratixUser)))
+			if (string.IsNullOrEmpty(config.GetConnectString(prefix, TalratixDatabase.Local)))
 			{
 				MessageBox.Show(prefix + " - Connection string has not been initialised");
 			}

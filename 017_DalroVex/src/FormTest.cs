@@ -125,9 +125,9 @@ namespace DalroVex
                 {
                     this.SetTextBox(this.textStatus, database.ToString().ToUpper());
 
-                    // The error text is filled in by reference and is only shown when the test
+                    // The error text comes back as an out argument and is only shown when the test
                     // fails.
-                    if (this.config.TestConnection(this.talratixSystem.Prefix, database, ref error) == true)
+                    if (this.config.TestConnection(this.talratixSystem.Prefix, database, out error) == true)
                     {
                         // Successful test reported in the result column
                         this.SetDataGridViewTextCell(this.gridTest, row, 2, "OK");

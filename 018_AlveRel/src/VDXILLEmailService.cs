@@ -246,21 +246,21 @@ namespace AlveRel
         prefix = config.VDXEmailConfiguration.Prefix;
         userName = config.VDXEmailConfiguration.User;
 
-        // When no Data connect string exists for the prefix, nothing is loaded, no exception is
+        // When no Lib connect string exists for the prefix, nothing is loaded, no exception is
         // raised and the flag stays false.
-        if (!string.IsNullOrEmpty(config.GetConnectString(prefix, TalratixDatabase.Data)))
+        if (!string.IsNullOrEmpty(config.GetConnectString(prefix, TalratixDatabase.Lib)))
         {
           LibraryOptions options = new LibraryOptions();
-          options.ConnectionString = config.GetConnectString(prefix, TalratixDatabase.Data);
+          options.ConnectionString = config.GetConnectString(prefix, TalratixDatabase.Lib);
 
           // Decimal comparison against 5.3: a database reporting 5.25 is rejected, while 5.3 or
           // 5.4 is accepted.
           if (options.GetDecimalParameter(LibraryOptions.OtherParameterType.VersionNumber).Value >= MIN_TALRATIX_VERSION)
           {
             User user = new User();
-            // The user is looked up in the Configuration database, whereas the version comes from
-            // the Data database.
-            user.ConnectionString = config.GetConnectString(prefix, TalratixDatabase.Configuration);
+            // The user is looked up in the Local database, whereas the version comes from
+            // the Lib database.
+            user.ConnectionString = config.GetConnectString(prefix, TalratixDatabase.Local);
             user.Where.Name.Value = userName;
 
             if (user.Query.Load())

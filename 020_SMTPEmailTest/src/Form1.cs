@@ -563,7 +563,7 @@ namespace SMTPEmailTest
 						userName = logon.UserName;
 						string defaultLocation = logon.DefaultLocation;
 
-						libConnection = config.GetConnectString(prefix, amc.TalratixDatabase.Library);
+						libConnection = config.GetConnectString(prefix, amc.TalratixDatabase.Lib);
 						localConnection = config.GetConnectString(prefix, amc.TalratixDatabase.Local);
 
 						// Select one of the library locations
