@@ -563,7 +563,13 @@ namespace Talratix.Business
             /// <summary>
             /// Enumeration for "610" = An OPEN Change PIN function, WebsService - clientChangePIN
             /// </summary>
-            OPENChangePIN = 610
+            OPENChangePIN = 610,
+            /// <summary>
+            /// Multi-library variants of in-house reading, loans and returns, kept under codes of their own
+            /// </summary>
+            ReadingMLA = 26,
+            LoansMLA = 27,
+            ReturnsMLA = 28
         }
         #endregion
         
@@ -1331,7 +1337,7 @@ namespace Talratix.Business
             this.Clear();// Clear the Query Object //
             this.Where.BorrowerBarcode.Value = borrowerBarcode;
             // The rows come back in ascending reservation id order.
-            this.Query.AddOrderBy(Reservationstockitemview.ColumnNames.ReservationId, WhereParameter.DirectionType.Asc);
+            this.Query.AddOrderBy(Reservationstockitemview.ColumnNames.ReservationId, WhereParameter.DirectionType.ASC);
 
             return this.Query.Load();
         }
@@ -1537,7 +1543,7 @@ namespace Talratix.Business
                 // Ascending order puts the smallest outstanding amount first, and that is the
                 // value returned when the debit has several link rows. The method returns false
                 // and leaves amount at 0 when there is no row.
-                this.Query.AddOrderBy(FinancialLinkView.ColumnNames.AmountOutstanding, WhereParameter.DirectionType.Asc);
+                this.Query.AddOrderBy(FinancialLinkView.ColumnNames.AmountOutstanding, WhereParameter.DirectionType.ASC);
                 if (this.Query.Load())
                 {
                     amount = this.AmountOutstanding.Value;

@@ -60,9 +60,9 @@ namespace Talratix.Business
                     // This matches types where AgeFrom <= age <= AgeTo; if several ranges overlap,
                     // the first loaded row gives the Code.
                     Where.AgeFrom.Value = age;
-                    Where.AgeFrom.Operator = WhereParameter.OperatorType.LessThanOrEqual;
+                    Where.AgeFrom.Operator = WhereParameter.OperatorType.LessThanOrEqualTo;
                     Where.AgeTo.Value = age;
-                    Where.AgeTo.Operator = WhereParameter.OperatorType.GreaterThanOrEqual;
+                    Where.AgeTo.Operator = WhereParameter.OperatorType.GreaterThanOrEqualTo;
                     if (Query.Load())
                     {
                         borrType = Code;

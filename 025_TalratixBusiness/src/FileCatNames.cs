@@ -51,7 +51,7 @@ namespace Talratix.Business
             }
             
             // Newest files come first because rows are ordered by date descending.
-            Query.AddOrderBy(ColumnNames.Date, WhereParameter.DirectionType.Descending);
+            Query.AddOrderBy(ColumnNames.Date, WhereParameter.DirectionType.DESC);
 
             return Query.Load();
         }

@@ -672,7 +672,7 @@ namespace Talratix.Business
             this.Where.Comments.Value = "%Auto Charg%";
             this.Where.Comments.Operator = WhereParameter.OperatorType.Like;
 
-            this.Query.AddOrderBy(_FinancialTransactions.ColumnNames.Id, WhereParameter.DirectionType.Desc);
+            this.Query.AddOrderBy(_FinancialTransactions.ColumnNames.Id, WhereParameter.DirectionType.DESC);
 
             if (this.Query.Load())
             {
@@ -735,7 +735,7 @@ namespace Talratix.Business
             // Only rows with Paid below Value are fetched, which means rows not yet fully paid,
             // newest first; the barcode is passed as a parameter.
             strSql.AppendLine("And " + _FinancialTransactions.ColumnNames.Paid + " < " + _FinancialTransactions.ColumnNames.Value);
-            strSql.AppendLine("Order by " + _FinancialTransactions.ColumnNames.Id + " " + WhereParameter.DirectionType.Desc);
+            strSql.AppendLine("Order by " + _FinancialTransactions.ColumnNames.Id + " " + WhereParameter.DirectionType.DESC);
             object[] args = new object[] { borrowerBarcode };
 
             if (this.Query.LoadFromSql(strSql.ToString(), args))
@@ -756,7 +756,7 @@ namespace Talratix.Business
         {
             Clear();
             this.Where.BorrowerBarcode.Value = borrowerBarcode;
-            this.Query.AddOrderBy(_FinancialTransactions.ColumnNames.Id, WhereParameter.DirectionType.Desc);
+            this.Query.AddOrderBy(_FinancialTransactions.ColumnNames.Id, WhereParameter.DirectionType.DESC);
 
             if (this.Query.Load())
             {
@@ -796,7 +796,7 @@ namespace Talratix.Business
         //----------------------------------------------------------------- 
         private List<FinancialTransaction> SortTransactionList(string sortProperty, WhereParameter.DirectionType direction)
         {
-            if (direction == WhereParameter.DirectionType.Asc)
+            if (direction == WhereParameter.DirectionType.ASC)
             {
                 return transactions.OrderBy(t => GetObjectProperty(t, sortProperty)).ToList();
             }

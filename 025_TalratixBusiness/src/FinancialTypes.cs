@@ -49,7 +49,7 @@ namespace Talratix.Business
                 // True only when at least one debit type exists outside the system types, i.e. one
                 // configured by users.
                 Where.CreditOrDebit.Value = "DB";
-                Where.Code.Operator = Data.Core.WhereParameter.OperatorType.NotIn;
+                Where.Code.Operator = Talratix.Data.Core.WhereParameter.OperatorType.NotIn;
                 Where.Code.Value = SYSTEMTYPES;
 
                 if (Query.Load())

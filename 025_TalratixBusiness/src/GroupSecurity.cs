@@ -404,8 +404,8 @@ namespace Talratix.Business
                         LibraryGroupPermits group = new LibraryGroupPermits();
                         group.ConnectionString = this.localConnectString;
                         group.Where.GiveToGroup.Value = libGroup;
-                        group.Query.AddOrderBy(_LibraryGroupPermits.ColumnNames.Function, WhereParameter.DirectionType.Asc);
-                        group.Query.AddOrderBy(_LibraryGroupPermits.ColumnNames.Action , WhereParameter.DirectionType.Asc);
+                        group.Query.AddOrderBy(_LibraryGroupPermits.ColumnNames.Function, WhereParameter.DirectionType.ASC);
+                        group.Query.AddOrderBy(_LibraryGroupPermits.ColumnNames.Action , WhereParameter.DirectionType.ASC);
                         
                         string giveFromGroup = "";
                         string permitLocations = "";
@@ -740,7 +740,7 @@ namespace Talratix.Business
                 mustReload = true;
             }
             
-            if (libGroup.Equals(options.GetStringParameter(Talratix.Data.LibraryOptions.SystemParameterType.LIB_GROUP_SUPER)))
+            if (libGroup.Equals(options.GetStringParameter(LibraryOptions.SystemParameterType.LIB_GROUP_SUPER)))
             {
                 this.isSuperGroup = true;
                 mustReload = false;

@@ -45,7 +45,7 @@ namespace Talratix.Business
             Clear();
             this.Where.BorrowerBarcode.Value = borrowerBarcode;
             this.Where.Booking.Value = "N";
-            this.Query.AddOrderBy(Data._Reservation.ColumnNames.Date, WhereParameter.DirectionType.Asc);
+            this.Query.AddOrderBy(Data._Reservation.ColumnNames.Date, WhereParameter.DirectionType.ASC);
             return this.Query.Load();
         }
 
@@ -57,7 +57,7 @@ namespace Talratix.Business
             Clear();
             this.Where.BorrowerBarcode.Value = borrowerBarcode;
             this.Where.Booking.Value = "Y";
-            this.Query.AddOrderBy(Data._Reservation.ColumnNames.Date, WhereParameter.DirectionType.Asc);
+            this.Query.AddOrderBy(Data._Reservation.ColumnNames.Date, WhereParameter.DirectionType.ASC);
             return this.Query.Load();
         }
 
@@ -119,7 +119,7 @@ namespace Talratix.Business
             this.Where.Booking.Value = "N";
             // Ascending, so the first loaded row has the lowest priority number, which is the head
             // of the queue.
-            this.Query.AddOrderBy(Data._Reservation.ColumnNames.Priority, WhereParameter.DirectionType.Asc);
+            this.Query.AddOrderBy(Data._Reservation.ColumnNames.Priority, WhereParameter.DirectionType.ASC);
             
             if (this.Query.Load())
             {

@@ -20,7 +20,7 @@ namespace Talratix.Business
             // Only targets flagged "Y" are loaded, in ascending id order.
             Where.Active.Value = "Y";
 
-            Query.AddOrderBy(ColumnNames.Id, Data.Core.WhereParameter.DirectionType.Ascending);
+            Query.AddOrderBy(ColumnNames.Id, Talratix.Data.Core.WhereParameter.DirectionType.ASC);
 
             return Query.Load();
         }

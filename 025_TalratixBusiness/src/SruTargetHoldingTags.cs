@@ -24,7 +24,7 @@ namespace Talratix.Business
         {
             Clear();
             Where.SruTargetId.Value = targetId;
-            this.Query.AddOrderBy(SruTargetHoldingTags.ColumnNames.Tag, WhereParameter.DirectionType.Asc);
+            this.Query.AddOrderBy(SruTargetHoldingTags.ColumnNames.Tag, WhereParameter.DirectionType.ASC);
             return Query.Load();
         }
         #endregion

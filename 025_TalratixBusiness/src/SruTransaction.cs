@@ -25,10 +25,10 @@ namespace Talratix.Business
             this.Where.SruTargetId.Value = targetId;
 
             StringBuilder sb = new StringBuilder();
-            // This builds the value list for the IN filter, for example "0, 3", taken from the
+            // This builds the value list for the IN filter, for example "0, 1", taken from the
             // numeric values of the two statuses.
-            sb.Append(((int)SruProcessor.TransactionStatus.IsNew).ToString() + ", ");
-            sb.Append(((int)SruProcessor.TransactionStatus.ErrorIsRetryable).ToString());
+            sb.Append(((int)SruUploadStatusType.New).ToString() + ", ");
+            sb.Append(((int)SruUploadStatusType.Retry).ToString());
 
             this.Where.UploadStatus.Value = sb.ToString();
             this.Where.UploadStatus.Operator = WhereParameter.OperatorType.In;
@@ -37,8 +37,8 @@ namespace Talratix.Business
             this.Where.Locked.Value = "N";
 
             //'order by the datecreated and the id
-            this.Query.AddOrderBy(_SruTransaction.ColumnNames.DateCreated, WhereParameter.DirectionType.Asc);
-            this.Query.AddOrderBy(_SruTransaction.ColumnNames.Id, WhereParameter.DirectionType.Asc);
+            this.Query.AddOrderBy(_SruTransaction.ColumnNames.DateCreated, WhereParameter.DirectionType.ASC);
+            this.Query.AddOrderBy(_SruTransaction.ColumnNames.Id, WhereParameter.DirectionType.ASC);
 
             return this.Query.Load();
         }

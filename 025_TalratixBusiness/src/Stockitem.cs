@@ -181,8 +181,8 @@ namespace Talratix.Business
             Where.BorrowerBarcode.Value = borrowerBarcode;
 
             // Earliest due date first; Key1 breaks ties between loans due on the same date.
-            Query.AddOrderBy(ColumnNames.DateDue, WhereParameter.DirectionType.Ascending);
-            Query.AddOrderBy(ColumnNames.Key1, WhereParameter.DirectionType.Ascending);
+            Query.AddOrderBy(ColumnNames.DateDue, WhereParameter.DirectionType.ASC);
+            Query.AddOrderBy(ColumnNames.Key1, WhereParameter.DirectionType.ASC);
 
             return Query.Load();
         }

@@ -31,7 +31,7 @@ namespace Talratix.Business
             {
                 this.Where.LibraryGroupCode.Value = libGroup;
             }
-            this.Query.AddOrderBy(ColumnNames.Sequence, WhereParameter.DirectionType.Asc);
+            this.Query.AddOrderBy(ColumnNames.Sequence, WhereParameter.DirectionType.ASC);
             if (this.Query.Load())
             {
                 do
