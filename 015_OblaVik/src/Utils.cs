@@ -98,7 +98,7 @@ namespace OblaVik
                 ServerConnection sqlConn = new ServerConnection(serverName, userName, password);
                 Server server = new Server(sqlConn);
 
-                foreach (Database db in server.Databases)
+                foreach (Microsoft.SqlServer.Management.Smo.Database db in server.Databases)
                 {
                     databases.Add(db.Name);
                 }
