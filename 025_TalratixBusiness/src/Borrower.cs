@@ -235,7 +235,7 @@ namespace Talratix.Business
             {
                 // With CountAll set, the load returns a single count row under the alias
                 // BorrowerCount instead of the borrower rows.
-                isExists = (int)borrower.GetColumnData("BorrowerCount") > 0;
+                isExists = Convert.ToInt32(borrower.GetColumnData("BorrowerCount")) > 0;
             }
 
             return isExists;

@@ -105,9 +105,7 @@ namespace Talratix.Business
             bool result = false;
             if (si.Query.Load())
             {
-                // The count column is cast straight to int; a count returned as another type would
-                // throw here.
-                result = ((int)si.GetColumnData("StockitemCount") > 0);
+                result = (Convert.ToInt32(si.GetColumnData("StockitemCount")) > 0);
             }
 
             return result;

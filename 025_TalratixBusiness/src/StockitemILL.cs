@@ -77,7 +77,7 @@ namespace Talratix.Business
 
             if (illObj.Query.Load())
             {
-                countIsGreaterThanZero = (int)illObj.GetColumnData("IllsCount") > 0;
+                countIsGreaterThanZero = Convert.ToInt32(illObj.GetColumnData("IllsCount")) > 0;
             }
 
             return countIsGreaterThanZero;
