@@ -95,7 +95,7 @@ namespace Talratix.Circulation
             if (this.borrower.LoadByBarcode(borrowerBarcode, (CheckDigits)this.circParams.CheckDigits, out message))
             {
                 // check group security of borrower to location login
-                if (this.circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Circulation, groupSecurityPermissionType, this.borrower.LocationCode))
+                if (this.circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Borrower, groupSecurityPermissionType, this.borrower.LocationCode))
                 {
                     message = CheckBorrowerStatus();
                     // Type is checked only for a borrower whose status exists and is not banned.
@@ -106,7 +106,7 @@ namespace Talratix.Circulation
                     message = GetMessage(CircMessage.Type.BorrowerGroupRestrict);
             }
             else
-                message = GetMessage(CircMessage.Type.BorrowerNoExist, borrowerBarcode);
+                message = GetMessage(CircMessage.Type.BorrowerInvalid, borrowerBarcode);
             return message.Equals(String.Empty);
         }
 
@@ -121,7 +121,7 @@ namespace Talratix.Circulation
                     return String.Empty;
             }
             else
-                return GetMessage(CircMessage.Type.BStatusNoExist, this.borrower.StatusCode);
+                return GetMessage(CircMessage.Type.BorrowerInvalidStatus, this.borrower.StatusCode);
         }
 
         protected string CheckBorrowerType()
@@ -129,7 +129,7 @@ namespace Talratix.Circulation
             if (this.circParams.GetBorrowerType(this.borrower.TypeCode))
                 return String.Empty;
             else
-                return GetMessage(CircMessage.Type.BTypeNoExist, this.borrower.TypeCode);
+                return GetMessage(CircMessage.Type.BorrowerInvalidType, this.borrower.TypeCode);
         }
 
         protected string CheckBorrowerTypeItem()
@@ -144,7 +144,7 @@ namespace Talratix.Circulation
             if (this.circParams.GetBorrowerTypeItem(this.itemCode, this.circParams.LoginLocation))
                 return String.Empty;
             else
-                return GetMessage(CircMessage.Type.BTypeItemNoExist,
+                return GetMessage(CircMessage.Type.ItemInvalidLoanType,
                     this.codeDescription, this.itemCode);
         }
 
@@ -164,7 +164,7 @@ namespace Talratix.Circulation
                 // when neither is found.
                 if (!circParams.GetBorrowerTypeLoan(this.item.LoanType, this.circParams.LoginLocation))
                     if (!circParams.GetLoanType(this.item.LoanType))
-                        message = GetMessage(CircMessage.Type.BTypeLoanNoExist, this.item.LoanType);
+                        message = GetMessage(CircMessage.Type.ItemInvalidLoanParameter, this.item.LoanType);
 
             }
             return String.IsNullOrEmpty(message);
@@ -188,15 +188,15 @@ namespace Talratix.Circulation
                         this.item.NoOfRenewals != null)
                     {
                         if (String.IsNullOrEmpty(this.item.LoanType))
-                            message = GetMessage(CircMessage.Type.ItemMaxrenewType,
+                            message = GetMessage(CircMessage.Type.ItemMaxRenewsBor,
                                 this.borrower.TypeCode, this.codeDescription, this.itemCode);
                         else
-                            message = GetMessage(CircMessage.Type.ItemMaxrenewTypeloan,
+                            message = GetMessage(CircMessage.Type.ItemMaxRenewsBorLoanType,
                                 this.borrower.TypeCode, this.item.LoanType);
                     }
                 }
                 else
-                    message = GetMessage(CircMessage.Type.ItemCannotrenewType,
+                    message = GetMessage(CircMessage.Type.ItemNoRenewBor,
                         this.borrower.TypeCode);
             }
             else     
@@ -208,23 +208,23 @@ namespace Talratix.Circulation
                     if (this.item.NoOfRenewals >= this.circParams.ItemLoanTypes.RenewQuantity &&
                         this.item.NoOfRenewals != null && this.circParams.ItemLoanTypes.RenewQuantity != null)
                     {
-                        message = GetMessage(CircMessage.Type.ItemMaxrenewLoantype,
+                        message = GetMessage(CircMessage.Type.ItemMaxRenewsLoanType,
                             this.item.LoanType);
                     }
                 }
                 else
-                    message = GetMessage(CircMessage.Type.ItemCannotrenewLoantype,
+                    message = GetMessage(CircMessage.Type.ItemNoRenewLoanType,
                         this.item.LoanType);
             }
 
             //check unpaid charges (only in MLA mode) 
             //repeat for overdue items db call - only do when item is overdue
-            if(String.IsNullOrEmpty(message) && this.circParams.ParamType == CircParams.ParameterType.MultiLibrary)
+            if(String.IsNullOrEmpty(message) && this.circParams.ParamType == CircParams.ParameterType.OPEN)
             {
                 // Owing exactly MaxAmountOwing still allows renewal; only a larger balance blocks
                 // it. A null balance compares false on the lifted operator, so it never blocks.
                 if (this.borrower.AmountOwing > this.circParams.MaxAmountOwing && this.borrower.AmountOwing != null)
-                    message = GetMessage(CircMessage.Type.BorrowerCharges,
+                    message = GetMessage(CircMessage.Type.OPENRenewOwing,
                         this.circParams.MaxAmountOwing.ToString());
                 else
                 {
@@ -236,7 +236,7 @@ namespace Talratix.Circulation
                         //calc number of days item overdue
                         TimeSpan difference = System.DateTime.Now.Date - this.item.DateDue.Value.Date;
                         if (difference.Days > this.circParams.ItemOverdueDays)
-                            message = GetMessage(CircMessage.Type.ItemOverdue,
+                            message = GetMessage(CircMessage.Type.OPENitemOverdueDays,
                                 this.circParams.ItemOverdueDays.ToString());
                     }
                 }
@@ -260,15 +260,15 @@ namespace Talratix.Circulation
                     if (itemTypeCount >= this.circParams.BorrowerTypeItem.MaxLoanQuantity)
                     {
                         if (String.IsNullOrEmpty(this.item.LoanType))
-                            message = GetMessage(CircMessage.Type.ItemMaxloanType,
+                            message = GetMessage(CircMessage.Type.ItemMaxLoansBor,
                                 this.borrower.TypeCode, this.codeDescription, this.itemCode);
                         else
-                            message = GetMessage(CircMessage.Type.ItemMaxloanTypeloan,
+                            message = GetMessage(CircMessage.Type.ItemMaxLoansBorLoanType,
                                 this.borrower.TypeCode, this.item.LoanType);
                     }
                 }
                 else
-                    message = GetMessage(CircMessage.Type.ItemCannotloanType,
+                    message = GetMessage(CircMessage.Type.ItemNoLoanBor,
                         this.borrower.TypeCode);
             }
             else
@@ -276,13 +276,13 @@ namespace Talratix.Circulation
             {
                 // NeverForLoan is tested first so such items are refused whatever the loan count.
                 if (this.circParams.ItemLoanTypes.NeverForLoan.Equals("Y"))  //check neverforloan param in itemloantypes
-                    message = GetMessage(CircMessage.Type.ItemNeverforLoan, this.item.LoanType);
+                    message = GetMessage(CircMessage.Type.ItemNoLoanLoanType, this.item.LoanType);
                 else
                     //check loanquantity param in itemloantypes if = loan count then reject
                     if (itemTypeCount >= this.circParams.ItemLoanTypes.LoanQuantity &&
                         this.circParams.ItemLoanTypes.LoanQuantity != null)
                     {
-                        message = GetMessage(CircMessage.Type.ItemMaxloanLoantype,
+                        message = GetMessage(CircMessage.Type.ItemMaxLoansLoanType,
                             this.item.LoanType);
                     }
             }
@@ -363,15 +363,15 @@ namespace Talratix.Circulation
 
         protected void WriteStatistics(StatisticsCodes.StatsType type)
         {
-            if (this.circParams.ParamType == CircParams.ParameterType.MultiLibrary)
+            if (this.circParams.ParamType == CircParams.ParameterType.OPEN)
             {
                 switch (type)
                 {
                     // In multi-library mode the reading, loan and return counts are written under
                     // their MLA variants; every other type is written unchanged.
-                    case StatisticsCodes.StatsType.Reading: type = StatisticsCodes.StatsType.ReadingMLA; break;
-                    case StatisticsCodes.StatsType.Loans: type = StatisticsCodes.StatsType.LoansMLA; break;
-                    case StatisticsCodes.StatsType.Returns: type = StatisticsCodes.StatsType.ReturnsMLA; break;
+                    case StatisticsCodes.StatsType.InHouse: type = StatisticsCodes.StatsType.ReadingMLA; break;
+                    case StatisticsCodes.StatsType.Issue: type = StatisticsCodes.StatsType.LoansMLA; break;
+                    case StatisticsCodes.StatsType.Return: type = StatisticsCodes.StatsType.ReturnsMLA; break;
                 }
             }
             // Each call records a count of one with no amount.
@@ -486,7 +486,7 @@ namespace Talratix.Circulation
         //updates stats and borrower's last active date
         protected void UpdateBorrowerStats(string borrowerBarcode)
         {
-            this.WriteStatistics(StatisticsCodes.StatsType.BorrowerActivity);
+            this.WriteStatistics(StatisticsCodes.StatsType.BorrowerVisit);
             Borrower.UpdateBorrowerLastActive(borrowerBarcode);
         }
         protected void UpdateBorrowerLastActive(string borrowerBarcode)

@@ -148,7 +148,7 @@ namespace Talratix.Circulation
             }
             else
             {
-                if (ValidateBorrower(borrowerBarcode, GroupSecurityPermissionType.Issue, out message))
+                if (ValidateBorrower(borrowerBarcode, GroupSecurityPermissionType.Loan, out message))
                 {
                     issueRenew = ValidateItem(itemBarcode, out message);
                 }
@@ -180,7 +180,7 @@ namespace Talratix.Circulation
 
             // The && means the item is looked at only after the borrower passes; message then
             // holds whichever check ran last.
-            return (ValidateBorrower(borrowerBarcode, GroupSecurityPermissionType.Issue, out message) &&
+            return (ValidateBorrower(borrowerBarcode, GroupSecurityPermissionType.Loan, out message) &&
                     ValidateItem(itemBarcode, out message));
         }
 
@@ -288,12 +288,12 @@ namespace Talratix.Circulation
                     }
                     else
                     {
-                        message = GetMessage(CircMessage.Type.ItemNotOnLoanTo, itemBarcode, borrowerBarcode);
+                        message = GetMessage(CircMessage.Type.ItemRenewNotOnLoan, itemBarcode, borrowerBarcode);
                     }
                 }
                 else
                 {
-                    message = GetMessage(CircMessage.Type.ItemBarcodeNotValid, itemBarcode);
+                    message = GetMessage(CircMessage.Type.ItemInvalid, itemBarcode);
                 }
 
                 // An item that was not renewed still returns true when ValidateItem left message
@@ -360,7 +360,7 @@ namespace Talratix.Circulation
             }
             else
             {
-                message = GetMessage(CircMessage.Type.ItemBarcodeNotValid, itemBarcode);
+                message = GetMessage(CircMessage.Type.ItemInvalid, itemBarcode);
             }
 
             // Reached when the issue or renew step failed. An empty message at this point still
@@ -373,7 +373,7 @@ namespace Talratix.Circulation
         {
             message = string.Empty;
 
-            if (circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Stockitem, GroupSecurityPermissionType.Renew, item.PermanentLocationCode))
+            if (circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Item, GroupSecurityPermissionType.Renew, item.PermanentLocationCode))
             {
                 DateTime dueDate;
                 string   issueType;
@@ -440,7 +440,7 @@ namespace Talratix.Circulation
                                     if (item.IssueDue.Value < DateTime.Now && !allowRenewOverdueItem)
                                     {
                                         //only set if parameter is false
-                                        message = GetMessage(CircMessage.Type.ItemOnLoanWithout, "overdue");
+                                        message = GetMessage(CircMessage.Type.ItemNoRenew, "overdue");
                                     }
 
                                     if (message.Equals(string.Empty))
@@ -451,7 +451,7 @@ namespace Talratix.Circulation
                                         if (item.IsReserved.Value > 0 && !allowReserveItem)
                                         {
                                             //only set if parameter is false
-                                            message = GetMessage(CircMessage.Type.ItemOnLoanWithout, "reserved");
+                                            message = GetMessage(CircMessage.Type.ItemNoRenew, "reserved");
                                         }
                                     }
                                 }
@@ -459,14 +459,14 @@ namespace Talratix.Circulation
                         }
                         else
                         {
-                            message = GetMessage(CircMessage.Type.DateErrorRenew, circParams.ExceptionMessage);
+                            message = GetMessage(CircMessage.Type.ItemDueDateError, circParams.ExceptionMessage);
                         }
                     }
                 }
             }
             else
             {
-                message = GetMessage(CircMessage.Type.NotEnoughPermission, "renewed");
+                message = GetMessage(CircMessage.Type.ItemGroupRestrict, "renewed");
             }
             return message.Equals(string.Empty);
         }
@@ -479,7 +479,7 @@ namespace Talratix.Circulation
             renewal = false;
             reserveIssue = false;
 
-            if (circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Stockitem, GroupSecurityPermissionType.Issue, item.PermanentLocationCode))
+            if (circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Item, GroupSecurityPermissionType.Loan, item.PermanentLocationCode))
             {
                 // The item counts as free for issue only when its BorrowerBarcode equals its own
                 // barcode; any other value is reported as already on loan.
@@ -489,7 +489,7 @@ namespace Talratix.Circulation
                     // then in the same session are not included in the count.
                     if (itemsOnLoan.RowCount >= circParams.BorrowerTypeParam.MaxItemsOnLoan)
                     {
-                        message = GetMessage(CircMessage.Type.ItemMaxOnLoan, circParams.BorrowerTypeParam.MaxItemsOnLoan, borrower.TypeCode );
+                        message = GetMessage(CircMessage.Type.BorrowerTypeMaxOnLoan, circParams.BorrowerTypeParam.MaxItemsOnLoan, borrower.TypeCode );
                     }
                     else
                     {
@@ -523,7 +523,7 @@ namespace Talratix.Circulation
             }
             else
             {
-                message = GetMessage(CircMessage.Type.NotEnoughPermission, "issued");
+                message = GetMessage(CircMessage.Type.ItemGroupRestrict, "issued");
             }
 
             return message.Equals(string.Empty);
@@ -631,7 +631,7 @@ namespace Talratix.Circulation
                 {
                     InsertCharge("LATEFINE", fine, "Renewed Item was overdue by " + statCode);
 
-                    message = GetMessage(CircMessage.Type.ItemLateRetuned, fine);
+                    message = GetMessage(CircMessage.Type.ItemRenewOverdueFine, fine);
                 }
 
                 if (circParams.BorrowerTypeItem.RenewCharge > 0)
@@ -646,7 +646,7 @@ namespace Talratix.Circulation
                     else
                     {
                         // The combined text is added to the late-fine message set just above.
-                        message += " - " + GetMessage(CircMessage.Type.ItemRenewFineLateCharge, fine, circParams.BorrowerTypeItem.RenewCharge);
+                        message += " - " + GetMessage(CircMessage.Type.ItemRenewOverdueFineAndCharge, fine, circParams.BorrowerTypeItem.RenewCharge);
                     }
                 }
                 else
@@ -656,13 +656,13 @@ namespace Talratix.Circulation
 
                 if (circParams.BorrowerTypeParam.KeepStatistics)
                 {
-                    WriteStatistics(StatisticsCodes.StatsType.Renew);
+                    WriteStatistics(StatisticsCodes.StatsType.Renewal);
                 }
 
                 return true;
             }
 
-            message = GetMessage(CircMessage.Type.DateErrorRenew, circParams.ExceptionMessage);
+            message = GetMessage(CircMessage.Type.ItemDueDateError, circParams.ExceptionMessage);
 
             return false;
         }
@@ -845,7 +845,7 @@ namespace Talratix.Circulation
                 return true;
             }
 
-            message = GetMessage(CircMessage.Type.DateErrorIssue, circParams.ExceptionMessage);
+            message = GetMessage(CircMessage.Type.ItemDueDateError, circParams.ExceptionMessage);
 
             return false;
         }
@@ -856,13 +856,13 @@ namespace Talratix.Circulation
         /// </summary>
         private void WriteStatistics()
         {
-            WriteStatistics(StatisticsCodes.StatsType.Loan);
+            WriteStatistics(StatisticsCodes.StatsType.Issue);
 
             // A second stock-return record is written when the item's permanent location differs
             // from the login location.
             if (item.PermanentLocationCode != circParams.LoginLocation)
             {
-                WriteStatistics(StatisticsCodes.StatsType.StockReturn);
+                WriteStatistics(StatisticsCodes.StatsType.ForeignIssue);
             }
         }
 

@@ -36,9 +36,9 @@ namespace Talratix.Circulation
             resitemview.ConnectionString = this.circParams.ConnectStringLIB;
             borReserveCount = 0;
             reservationNumber = 0;
-            // The All or First choice from the library options applies only to OPENBUS parameters.
+            // The All or First choice from the library options applies only to OPEN parameters.
             // Any other parameter type, or an unknown option value, falls back to First.
-            if (circParams.ParamType.Equals(Parameters.CircParams.ParameterType.OPENBUS))
+            if (circParams.ParamType.Equals(Parameters.CircParams.ParameterType.OPEN))
             {
                 switch (circParams.ReserveAllOrFirst)
                 {
@@ -245,7 +245,7 @@ namespace Talratix.Circulation
         private bool ValidateBorrower(string borrowerBarcode, out string message)
         {
             message = string.Empty;
-            if (ValidateBorrowerStatusType(borrowerBarcode, GroupSecurityPermissionType.create, out message))
+            if (ValidateBorrowerStatusType(borrowerBarcode, GroupSecurityPermissionType.Hold, out message))
             {
                 borReserveCount = reservation.ReserveCountBorrower(borrowerBarcode);
                 // A borrower who already holds MaxReserves or more is refused. borReserveCount is
@@ -278,8 +278,8 @@ namespace Talratix.Circulation
                     message = GetMessage(CircMessage.Type.ItemAlreadyReserved);
                 }
                 else
-                    if (circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.loan,
-                      GroupSecurityPermissionType.create, item.PermanentLocationCode))
+                    if (circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Item,
+                      GroupSecurityPermissionType.Hold, item.PermanentLocationCode))
                     {
                         message = CheckBorrowerTypeItem();
                         if (message.Equals(String.Empty))
@@ -319,7 +319,7 @@ namespace Talratix.Circulation
             }
             // This runs after all other checks and overwrites any earlier message. If the item
             // failed to load, IsOnLoan is read from whatever state the item object holds.
-            if (circParams.ParamType.Equals(Parameters.CircParams.ParameterType.OPENBUS))
+            if (circParams.ParamType.Equals(Parameters.CircParams.ParameterType.OPEN))
             {
                 if (circParams.ReserveOnLoanOnly && item.IsOnLoan.Equals("N"))
                 {
@@ -493,14 +493,14 @@ namespace Talratix.Circulation
                 WriteStatistics();
             }
             // write memo for librarian if circParams library option mandates
-            // 1. for every reserve attempt - Both
-            // 2. for reserve placed at a location other than the item library - Other
+            // 1. for every reserve attempt - Yes
+            // 2. for reserve placed at a location other than the item library - Foreign
             if (resStatus.Equals(ReservationStatus.SHELF))
             {
                 if (isReserved.Equals(1) && item.PermanentLocationCode.Equals(item.TemporaryLocationCode))
                 {
-                    if (circParams.MemoLibraryReserve.Equals(LibraryOptions.MemoReserveType.Both) ||
-                        (circParams.MemoLibraryReserve.Equals(LibraryOptions.MemoReserveType.Other)
+                    if (circParams.MemoLibraryReserve.Equals(LibraryOptions.MemoReserveType.Yes) ||
+                        (circParams.MemoLibraryReserve.Equals(LibraryOptions.MemoReserveType.Foreign)
                         && !item.PermanentLocationCode.Equals(circParams.LoginLocation)))
                     {
                         // If the memo fails, the method returns false even though the reservation,
@@ -584,6 +584,25 @@ namespace Talratix.Circulation
             }
             return retVal;
         }
+
+        /// <summary>
+        /// Leaves a memo on the borrower's record that the reserved item is to be fetched from the
+        /// shelf of its library
+        /// </summary>
+        /// <returns>True memo created</returns>
+        private bool BorrowerMemoCreate()
+        {
+            try
+            {
+                InsertBorrowerMemo(borrower.Id, borrower.Barcode, item.Barcode, "RESGET",
+                    "Get reserved item " + item.Barcode + " from " + item.PermanentLocationCode + " for " + GetBorrowerName());
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
         #endregion
 
         #region stats
@@ -593,16 +612,16 @@ namespace Talratix.Circulation
         /// </summary>
         private void WriteStatistics()
         {
-            WriteStatistics(StatisticsCodes.StatsType.RESERVE);
+            WriteStatistics(StatisticsCodes.StatsType.NewReserve);
             // RESERVE is always written. RESERVEOH is added when the item belongs to another
             // location, and RESERVEOPAC is added as well when that location is also outside the
             // login location's group.
             if (item.PermanentLocationCode != circParams.LoginLocation)
             {
-                WriteStatistics(StatisticsCodes.StatsType.RESERVEOH);
+                WriteStatistics(StatisticsCodes.StatsType.ForeignReserve);
                 if (!circParams.GetGroupLocations().Contains(item.PermanentLocationCode))
                 {
-                    WriteStatistics(StatisticsCodes.StatsType.RESERVEOPAC);
+                    WriteStatistics(StatisticsCodes.StatsType.ForeignGroupReserve);
                 }
             }
         }

@@ -108,23 +108,23 @@ namespace Talratix.Circulation.Parameters
             LoanParametersByLoanType lblt = new LoanParametersByLoanType();
             lblt.ConnectionString = circParams.ConnectStringLOCAL;
 
-            lblt.Query.AddOrderBy(LoanParametersByLoanType.ColumnNames.LoanType, WhereParameter.DirectionType.Ascending);
+            lblt.Query.AddOrderBy(LoanParametersByLoanType.ColumnNames.LoanType, WhereParameter.DirectionType.ASC);
             
             lblt.Where.BorrowerTypeCode.Value = code;
 
             // Any location mode other than these three adds no location filter, so rows for every
             // location are loaded.
-            if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.All))
+            if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.No))
             {
                 //Ignore location.
                 lblt.Where.LocationCode.Value = "**";
             }
-            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Location))
+            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Yes))
             {
                 //Load fines by transaction location.
                 lblt.Where.LocationCode.Value = circParams.LoginLocation;
             }
-            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.LocationGroup)) //load fines by setup location.
+            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Group)) //load fines by setup location.
             {
                 // LocationGroup matches any of the codes returned by GetGroups(), using an IN
                 // filter instead of equality.
@@ -168,21 +168,21 @@ namespace Talratix.Circulation.Parameters
             LoanParametersByForm lbf = new LoanParametersByForm();
             lbf.ConnectionString = circParams.ConnectStringLOCAL;
 
-            lbf.Query.AddOrderBy(LoanParametersByForm.ColumnNames.LoanType, WhereParameter.DirectionType.Ascending);
+            lbf.Query.AddOrderBy(LoanParametersByForm.ColumnNames.LoanType, WhereParameter.DirectionType.ASC);
 
             lbf.Where.BorrowerTypeCode.Value = code;
 
-            if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.All))
+            if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.No))
             {
                 //Ignore location.
                 lbf.Where.LocationCode.Value = "**";
             }
-            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Location))
+            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Yes))
             {
                 //Load fines by transaction location.
                 lbf.Where.LocationCode.Value = circParams.LoginLocation;
             }
-            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.LocationGroup)) //load fines by setup location.
+            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Group)) //load fines by setup location.
             {
                 lbf.Where.LocationCode.Value = circParams.GetGroups();
                 lbf.Where.LocationCode.Operator = WhereParameter.OperatorType.In;
@@ -222,21 +222,21 @@ namespace Talratix.Circulation.Parameters
 
             // Stats rows are ordered by stats code, whereas loan type and form rows are ordered by
             // loan type.
-            lbs.Query.AddOrderBy(LoanParametersByStats.ColumnNames.StatsCode, WhereParameter.DirectionType.Ascending);
+            lbs.Query.AddOrderBy(LoanParametersByStats.ColumnNames.StatsCode, WhereParameter.DirectionType.ASC);
 
             lbs.Where.BorrowerTypeCode.Value = code;
 
-            if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.All))
+            if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.No))
             {
                 //Ignore location.
                 lbs.Where.LocationCode.Value = "**";
             }
-            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Location))
+            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Yes))
             {
                 //Load fines by transaction location.
                 lbs.Where.LocationCode.Value = circParams.LoginLocation;
             }
-            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.LocationGroup)) //load fines by setup location.
+            else if (circParams.ParamsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Group)) //load fines by setup location.
             {
                 lbs.Where.LocationCode.Value = circParams.GetGroups();
                 lbs.Where.LocationCode.Operator = WhereParameter.OperatorType.In;

@@ -39,7 +39,7 @@ namespace Talratix.Circulation.Parameters
         private DateTime? lastLoaded = null;
 
         // TALRATIX_LIB database
-        private LibraryOptions.CircParamsByLocationType paramsByLocation = LibraryOptions.CircParamsByLocationType.login;
+        private LibraryOptions.CircParamsByLocationType paramsByLocation = LibraryOptions.CircParamsByLocationType.Yes;
         private bool calendarByLocation = false;
         private bool doubleEntryAccounts = false;
         private bool statsUnique = false;
@@ -50,11 +50,11 @@ namespace Talratix.Circulation.Parameters
         private DateTime borRegistrationEndDate = DateTime.Today.AddDays(1);
         private int borMemoDeleteDays = 9999;
         private bool loanbyItemStats = false;
-        private LibraryOptions.BorrowerOrItemChargesType checkBorOrItemFines = LibraryOptions.BorrowerOrItemChargesType.borrowerFine;
+        private LibraryOptions.BorrowerOrItemChargesType checkBorOrItemFines = LibraryOptions.BorrowerOrItemChargesType.Borrower;
         private int borHistoryToRetain = 0;
         private bool confirmCreditMessage = false;
         private int daysIncDateDueHoliday = 1;
-        private LibraryOptions.MemoReserveType memoLibraryReserve = LibraryOptions.MemoReserveType.Login;
+        private LibraryOptions.MemoReserveType memoLibraryReserve = LibraryOptions.MemoReserveType.No;
         private bool memoBorReserveReturn = false;
         private int keepReserveDays = 1;
         private string resColListSequence = "";
@@ -759,15 +759,15 @@ namespace Talratix.Circulation.Parameters
 
             if (borrowerTypeParam != null)
             {
-                if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.login))
+                if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Yes))
                 {
                     foundAt = borrowerTypeParam.BorrowerTypeItems.FindIndex(delegate(BorrowerTypeItem b) { return b.Code.Equals(code); });
                 }
-                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.process))
+                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.No))
                 {
                     foundAt = borrowerTypeParam.BorrowerTypeItems.FindIndex(delegate(BorrowerTypeItem b) { return b.Code.Equals(code); });
                 }
-                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.specific))
+                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Group))
                 {
                     foundAt = borrowerTypeParam.BorrowerTypeItems.FindIndex(delegate(BorrowerTypeItem b) { return b.Code.Equals(code) && b.LocationCode.Equals(GetGroup(locationCode)); });
                 }
@@ -792,15 +792,15 @@ namespace Talratix.Circulation.Parameters
 
             if (borrowerTypeParam != null)
             {
-                if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.login))
+                if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Yes))
                 {
                     foundAt = borrowerTypeParam.BorrowerTypeLoans.FindIndex(delegate(BorrowerTypeItem b) { return b.Code.Equals(code); });
                 }
-                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.process))
+                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.No))
                 {
                     foundAt = borrowerTypeParam.BorrowerTypeLoans.FindIndex(delegate(BorrowerTypeItem b) { return b.Code.Equals(code); });
                 }
-                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.specific))
+                else if (paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Group))
                 {
                     foundAt = borrowerTypeParam.BorrowerTypeLoans.FindIndex(delegate(BorrowerTypeItem b) { return b.Code.Equals(code) && b.LocationCode.Equals(GetGroup(locationCode)); });
                 }
@@ -997,7 +997,7 @@ namespace Talratix.Circulation.Parameters
             LibraryOptions libraryOption = new LibraryOptions();
             libraryOption.ConnectionString = connectStringLIB;
 
-            libraryOption.Where.Code.Value = LibraryOptions.OtherParameterType.locationsvalid;
+            libraryOption.Where.Code.Value = LibraryOptions.OtherParameterType.VALID_BOR.ToString();
             libraryOption.Where.Value.Value = "Y";
 
             if (libraryOption.Query.Load())
@@ -1031,15 +1031,17 @@ namespace Talratix.Circulation.Parameters
             // group location list.
             libraryOption.Query.OpenWhereParenthesis();
 
-            libraryOption.Where.Code.Value = LibraryOptions.OtherParameterType.locationsvalid;
+            libraryOption.Where.Code.Value = LibraryOptions.OtherParameterType.VALID_BOR.ToString();
             libraryOption.Where.Value.Value = "Y";
 
             libraryOption.Query.CloseWhereParenthesis();
             libraryOption.Query.AddWhereConjunction(WhereParameter.ConjunctionType.Or);
             libraryOption.Query.OpenWhereParenthesis();
 
-            libraryOption.Where.TearOff.Code.Value = LibraryOptions.OtherParameterType.locationsin;
-            libraryOption.Where.TearOff.Code.Conjunction = WhereParameter.ConjunctionType.And;
+            // Each TearOff access adds a new parameter, so the value and conjunction are set on one.
+            WhereParameter circLocations = libraryOption.Where.TearOff.Code;
+            circLocations.Value = LibraryOptions.OtherParameterType.VALID_ENQ.ToString();
+            circLocations.Conjunction = WhereParameter.ConjunctionType.And;
             libraryOption.Where.TearOff.Value.Value = 'Y';
 
             libraryOption.Query.CloseWhereParenthesis();
@@ -1397,89 +1399,89 @@ namespace Talratix.Circulation.Parameters
 
 
                 paramsByLocation = libOptions.GetCircParamsByLocation();
-                calendarByLocation = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.clperloc);
-                doubleEntryAccounts = libOptions.GetBoolParameter(LibraryOptions.SystemParameterType.feedouble);
-                statsUnique = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.uniquestats);
-                groupRestrictions = libOptions.GetBoolParameter(LibraryOptions.SystemParameterType.groupuseractive);
-                superGroup = libOptions.GetStringParameter(LibraryOptions.SystemParameterType.groupsadmin);
+                calendarByLocation = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.CLDR_PARAMS_BY_LOC);
+                doubleEntryAccounts = libOptions.GetBoolParameter(LibraryOptions.SystemParameterType.CIRC_FIN_PROHIBIT_UPDATES);
+                statsUnique = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.STATS_UNIQUE);
+                groupRestrictions = libOptions.GetBoolParameter(LibraryOptions.SystemParameterType.LIB_GROUP_RESTRICT);
+                superGroup = libOptions.GetStringParameter(LibraryOptions.SystemParameterType.LIB_GROUP_SUPER);
 
                 // Cataloguing
-                autoReceiptumber = libOptions.GetBoolParameter(LibraryOptions.SystemParameterType.autoreceipt);
+                autoReceiptumber = libOptions.GetBoolParameter(LibraryOptions.SystemParameterType.AUTO_RECEIPT_NO);
 
                 // Borrowers
-                if (libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.memmonapply) != null) borRegistrationMonths = libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.memmonapply).Value;
+                if (libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.INST_REG_PERIOD) != null) borRegistrationMonths = libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.INST_REG_PERIOD).Value;
 
                 // The fixed registration end date is only used when no period in months is set.
                 if (borRegistrationMonths.Equals(0))
                 {
-                    if (libOptions.GetDateTimeParameter(LibraryOptions.BorrowerParameterType.memdatepay) != null) borRegistrationEndDate = libOptions.GetDateTimeParameter(LibraryOptions.BorrowerParameterType.memdatepay).Value;
+                    if (libOptions.GetDateTimeParameter(LibraryOptions.BorrowerParameterType.INST_REG_END) != null) borRegistrationEndDate = libOptions.GetDateTimeParameter(LibraryOptions.BorrowerParameterType.INST_REG_END).Value;
                 }
 
-                if (libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.memodays) != null)
+                if (libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.INST_BOR_MEMO_EXP) != null)
                 {
-                    borMemoDeleteDays = libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.memodays).Value;
+                    borMemoDeleteDays = libOptions.GetIntParameter(LibraryOptions.BorrowerParameterType.INST_BOR_MEMO_EXP).Value;
                 }
 
                 // Circulation
-                loanbyItemStats = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.allitemloan);
+                loanbyItemStats = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_BOR_STATS);
                 checkBorOrItemFines = libOptions.GetBorrowerOrItemCharges();
-                borHistoryToRetain = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.holdisshis, borHistoryToRetain);
-                confirmCreditMessage = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.confcredmsgloc);
-                daysIncDateDueHoliday = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.cldincheck, daysIncDateDueHoliday);
+                borHistoryToRetain = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.INST_CNT_LAST_BOR, borHistoryToRetain);
+                confirmCreditMessage = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_CONF_CREDIT);
+                daysIncDateDueHoliday = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.INST_DUE_ADJUST, daysIncDateDueHoliday);
                 memoLibraryReserve = libOptions.GetMemoReserve();
-                memoBorReserveReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.resmemotor);
-                keepReserveDays = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.keepresdays, keepReserveDays);
-                resColListSequence = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.rescolseq);
-                lastReturnDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.cllastdate, lastReturnDate);
-                statsCacheSize = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.fromdate, statsCacheSize);
-                hourlyLoansOvernight = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.hourlyloanovernight);
-                minsIncTimeDueOvernight = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.minsduetime, minsIncTimeDueOvernight);
-                finesFromGrace = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.finesfromgrace);
-                finesChuteYes = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.fineschuteyes);
-                finesReturnsYes = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.finesretyes);
-                noMessageReturnsLoc = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.nomsgretloc);
-                messageOnILLReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.msgretill);
-                returnsBorFinesCollect = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.borcollectret);
-                issuesBorFinesCollect = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.borcollectiss);
-                loanLimitsByGroup = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.resgroup);
-                reportIssuesAll = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.allRegions);
-                reportIssuesLoans = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.loanRegions);
-                reportIssuesNewLoans = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.newLoanRegions);
-                chuteNotReturns = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.chutenotret);
-                borHistMaxDaysMessage = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.borhistdetail, borHistMaxDaysMessage);
-                fineMaxToItemCost = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.fineno25pc);
-                closedDays = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.closeddays);
-                endOfTermDueDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.lastdatetime, endOfTermDueDate);
-                endOfSemesterDueDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.semester, endOfSemesterDueDate);
-                endOfYearDueDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.year, endOfYearDueDate);
-                issDueDateGreaterILLReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.issilllast);
-                renDueDateGreaterILLReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.renilllast);
-                borrowerImage = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.photoloc);
-                bookingIncMinutes = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.bookmins, bookingIncMinutes);
-                displaySubItemsOnReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.retsubitemshow);
-                renOverDueNoOverride = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.renoveroff);
-                claimedReturnProcess = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.claimedProc);
-                fineForClosedDays = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.fineclosed);
-                renewFromDueDate = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.finefromdue);
+                memoBorReserveReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_MEMO_RETURN);
+                keepReserveDays = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.INST_RES_KEEP_FOR, keepReserveDays);
+                resColListSequence = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.RES_LIST_SEQUENCE);
+                lastReturnDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.INST_LAST_RETDATE, lastReturnDate);
+                statsCacheSize = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.INST_STATS_CACHE, statsCacheSize);
+                hourlyLoansOvernight = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_OVERNIGHT);
+                minsIncTimeDueOvernight = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.INST_OPEN_ADJUST, minsIncTimeDueOvernight);
+                finesFromGrace = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_GRACE_FINE);
+                finesChuteYes = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_FINE_CHUTE);
+                finesReturnsYes = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_FINE_RETURN);
+                noMessageReturnsLoc = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_FORLOC_RETURN);
+                messageOnILLReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_ILL_RETURN);
+                returnsBorFinesCollect = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_RETN_COLLECT);
+                issuesBorFinesCollect = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_ISSUE_COLLECT);
+                loanLimitsByGroup = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.INST_ITE_END);
+                reportIssuesAll = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.ISSUES_RPT_FULL);
+                reportIssuesLoans = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.ISSUES_RPT_ISS);
+                reportIssuesNewLoans = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.ISSUES_RPT_NEWISS);
+                chuteNotReturns = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.ATOP_CHUTE_RETURNS);
+                borHistMaxDaysMessage = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.CIRC_BOR_HIST_MAX, borHistMaxDaysMessage);
+                fineMaxToItemCost = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.CIRC_MAX_FINE_COST);
+                closedDays = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.CLDR_CLOSED_DAYS);
+                endOfTermDueDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.CIRC_END_OF_TERM, endOfTermDueDate);
+                endOfSemesterDueDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.CIRC_END_OF_SEMESTER, endOfSemesterDueDate);
+                endOfYearDueDate = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.CIRC_END_OF_YEAR, endOfYearDueDate);
+                issDueDateGreaterILLReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.CIRC_ISS_EXCEED_ILL_DATE);
+                renDueDateGreaterILLReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.CIRC_REN_EXCEED_ILL_DATE);
+                borrowerImage = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.CIRC_IMAGE_CHECK);
+                bookingIncMinutes = GetInstallationParam(libOptions, LibraryOptions.CirculationParameterType.CIRC_BOOK_DEF, bookingIncMinutes);
+                displaySubItemsOnReturn = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.SHOW_SUBS_ON_RETURN);
+                renOverDueNoOverride = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.ALLOW_RENEW_IF_OVERDUE);
+                claimedReturnProcess = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.CLAIM_RET_PROCESS);
+                fineForClosedDays = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.FINE_CLOSED_DAYS);
+                renewFromDueDate = libOptions.GetBoolParameter(LibraryOptions.CirculationParameterType.RENEW_FROM_DUE_DATE);
 
                 // OPEN-only options are read just for the OPEN parameter type and keep their field
                 // defaults otherwise.
                 if (paramType.Equals(CircParams.ParameterType.OPEN))
                 {
                     // OPEN
-                    oPENenable = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.openapp);
-                    borrowerPIN = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.borrowerpin);
-                    itemOverdueDays = GetInstallationParam(libOptions, LibraryOptions.OtherParameterType.overdueperiod, itemOverdueDays);
-                    maxAmountOwing = GetInstallationParam(libOptions, LibraryOptions.OtherParameterType.totalfines, maxAmountOwing);
-                    reserveOnLoanOnly = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.issonly);
+                    oPENenable = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.OPEN_ENABLE);
+                    borrowerPIN = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.OPEN_PIN_REQUIRED);
+                    itemOverdueDays = GetInstallationParam(libOptions, LibraryOptions.OtherParameterType.OPEN_MAX_OVERDUE_DAYS, itemOverdueDays);
+                    maxAmountOwing = GetInstallationParam(libOptions, LibraryOptions.OtherParameterType.OPEN_MAX_AMOUNT_OWING, maxAmountOwing);
+                    reserveOnLoanOnly = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.OPEN_RESERVE_ONLOAN_ONLY);
                     reserveAllOrFirst = libOptions.GetOPENReserveAllOrFirst();
-                    oPENDefaultBorrowerType = libOptions.GetStringParameter(LibraryOptions.OtherParameterType.defaultborrowertype);
-                    oPENDefaultBorrowerStatus = libOptions.GetStringParameter(LibraryOptions.OtherParameterType.defaultborrowerstatus);
-                    resAvailAtCollectLocation = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.reservatcollect);
-                    oPENSearchTermLogging = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.searchtermlog);
+                    oPENDefaultBorrowerType = libOptions.GetStringParameter(LibraryOptions.OtherParameterType.OPEN_DEFAULT_BOR_TYPE);
+                    oPENDefaultBorrowerStatus = libOptions.GetStringParameter(LibraryOptions.OtherParameterType.OPEN_DEFAULT_BOR_STATUS);
+                    resAvailAtCollectLocation = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.OPEN_RESRET_WAIT);
+                    oPENSearchTermLogging = libOptions.GetBoolParameter(LibraryOptions.OtherParameterType.OPEN_SEARCH_LOGGING);
 
                     // Borrower Image
-                    imagePath = libOptions.GetStringParameter(LibraryOptions.OtherParameterType.imagepath);
+                    imagePath = libOptions.GetStringParameter(LibraryOptions.OtherParameterType.PICTURES);
                 }
             }
         }
@@ -1560,13 +1562,13 @@ namespace Talratix.Circulation.Parameters
 
                     // Unless parameters follow the login location, the closed-days setting is read
                     // per location and passed in place of the login location.
-                    if (!paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.login))
+                    if (!paramsByLocation.Equals(LibraryOptions.CircParamsByLocationType.Yes))
                     {
                         LibraryOptions libOptions = new LibraryOptions();
                         libOptions.ConnectionString = connectStringLIB;
                         libOptions.CurrentLocationCode = onelocation;
 
-                        innerLocation = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.closeddays);
+                        innerLocation = libOptions.GetStringParameter(LibraryOptions.CirculationParameterType.CLDR_CLOSED_DAYS);
                     }
 
                     locationCalendar.Load(this, onelocation, innerLocation);
@@ -1607,7 +1609,7 @@ namespace Talratix.Circulation.Parameters
                 BorrowerTypes borrowerTypes = new BorrowerTypes();
                 borrowerTypes.ConnectionString = connectStringLOCAL;
 
-                borrowerTypes.Query.AddOrderBy(_BorrowerTypes.ColumnNames.Code, WhereParameter.DirectionType.Asc);
+                borrowerTypes.Query.AddOrderBy(_BorrowerTypes.ColumnNames.Code, WhereParameter.DirectionType.ASC);
 
                 borrowerTypeParams.Clear();
 
