@@ -558,9 +558,10 @@ namespace Talratix.Cataloguing
 								authoritySee.Rewind();
 								do
 								{
-									// See references are matched on SeeId, while see-also rows are
-									// removed when the authority is on either side of the link.
-									if (authoritySee.SeeId.Value.Equals(authorityId))
+									// Links from other authorities are matched on the authority they
+									// point at, while the authority's own see-also rows are removed
+									// when it is on either side of the link.
+									if (authoritySee.SeeAlsoId.Value.Equals(authorityId))
 									{
 										authoritySee.DeleteRow();
 									}
@@ -656,13 +657,12 @@ namespace Talratix.Cataloguing
 							{
 								if (catalogueSubfields.CatalogueTagId.Value.Equals(nonAuthorityId))
 								{
+									// The LongId is read before the row is deleted, as a deleted row
+									// can no longer be read.
+									longId = catalogueSubfields.LongId.Value;
 									catalogueSubfields.DeleteRow();
 
-									longId = catalogueSubfields.LongId.Value;
-									// LongId 0 also passes this test, so long rows with id 0 would
-									// be removed too; the LongId is read after DeleteRow on the
-									// same current row.
-									if (longId >= 0)
+									if (longId > 0)
 									{
 										catalogueLong.Rewind();
 										do
@@ -946,13 +946,12 @@ namespace Talratix.Cataloguing
 				// leaves the group unset.
 				switch (catalogueParameters.NewCatalogueTagGroup)
 				{
-					case LibraryOptions.NewCatalogueTagGroupType.ParentCatalogue:
+					case LibraryOptions.NewCatalogueTagGroupType.Catalogue:
 
 						catalogueTag.LibraryGroupCode = catalogue.LibraryGroupCode;
 						break;
 
-					case LibraryOptions.NewCatalogueTagGroupType.Editor:
-					case LibraryOptions.NewCatalogueTagGroupType.EditorWhenMixed:
+					case LibraryOptions.NewCatalogueTagGroupType.Login:
 
 						catalogueTag.LibraryGroupCode = this.libraryGroup;
 						break;
@@ -1129,9 +1128,8 @@ namespace Talratix.Cataloguing
 					if (authorityId > 0)
 					{
 						searchClause = _AuthoritySubfield.ColumnNames.AuthorityId + " = " + authorityId.ToString();
-						// Descending sequence order means subfields are added to the display field
-						// in reverse of their stored order.
-						searchOrder = _AuthoritySubfield.ColumnNames.Sequence + " " + WhereParameter.DirectionType.Descending.ToString();
+						// Subfields are added to the display field in their stored order.
+						searchOrder = _AuthoritySubfield.ColumnNames.Sequence + " " + WhereParameter.DirectionType.ASC.ToString();
 						// Only added rows and the original versions of modified rows are selected;
 						// deleted rows drop out, so a tag removed in this session does not
 						// reappear on a display line.
@@ -1158,7 +1156,7 @@ namespace Talratix.Cataloguing
 					if (nonAuthorityId > 0)
 					{
 						searchClause = _CatalogueSubfield.ColumnNames.CatalogueTagId + " = " + nonAuthorityId.ToString();
-						searchOrder = _CatalogueSubfield.ColumnNames.Sequence + " " + WhereParameter.DirectionType.Descending.ToString();
+						searchOrder = _CatalogueSubfield.ColumnNames.Sequence + " " + WhereParameter.DirectionType.ASC.ToString();
 						DataRow[] subfieldResults = catalogueSubfields.Select(searchClause, searchOrder, DataViewRowState.Added | DataViewRowState.ModifiedOriginal);
 						if (subfieldResults.Length > 0)
 						{

@@ -28,7 +28,7 @@ namespace Talratix.Cataloguing
       defaultAuthoritySecurity = 0;
       defaultCatalogueSecurity = 0;
       defaultTagSecurity = 0;
-      newCatalogueTagGroup = LibraryOptions.NewCatalogueTagGroupType.OneRecordForEachItem;
+      newCatalogueTagGroup = LibraryOptions.NewCatalogueTagGroupType.NoValue;
       createAuthorityAudit = false;
       defaultOpacRestriction = false;
     }
@@ -126,13 +126,13 @@ namespace Talratix.Cataloguing
 
       libraryOptions.ConnectionString = libConnection;
 
-      defaultAuthoritySecurity = GetSecurityParameter(LibraryOptions.SystemParameterType.DefaultAuthoritySecurity);
-      defaultCatalogueSecurity = GetSecurityParameter(LibraryOptions.SystemParameterType.DefaultCatalogueSecurity);
-      defaultTagSecurity = GetSecurityParameter(LibraryOptions.SystemParameterType.DefaultTagSecurity);
+      defaultAuthoritySecurity = GetSecurityParameter(LibraryOptions.SystemParameterType.AUT_SECURITY_DEFAULT);
+      defaultCatalogueSecurity = GetSecurityParameter(LibraryOptions.SystemParameterType.CAT_SECURITY_DEFAULT);
+      defaultTagSecurity = GetSecurityParameter(LibraryOptions.SystemParameterType.TAG_SECURITY_DEFAULT);
       // Tag grouping and both flags are read per location; the security levels are system-wide.
       newCatalogueTagGroup = libraryOptions.GetNewCatalogueTagGroup(locationCode);
-      createAuthorityAudit = libraryOptions.GetBoolParameter(LibraryOptions.OtherParameterType.CreateAuthorityAudit, locationCode);
-      defaultOpacRestriction = libraryOptions.GetBoolParameter(LibraryOptions.CatalogueParameterType.DefaultToOpacRestricted, locationCode);
+      createAuthorityAudit = libraryOptions.GetBoolParameter(LibraryOptions.OtherParameterType.INST_AUDIT_AUTH, locationCode);
+      defaultOpacRestriction = libraryOptions.GetBoolParameter(LibraryOptions.CatalogueParameterType.CAT_OPAC_RESTRICT, locationCode);
 
       LoadStopList();
     }

@@ -59,10 +59,10 @@ namespace Talratix.Cataloguing
 
         public bool IsDisplayTag(string tag)
         {
-            return (line1DisplayTags.Exists(f => f.Tag.Equals(tag)) ||
-                    line2DisplayTags.Exists(f => f.Tag.Equals(tag)) ||
-                    line3DisplayTags.Exists(f => f.Tag.Equals(tag)) ||
-                    line4DisplayTags.Exists(f => f.Tag.Equals(tag)));
+            return (line1DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)) ||
+                    line2DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)) ||
+                    line3DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)) ||
+                    line4DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)));
         }
 
         /// <summary>
@@ -72,19 +72,19 @@ namespace Talratix.Cataloguing
         public CatalogueDisplayLineType GetDisplayLine(string tag)
         {
             CatalogueDisplayLineType line = CatalogueDisplayLineType.None;
-            if (line1DisplayTags.Exists(f => f.Tag.Equals(tag)))
+            if (line1DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)))
             {
                 line = CatalogueDisplayLineType.Line1;
             }
-            else if (line2DisplayTags.Exists(f => f.Tag.Equals(tag)))
+            else if (line2DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)))
             {
                 line = CatalogueDisplayLineType.Line2;
             }
-            else if (line3DisplayTags.Exists(f => f.Tag.Equals(tag)))
+            else if (line3DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)))
             {
                 line = CatalogueDisplayLineType.Line3;
             }
-            else if (line4DisplayTags.Exists(f => f.Tag.Equals(tag)))
+            else if (line4DisplayTags.Exists(f => f.Tag.ToString("000").Equals(tag)))
             {
                 line = CatalogueDisplayLineType.Line4;
             }

@@ -26,22 +26,22 @@ namespace Talratix.Cataloguing
 
       // Load up the tag parmeters list
       libraryOptions.ConnectionString = libConnection;
-      List<string> isbnTagList = GetTagList(LibraryOptions.CatalogueParameterType.IsbnTags);
-      List<string> issnTagList = GetTagList(LibraryOptions.CatalogueParameterType.IssnTags);
-      List<string> orderTagList = GetTagList(LibraryOptions.CatalogueParameterType.OrderTags);
-      List<string> matchTagList = GetTagList(LibraryOptions.CatalogueParameterType.MatchTags);
-      List<string> orderMatchTagList = GetTagList(LibraryOptions.CatalogueParameterType.OrderMatchTags);
-      List<string> stoplistInd1TagList = GetTagList(LibraryOptions.CatalogueParameterType.Stoplist_Ind1);
-      List<string> stoplistInd2TagList = GetTagList(LibraryOptions.CatalogueParameterType.Stoplist_Ind2);
+      List<string> isbnTagList = GetTagList(LibraryOptions.CatalogueParameterType.INST_ISBN_TAGS);
+      List<string> issnTagList = GetTagList(LibraryOptions.CatalogueParameterType.INST_ISSN_TAGS);
+      List<string> orderTagList = GetTagList(LibraryOptions.CatalogueParameterType.INST_AOL_TAGS);
+      List<string> matchTagList = GetTagList(LibraryOptions.CatalogueParameterType.INST_ABN_MATCH);
+      List<string> orderMatchTagList = GetTagList(LibraryOptions.CatalogueParameterType.INST_AOL_MATCH);
+      List<string> stoplistInd1TagList = GetTagList(LibraryOptions.CatalogueParameterType.MARC_STOPLIST_TAGS_IND1);
+      List<string> stoplistInd2TagList = GetTagList(LibraryOptions.CatalogueParameterType.INST_STOPLIST_TAGS);
 
       TagParametersView tagParametersView = new TagParametersView();
       tagParametersView.ConnectionString = localConnection;
       // Rows are ordered by tag number then subfield sequence so that all rows of one tag arrive
       // together; the grouping loop below relies on this.
       tagParametersView.Query.AddOrderBy(TagParametersView.ColumnNames.TagNumber,
-                                        WhereParameter.DirectionType.Ascending);
+                                        WhereParameter.DirectionType.ASC);
       tagParametersView.Query.AddOrderBy(TagParametersView.ColumnNames.SubfieldSequence,
-                                        WhereParameter.DirectionType.Ascending);
+                                        WhereParameter.DirectionType.ASC);
       if (tagParametersView.Query.Load())
       {
         int lastTag = -1;
@@ -346,13 +346,13 @@ namespace Talratix.Cataloguing
     {
       List<string> tagList = new List<string>();
 
-      if (installationParameter == LibraryOptions.CatalogueParameterType.IsbnTags ||
-          installationParameter == LibraryOptions.CatalogueParameterType.IssnTags ||
-          installationParameter == LibraryOptions.CatalogueParameterType.OrderTags ||
-          installationParameter == LibraryOptions.CatalogueParameterType.MatchTags ||
-          installationParameter == LibraryOptions.CatalogueParameterType.OrderMatchTags ||
-          installationParameter == LibraryOptions.CatalogueParameterType.Stoplist_Ind1 ||
-          installationParameter == LibraryOptions.CatalogueParameterType.Stoplist_Ind2)
+      if (installationParameter == LibraryOptions.CatalogueParameterType.INST_ISBN_TAGS ||
+          installationParameter == LibraryOptions.CatalogueParameterType.INST_ISSN_TAGS ||
+          installationParameter == LibraryOptions.CatalogueParameterType.INST_AOL_TAGS ||
+          installationParameter == LibraryOptions.CatalogueParameterType.INST_ABN_MATCH ||
+          installationParameter == LibraryOptions.CatalogueParameterType.INST_AOL_MATCH ||
+          installationParameter == LibraryOptions.CatalogueParameterType.MARC_STOPLIST_TAGS_IND1 ||
+          installationParameter == LibraryOptions.CatalogueParameterType.INST_STOPLIST_TAGS)
       {
         string stringTagList = libraryOptions.GetStringParameter(installationParameter);
         if (!string.IsNullOrEmpty(stringTagList))

@@ -198,8 +198,8 @@ namespace Talratix.InterLibraryLoans
 			get { return formCode; }
 			set
 			{
-				// Only codes present in the SimpleForm table are accepted. Anything else throws.
-				if (codeCache.CodeExists(CodeCache.CodeTableType.SimpleForm, value))
+				// Only codes present in the StockitemForms table are accepted. Anything else throws.
+				if (codeCache.CodeExists(CodeCache.CodeTableType.StockitemForms, value))
 				{
 					formCode = value.Trim().ToUpper();
 				}
@@ -217,8 +217,8 @@ namespace Talratix.InterLibraryLoans
 			get { return statsCode; }
 			set
 			{
-				// Only codes present in the StatTypes table are accepted. Anything else throws.
-				if (codeCache.CodeExists(CodeCache.CodeTableType.StatTypes, value))
+				// Only codes present in the StockitemStatsCodes table are accepted. Anything else throws.
+				if (codeCache.CodeExists(CodeCache.CodeTableType.StockitemStatsCodes, value))
 				{
 					statsCode = value.Trim().ToUpper();
 				}
@@ -671,13 +671,13 @@ namespace Talratix.InterLibraryLoans
 				codeCache = new CodeCache(libConnection, localConnection);
 			}
 			codeCache.AddTable(CodeCache.CodeTableType.LibraryLocations);
-			codeCache.AddTable(CodeCache.CodeTableType.FormTexts);
-			codeCache.AddTable(CodeCache.CodeTableType.SimpleForm);
-			codeCache.AddTable(CodeCache.CodeTableType.StatTypes);
+			codeCache.AddTable(CodeCache.CodeTableType.StockitemForms);
+			codeCache.AddTable(CodeCache.CodeTableType.StockitemForms);
+			codeCache.AddTable(CodeCache.CodeTableType.StockitemStatsCodes);
 
 			// Circulation parameters passed to ctor retures ALL parameters including
 			// server side.
-			circParams = new CircParams(CircParams.ParameterType.Both, libConnection, localConnection, statsConnection);
+			circParams = new CircParams(CircParams.ParameterType.Normal, libConnection, localConnection, statsConnection, null, null);
 			circParams.Load(locationCode, user);
 
 			// Get the item parameters.
@@ -951,7 +951,7 @@ namespace Talratix.InterLibraryLoans
 			// Records one new-ILL statistic at the login location, with zero cost, using the
 			// default form and stats codes.
 			stats.WriteStatistic(
-				StatisticsCodes.StatsType.InterLibraryLoanNew,
+				StatisticsCodes.StatsType.NewILL,
 				locationCode, illStockDefaults.FormCode,
 				illStockDefaults.StatsCode, 1, 0.00M);
 
