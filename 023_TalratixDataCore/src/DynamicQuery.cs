@@ -754,8 +754,7 @@ namespace Talratix.Data.Core
                                     }
 
                                     sql.Append(column + " between :" + i.ToString());
-                                    i++;
-                                    sql.Append(" and :" + i.ToString());
+                                    sql.Append(" and :" + (i + 1).ToString());
 
                                     startParam.Value = where.BetweenStartValue;
                                     endParam.Value = where.BetweenEndValue;

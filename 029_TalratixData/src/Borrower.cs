@@ -10,15 +10,9 @@ namespace Talratix.Data
         /// <summary>
         /// This class provides access to the domain values for database columns.
         /// </summary>
-        public class _BorrowerCodeValues : DataEntityCodes
+        public partial class _BorrowerCodeValues : DataEntityCodes
         {
 
-            private Dictionary<System.Object, System.Object> startLocationCodeValues;
-            private Dictionary<System.Object, System.Object> statusCodeValues;
-            private Dictionary<System.Object, System.Object> typeCodeValues;
-            private Dictionary<System.Object, System.Object> useEmailForNoticesValues;
-            private Dictionary<System.Object, System.Object> excludeFromDebtCollectionValues;
-            private Dictionary<System.Object, System.Object> allowSmartPhoneNoticesValues;
 
             /// <summary>
             /// Gets a lookup hashtable of StartLocationCode
@@ -159,7 +153,7 @@ namespace Talratix.Data
                 // display mode; otherwise each entry pairs a code with its description.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    tmpHashTable = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    tmpHashTable = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

@@ -2,7 +2,6 @@ namespace Talratix.Data {
     using System;
     using System.Collections.Generic;
     using System.Data.SqlTypes;
-    using Oracle.ManagedDataAccess.Types;
     using Oracle.ManagedDataAccess.Client;
     using Talratix.Data.Core;
 	
@@ -33,7 +32,7 @@ namespace Talratix.Data {
                 // alone.
                 if (keyColumn.Equals(valueColumn)) 
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);         
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);         
                 } 
                 else 
                 {  

@@ -37,11 +37,11 @@ public class _PeriodicalStockDefaults_CodesLookup : Talratix.Data.Core.DataEntit
             // When key and value name the same column, only the key is shown.
             if (keyColumn.Equals(valueColumn))
             {
-                ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyOnly);
+                ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Key);
             }
             else
             {
-                ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndDescription);
+                ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
             }
         }
 

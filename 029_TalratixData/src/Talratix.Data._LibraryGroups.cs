@@ -14,7 +14,7 @@ namespace Talratix.Data
         
 			this.Table = "LIB_GROUPS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.ITEMS;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 		
@@ -176,7 +176,7 @@ namespace Talratix.Data
                     colData.Add(column);
                 }
             }
-            Talratix.Data.Core.Table mainTable = new Talratix.Data.Core.Table("LibraryGroups", "LIB_GROUPS", Talratix.Data.Core.DataEntity.TalratixDatabase.ITEMS.ToString(), false, colData);
+            Talratix.Data.Core.Table mainTable = new Talratix.Data.Core.Table("LibraryGroups", "LIB_GROUPS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, colData);
 
             return mainTable;
         }
@@ -202,7 +202,7 @@ namespace Talratix.Data
                     colData.Add(column);
                 }
             }
-            Talratix.Data.Core.Table mainTable = new Talratix.Data.Core.Table("LibraryGroups", "LIB_GROUPS", Talratix.Data.Core.DataEntity.TalratixDatabase.ITEMS.ToString(), false, colData);
+            Talratix.Data.Core.Table mainTable = new Talratix.Data.Core.Table("LibraryGroups", "LIB_GROUPS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, colData);
 
             return mainTable;
         }

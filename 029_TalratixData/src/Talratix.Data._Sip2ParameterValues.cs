@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using Oracle.ManagedDataAccess.Client;
 using System.Text;
 using Talratix.Data.Core;
 
@@ -186,6 +187,81 @@ strSql.AppendLine("ID = ?");
       return cmd;
     }
 
+    override protected OracleCommand CreateInsertCommandO()
+    {
+      OracleCommand cmd = new OracleCommand();
+
+      StringBuilder strSql = new StringBuilder();
+      
+strSql.AppendLine("Insert Into " +  this.Table );
+strSql.AppendLine("(ID, VALUE)");
+strSql.AppendLine("Values");
+strSql.AppendLine("(:1, :2)");
+
+      cmd.CommandText = strSql.ToString();
+
+      OracleParameter param = null;
+
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Current;
+
+      param = cmd.Parameters.Add(ParametersOracle.Value);     
+      param.SourceColumn = ColumnNames.Value;
+      param.SourceVersion = DataRowVersion.Current;
+
+      return cmd;
+    }
+
+    override protected OracleCommand CreateUpdateCommandO()
+    {
+      OracleCommand cmd = new OracleCommand();
+
+      StringBuilder strSql = new StringBuilder();
+
+strSql.AppendLine("Update " +  this.Table );
+strSql.AppendLine("Set ");
+strSql.AppendLine("ID = :1,");
+strSql.AppendLine("VALUE = :2");
+strSql.AppendLine("Where");
+strSql.AppendLine("ID = :3");
+      cmd.CommandText = strSql.ToString();
+
+      OracleParameter param = null;   
+
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Current;
+      param = cmd.Parameters.Add(ParametersOracle.Value);     
+      param.SourceColumn = ColumnNames.Value;
+      param.SourceVersion = DataRowVersion.Current;
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Original;
+
+      return cmd;
+    }
+
+    override protected OracleCommand CreateDeleteCommandO()
+    {
+      OracleCommand cmd = new OracleCommand();
+
+      StringBuilder strSql = new StringBuilder();
+
+strSql.AppendLine("Delete From " +  this.Table );
+strSql.AppendLine("Where");
+strSql.AppendLine("ID = :1");
+      cmd.CommandText = strSql.ToString();
+
+      OracleParameter param = null;   
+
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Original;
+
+      return cmd;
+    }
+
 		/// <summary>
 		/// Each property is cached after first use, so repeated access returns the same parameter
 		/// and registers it once; TearOff registers a new one on every read.
@@ -254,7 +330,11 @@ strSql.AppendLine("ID = ?");
 				{
 					get
 					{
-						WhereParameter parm = new WhereParameter(ColumnNames.Id, Parameters.Id);
+						WhereParameter parm;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parm = new WhereParameter(ColumnNames.Id, ParametersOracle.Id);
+						else
+							parm = new WhereParameter(ColumnNames.Id, Parameters.Id);
 						this.whereClause.entity.Query.AddWhereParameter(parm);
 						return parm;
 					}
@@ -264,7 +344,11 @@ strSql.AppendLine("ID = ?");
 				{
 					get
 					{
-						WhereParameter parm = new WhereParameter(ColumnNames.Value, Parameters.Value);
+						WhereParameter parm;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parm = new WhereParameter(ColumnNames.Value, ParametersOracle.Value);
+						else
+							parm = new WhereParameter(ColumnNames.Value, Parameters.Value);
 						this.whereClause.entity.Query.AddWhereParameter(parm);
 						return parm;
 					}
@@ -483,6 +567,26 @@ strSql.AppendLine("ID = ?");
         {
           // VALUE binds as a Unicode string with a size of 250.
           return new OleDbParameter("@VALUE", OleDbType.VarWChar, 250);
+        }
+      }
+      
+    }
+
+    protected class ParametersOracle
+    {         
+      public static OracleParameter Id 
+      {
+        get 
+        {
+          return new OracleParameter("@ID", OracleDbType.Int32);
+        }
+      }
+      
+      public static OracleParameter Value 
+      {
+        get 
+        {
+          return new OracleParameter("@VALUE", OracleDbType.NVarchar2, 250);
         }
       }
       

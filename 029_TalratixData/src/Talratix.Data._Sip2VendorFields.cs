@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using Oracle.ManagedDataAccess.Client;
 using System.Text;
 using Talratix.Data.Core;
 
@@ -253,6 +254,113 @@ strSql.AppendLine("NUMBER = ?");
       return cmd;
     }
 
+    override protected OracleCommand CreateInsertCommandO()
+    {
+      OracleCommand cmd = new OracleCommand();
+
+      StringBuilder strSql = new StringBuilder();
+      
+strSql.AppendLine("Insert Into " +  this.Table );
+strSql.AppendLine("(ID, NAME, NUMBER, TYPE)");
+strSql.AppendLine("Values");
+strSql.AppendLine("(:1, :2, :3, :4)");
+
+      cmd.CommandText = strSql.ToString();
+
+      OracleParameter param = null;
+
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Current;
+
+      param = cmd.Parameters.Add(ParametersOracle.Name);     
+      param.SourceColumn = ColumnNames.Name;
+      param.SourceVersion = DataRowVersion.Current;
+
+      param = cmd.Parameters.Add(ParametersOracle.Number);     
+      param.SourceColumn = ColumnNames.Number;
+      param.SourceVersion = DataRowVersion.Current;
+
+      param = cmd.Parameters.Add(ParametersOracle.Type);     
+      param.SourceColumn = ColumnNames.Type;
+      param.SourceVersion = DataRowVersion.Current;
+
+      return cmd;
+    }
+
+    override protected OracleCommand CreateUpdateCommandO()
+    {
+      OracleCommand cmd = new OracleCommand();
+
+      StringBuilder strSql = new StringBuilder();
+
+strSql.AppendLine("Update " +  this.Table );
+strSql.AppendLine("Set ");
+strSql.AppendLine("ID = :1,");
+strSql.AppendLine("NAME = :2,");
+strSql.AppendLine("NUMBER = :3,");
+strSql.AppendLine("TYPE = :4");
+strSql.AppendLine("Where");
+strSql.AppendLine("ID = :5 and");
+strSql.AppendLine("NAME = :6 and");
+strSql.AppendLine("NUMBER = :7");
+      cmd.CommandText = strSql.ToString();
+
+      OracleParameter param = null;   
+
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Current;
+      param = cmd.Parameters.Add(ParametersOracle.Name);     
+      param.SourceColumn = ColumnNames.Name;
+      param.SourceVersion = DataRowVersion.Current;
+      param = cmd.Parameters.Add(ParametersOracle.Number);     
+      param.SourceColumn = ColumnNames.Number;
+      param.SourceVersion = DataRowVersion.Current;
+      param = cmd.Parameters.Add(ParametersOracle.Type);     
+      param.SourceColumn = ColumnNames.Type;
+      param.SourceVersion = DataRowVersion.Current;
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Original;
+      param = cmd.Parameters.Add(ParametersOracle.Name);     
+      param.SourceColumn = ColumnNames.Name;
+      param.SourceVersion = DataRowVersion.Original;
+      param = cmd.Parameters.Add(ParametersOracle.Number);     
+      param.SourceColumn = ColumnNames.Number;
+      param.SourceVersion = DataRowVersion.Original;
+
+      return cmd;
+    }
+
+    override protected OracleCommand CreateDeleteCommandO()
+    {
+      OracleCommand cmd = new OracleCommand();
+
+      StringBuilder strSql = new StringBuilder();
+
+strSql.AppendLine("Delete From " +  this.Table );
+strSql.AppendLine("Where");
+strSql.AppendLine("ID = :1 and");
+strSql.AppendLine("NAME = :2 and");
+strSql.AppendLine("NUMBER = :3");
+      cmd.CommandText = strSql.ToString();
+
+      OracleParameter param = null;   
+
+      param = cmd.Parameters.Add(ParametersOracle.Id);     
+      param.SourceColumn = ColumnNames.Id;
+      param.SourceVersion = DataRowVersion.Original;
+      param = cmd.Parameters.Add(ParametersOracle.Name);     
+      param.SourceColumn = ColumnNames.Name;
+      param.SourceVersion = DataRowVersion.Original;
+      param = cmd.Parameters.Add(ParametersOracle.Number);     
+      param.SourceColumn = ColumnNames.Number;
+      param.SourceVersion = DataRowVersion.Original;
+
+      return cmd;
+    }
+
 		/// <summary>
 		/// Each property is cached after first use, so repeated access returns the same parameter
 		/// and registers it with the query only once.
@@ -351,7 +459,11 @@ strSql.AppendLine("NUMBER = ?");
 				{
 					get
 					{
-						WhereParameter parm = new WhereParameter(ColumnNames.Id, Parameters.Id);
+						WhereParameter parm;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parm = new WhereParameter(ColumnNames.Id, ParametersOracle.Id);
+						else
+							parm = new WhereParameter(ColumnNames.Id, Parameters.Id);
 						this.whereClause.entity.Query.AddWhereParameter(parm);
 						return parm;
 					}
@@ -361,7 +473,11 @@ strSql.AppendLine("NUMBER = ?");
 				{
 					get
 					{
-						WhereParameter parm = new WhereParameter(ColumnNames.Name, Parameters.Name);
+						WhereParameter parm;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parm = new WhereParameter(ColumnNames.Name, ParametersOracle.Name);
+						else
+							parm = new WhereParameter(ColumnNames.Name, Parameters.Name);
 						this.whereClause.entity.Query.AddWhereParameter(parm);
 						return parm;
 					}
@@ -371,7 +487,11 @@ strSql.AppendLine("NUMBER = ?");
 				{
 					get
 					{
-						WhereParameter parm = new WhereParameter(ColumnNames.Number, Parameters.Number);
+						WhereParameter parm;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parm = new WhereParameter(ColumnNames.Number, ParametersOracle.Number);
+						else
+							parm = new WhereParameter(ColumnNames.Number, Parameters.Number);
 						this.whereClause.entity.Query.AddWhereParameter(parm);
 						return parm;
 					}
@@ -381,7 +501,11 @@ strSql.AppendLine("NUMBER = ?");
 				{
 					get
 					{
-						WhereParameter parm = new WhereParameter(ColumnNames.Type, Parameters.Type);
+						WhereParameter parm;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parm = new WhereParameter(ColumnNames.Type, ParametersOracle.Type);
+						else
+							parm = new WhereParameter(ColumnNames.Type, Parameters.Type);
 						this.whereClause.entity.Query.AddWhereParameter(parm);
 						return parm;
 					}
@@ -727,6 +851,42 @@ strSql.AppendLine("NUMBER = ?");
         {
           // TYPE binds with a size of 1.
           return new OleDbParameter("@TYPE", OleDbType.VarWChar, 1);
+        }
+      }
+      
+    }
+
+    protected class ParametersOracle
+    {         
+      public static OracleParameter Id 
+      {
+        get 
+        {
+          return new OracleParameter("@ID", OracleDbType.Int32);
+        }
+      }
+      
+      public static OracleParameter Name 
+      {
+        get 
+        {
+          return new OracleParameter("@NAME", OracleDbType.NVarchar2, 250);
+        }
+      }
+      
+      public static OracleParameter Number 
+      {
+        get 
+        {
+          return new OracleParameter("@NUMBER", OracleDbType.Int32);
+        }
+      }
+      
+      public static OracleParameter Type 
+      {
+        get 
+        {
+          return new OracleParameter("@TYPE", OracleDbType.NVarchar2, 1);
         }
       }
       

@@ -23,7 +23,7 @@ namespace Talratix.Data
 		{
 			this.Table = "ILL_DEFAULTS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.ACTIVE;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 
@@ -297,7 +297,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table ret = new Table("ILLStockDefaults", "ILL_DEFAULTS", TalratixDatabase.ACTIVE.ToString(), false, columns);
+            Table ret = new Table("ILLStockDefaults", "ILL_DEFAULTS", TalratixDatabase.LIB.ToString(), false, columns);
 
             return ret;
         }
@@ -334,7 +334,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table ret = new Table("ILLStockDefaults", "ILL_DEFAULTS", TalratixDatabase.ACTIVE.ToString(), false, columns);
+            Table ret = new Table("ILLStockDefaults", "ILL_DEFAULTS", TalratixDatabase.LIB.ToString(), false, columns);
 
             return ret;
         }

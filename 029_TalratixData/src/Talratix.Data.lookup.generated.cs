@@ -28,7 +28,7 @@ public _OpacUserReply_CodesLookup(string table)
                 // A null keyColumn never reaches this line, because IsIdentifier rejects it above.
                 if (keyColumn.Equals(valueColumn)) 
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

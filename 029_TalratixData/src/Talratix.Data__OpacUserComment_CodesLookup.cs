@@ -40,15 +40,15 @@ namespace Talratix.Data
             // plain identifiers; if the load fails the empty dictionary is returned.
             if (base.Query.LoadFromSql("Select * from " + base.Table + " order by " + keyColumn))
             {
-                // When key and value name the same column, the key holds the stored value;
-                // otherwise the key is the row index.
+                // When key and value name the same column, the key alone is shown; otherwise the
+                // key and its value.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    output = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyGetsDataBaseValue);
+                    output = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {
-                    output = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyGetsIndex);
+                    output = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return output;

@@ -24,7 +24,7 @@ namespace Talratix.Data
 		{
 			this.Table = "ACCOUNT_BUDGET";
 			this.IsView = false;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.Local;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LOCAL;
 			this.CodeColumns = true;
 		}
 		
@@ -669,7 +669,7 @@ namespace Talratix.Data
 				}
 			}
 
-			var table = new Table("AccountBudget", "ACCOUNT_BUDGET", TalratixDatabase.Local.ToString(), true, codeColumnDictionary);
+			var table = new Table("AccountBudget", "ACCOUNT_BUDGET", TalratixDatabase.LOCAL.ToString(), true, codeColumnDictionary);
 
 			return table;
 		}
@@ -707,7 +707,7 @@ namespace Talratix.Data
 				}
 			}
 
-			var table = new Table("AccountBudget", "ACCOUNT_BUDGET", TalratixDatabase.Local.ToString(), true, codeColumnDictionary);
+			var table = new Table("AccountBudget", "ACCOUNT_BUDGET", TalratixDatabase.LOCAL.ToString(), true, codeColumnDictionary);
 
 			return table;
 		}

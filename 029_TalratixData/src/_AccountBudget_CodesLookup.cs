@@ -35,12 +35,12 @@ namespace Talratix.Data
                 // DisplayValue branch.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.KeyDotValue);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.KeyAndValue);
 
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.DisplayValue);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.Value);
                 }
             }
             return lookup;

@@ -27,7 +27,7 @@ namespace Talratix.Data
 				// Equal columns mean the key alone is displayed.
 				if(keyColumn.Equals(valueColumn))
 				{
-					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				}
 				else
 				{

@@ -16,7 +16,7 @@ namespace Talratix.Data
 	    {
 		    Table = "ACCNO_GROUP";
 		    IsView = false;
-		    DatabaseValue = DataEntity.TalratixDatabase.LIBRARY;
+		    DatabaseValue = DataEntity.TalratixDatabase.LIB;
             CodeColumns = true;
 	    }
 
@@ -229,7 +229,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table tbl = new Talratix.Data.Core.Table("AccountNumberGroup", "ACCNO_GROUP", DataEntity.TalratixDatabase.LIBRARY.ToString(), true, cols);
+            Table tbl = new Talratix.Data.Core.Table("AccountNumberGroup", "ACCNO_GROUP", DataEntity.TalratixDatabase.LIB.ToString(), true, cols);
             return tbl;
         }
 		
@@ -261,7 +261,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table tbl = new Talratix.Data.Core.Table("AccountNumberGroup", "ACCNO_GROUP", DataEntity.TalratixDatabase.LIBRARY.ToString(), true, cols);
+            Table tbl = new Talratix.Data.Core.Table("AccountNumberGroup", "ACCNO_GROUP", DataEntity.TalratixDatabase.LIB.ToString(), true, cols);
             return tbl;
         }
 

@@ -21,9 +21,9 @@ namespace Talratix.Data {
                 // The comparison is ordinal and case-sensitive, so "Code" and "CODE" take the
                 // key-and-value display.
                 if (keyColumn.Equals(valueColumn)) {
-                    entity = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key1);
+                    entity = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 } else {
-                    entity = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue12);
+                    entity = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return entity;

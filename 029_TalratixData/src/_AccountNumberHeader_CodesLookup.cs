@@ -34,7 +34,7 @@ namespace Talratix.Data
                 }
                 else
                 {
-                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Both);
+                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
 

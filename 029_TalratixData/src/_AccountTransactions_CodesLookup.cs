@@ -51,11 +51,11 @@ namespace Talratix.Data
                 // path.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    accountTransLookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.ImplicitColumn);
+                    accountTransLookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {
-                    accountTransLookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.ExplicitColumn);
+                    accountTransLookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }
             }
 

@@ -24,7 +24,7 @@ namespace Talratix.Data
                 // mode.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    entityLookup = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyOnly);
+                    entityLookup = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Key);
                 }
                 else
                 {

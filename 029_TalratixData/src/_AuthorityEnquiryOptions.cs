@@ -25,7 +25,7 @@ namespace Talratix.Data
 		{
 			this.Table = @"TAG_NICE";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.NICE;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 
@@ -137,11 +137,11 @@ namespace Talratix.Data
 						// same test is repeated in each column property below.
 						if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.Description, ParametersOracle.Description);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.Description, ParametersOracle.Description);
 						}
 						else
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.Description, Parameters.Description);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.Description, Parameters.Description);
 						}
 
 						// Each get on a tear-off property makes a new parameter and registers it
@@ -161,11 +161,11 @@ namespace Talratix.Data
                         
 						if (whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.StopList, ParametersOracle.StopList);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.StopList, ParametersOracle.StopList);
 						}
 						else
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.StopList, Parameters.StopList);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.StopList, Parameters.StopList);
 						}
 
 						whereClause.entity.Query.AddWhereParameter(parm);
@@ -182,11 +182,11 @@ namespace Talratix.Data
                         
 						if (whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.TagNumber, ParametersOracle.TagNumber);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.TagNumber, ParametersOracle.TagNumber);
 						}
 						else
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.TagNumber, Parameters.TagNumber);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.TagNumber, Parameters.TagNumber);
 						}
 
 						whereClause.entity.Query.AddWhereParameter(parm);
@@ -203,11 +203,11 @@ namespace Talratix.Data
                         
 						if (whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.WhereList, ParametersOracle.WhereList);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.WhereList, ParametersOracle.WhereList);
 						}
 						else
 						{
-							parm = new WhereParameter(AuthorityEnquiryOptions.ColumnNames.WhereList, Parameters.WhereList);
+							parm = new WhereParameter(_AuthorityEnquiryOptions.ColumnNames.WhereList, Parameters.WhereList);
 						}
 
 						whereClause.entity.Query.AddWhereParameter(parm);
@@ -357,7 +357,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						AggregateParameter parm = new AggregateParameter(AuthorityEnquiryOptions.ColumnNames.Description);
+						AggregateParameter parm = new AggregateParameter(_AuthorityEnquiryOptions.ColumnNames.Description);
 						// Every read adds a new aggregate to the query. Use the cached properties
 						// on AggregateClause to avoid duplicates.
 						aggregateClause.entity.Query.AddAggregateParameter(parm);
@@ -369,7 +369,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						AggregateParameter parm = new AggregateParameter(AuthorityEnquiryOptions.ColumnNames.StopList);
+						AggregateParameter parm = new AggregateParameter(_AuthorityEnquiryOptions.ColumnNames.StopList);
 						aggregateClause.entity.Query.AddAggregateParameter(parm);
 						return parm; 
 					}
@@ -379,7 +379,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						AggregateParameter parm = new AggregateParameter(AuthorityEnquiryOptions.ColumnNames.TagNumber);
+						AggregateParameter parm = new AggregateParameter(_AuthorityEnquiryOptions.ColumnNames.TagNumber);
 						aggregateClause.entity.Query.AddAggregateParameter(parm);
 						return parm; 
 					}
@@ -389,7 +389,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						AggregateParameter parm = new AggregateParameter(AuthorityEnquiryOptions.ColumnNames.WhereList);
+						AggregateParameter parm = new AggregateParameter(_AuthorityEnquiryOptions.ColumnNames.WhereList);
 						aggregateClause.entity.Query.AddAggregateParameter(parm);
 						return parm; 
 					}
@@ -534,7 +534,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						HavingParameter parm = new HavingParameter(AuthorityEnquiryOptions.ColumnNames.Description);
+						HavingParameter parm = new HavingParameter(_AuthorityEnquiryOptions.ColumnNames.Description);
 						// Every read adds a new having parameter. The cached properties on
 						// HavingClause add it once per clause instance.
 						this.havingClause.entity.Query.AddHavingParameter(parm);
@@ -546,7 +546,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						HavingParameter parm = new HavingParameter(AuthorityEnquiryOptions.ColumnNames.StopList);
+						HavingParameter parm = new HavingParameter(_AuthorityEnquiryOptions.ColumnNames.StopList);
 						this.havingClause.entity.Query.AddHavingParameter(parm);
 						return parm; 
 					}
@@ -556,7 +556,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						HavingParameter parm = new HavingParameter(AuthorityEnquiryOptions.ColumnNames.TagNumber);
+						HavingParameter parm = new HavingParameter(_AuthorityEnquiryOptions.ColumnNames.TagNumber);
 						this.havingClause.entity.Query.AddHavingParameter(parm);
 						return parm; 
 					}
@@ -566,7 +566,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						HavingParameter parm = new HavingParameter(AuthorityEnquiryOptions.ColumnNames.WhereList);
+						HavingParameter parm = new HavingParameter(_AuthorityEnquiryOptions.ColumnNames.WhereList);
 						this.havingClause.entity.Query.AddHavingParameter(parm);
 						return parm; 
 					}
@@ -812,7 +812,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table tbl = new Table("AuthorityEnquiryOptions", @"TAG_NICE", TalratixDatabase.NICE.ToString(), false, columns);
+            Table tbl = new Table("AuthorityEnquiryOptions", @"TAG_NICE", TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
         }
 
@@ -843,7 +843,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table tbl = new Table("AuthorityEnquiryOptions", @"TAG_NICE", TalratixDatabase.NICE.ToString(), false, columns);
+            Table tbl = new Table("AuthorityEnquiryOptions", @"TAG_NICE", TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
         }
 

@@ -25,7 +25,7 @@ namespace Talratix.Data
 		{
 			this.Table = "AUTH_FILE_IMPORT_LIST";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.LocalDb;
+			this.DatabaseValue = TalratixDatabase.LOCAL;
 			this.CodeColumns = false;
 		}
 
@@ -253,7 +253,7 @@ namespace Talratix.Data
 					columns.Add(tmpColumn);
 				}
 			}
-			Table table = new Table("AuthorityFileImportList", "AUTH_FILE_IMPORT_LIST", TalratixDatabase.LocalDb.ToString(), false, columns);			
+			Table table = new Table("AuthorityFileImportList", "AUTH_FILE_IMPORT_LIST", TalratixDatabase.LOCAL.ToString(), false, columns);			
 			return table;
 		}
 
@@ -282,7 +282,7 @@ namespace Talratix.Data
 					columns.Add(tmpColumn);
 				}
 			}
-			Table table = new Table("AuthorityFileImportList", "AUTH_FILE_IMPORT_LIST", TalratixDatabase.LocalDb.ToString(), false, columns);			
+			Table table = new Table("AuthorityFileImportList", "AUTH_FILE_IMPORT_LIST", TalratixDatabase.LOCAL.ToString(), false, columns);			
 			return table;
 		}
 			

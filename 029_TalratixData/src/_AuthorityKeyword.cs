@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Talratix.Data.Core;
 
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 
 namespace Talratix.Data
 {	
@@ -18,7 +17,7 @@ namespace Talratix.Data
 			// Table must stay this value.
 			this.Table = "AUTH_KEYWORD";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.local;
+			this.DatabaseValue = TalratixDatabase.LOCAL;
 			// When false, GetCodeColumn, GetCodeColumnData and the code step of SetCodeColumns all
 			// return without doing any lookups.
 			this.CodeColumns = false;
@@ -778,7 +777,7 @@ namespace Talratix.Data
 				}
 			}
 					
-			Table pTable = new Table("AuthorityKeyword", "AUTH_KEYWORD", TalratixDatabase.local.ToString(), false, pColumn);
+			Table pTable = new Table("AuthorityKeyword", "AUTH_KEYWORD", TalratixDatabase.LOCAL.ToString(), false, pColumn);
 			return pTable;
 		}
 		
@@ -812,7 +811,7 @@ namespace Talratix.Data
 				}
 			}
 					
-			Table pTable = new Table("AuthorityKeyword", "AUTH_KEYWORD", TalratixDatabase.local.ToString(), false, pColumn);
+			Table pTable = new Table("AuthorityKeyword", "AUTH_KEYWORD", TalratixDatabase.LOCAL.ToString(), false, pColumn);
 			return pTable;
 		}
 				

@@ -26,7 +26,7 @@ namespace Talratix.Data
         {
             this.Table = "AUTH_NOTE";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.AUTHORITY;
+            this.DatabaseValue = TalratixDatabase.LIB;
             this.CodeColumns = true;
         }
         #region "Columns"
@@ -734,7 +734,7 @@ namespace Talratix.Data
                     columns.Add(col);
                 }
             }
-            Table table = new Table("AuthorityNote", "AUTH_NOTE", TalratixDatabase.AUTHORITY.ToString(), true, columns);
+            Table table = new Table("AuthorityNote", "AUTH_NOTE", TalratixDatabase.LIB.ToString(), true, columns);
             return table;
         }
 
@@ -770,7 +770,7 @@ namespace Talratix.Data
                     columns.Add(col);
                 }
             }
-            Table table = new Table("AuthorityNote", "AUTH_NOTE", TalratixDatabase.AUTHORITY.ToString(), true, columns);
+            Table table = new Table("AuthorityNote", "AUTH_NOTE", TalratixDatabase.LIB.ToString(), true, columns);
 
             return table;
         }

@@ -25,7 +25,7 @@ namespace Talratix.Data
 		{
 			this.Table = "AUTH_SEE_ALSO";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Catalog;
+			this.DatabaseValue = TalratixDatabase.CAT;
 			this.CodeColumns = true;
 		}
 
@@ -229,7 +229,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table selectedTable = new Table("AuthoritySeeAlso", "AUTH_SEE_ALSO", TalratixDatabase.Catalog.ToString(), true, columns);
+			Table selectedTable = new Table("AuthoritySeeAlso", "AUTH_SEE_ALSO", TalratixDatabase.CAT.ToString(), true, columns);
 
 			return selectedTable;
 		}
@@ -258,7 +258,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table selectedTable = new Table("AuthoritySeeAlso", "AUTH_SEE_ALSO", TalratixDatabase.Catalog.ToString(), true, columns);
+			Table selectedTable = new Table("AuthoritySeeAlso", "AUTH_SEE_ALSO", TalratixDatabase.CAT.ToString(), true, columns);
 
 			return selectedTable;
 		}

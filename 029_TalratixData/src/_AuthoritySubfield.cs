@@ -264,7 +264,7 @@ namespace Talratix.Data
 		{
 			this.Table = @"SF_DATA";
 			this.IsView = false;
-			this.DatabaseValue = DataEntity.TalratixDatabase.NONE;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 			this.CodeColumns = true;
 			this.UniqueIdColumn = @"SF_UNIQUE_NO";
 			this.SystabTable = @"SF_SYSTAB";
@@ -1122,7 +1122,7 @@ namespace Talratix.Data
 				columns.Add(newColumn);
 			}
 
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("AuthoritySubfield", "SF_DATA", TalratixDatabase.NONE.ToString(), true, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("AuthoritySubfield", "SF_DATA", TalratixDatabase.LIB.ToString(), true, columns);
 
 			return table;
 		}
@@ -1156,7 +1156,7 @@ namespace Talratix.Data
 				columns.Add(newColumn);
 			}
 
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("AuthoritySubfield", "SF_DATA", TalratixDatabase.NONE.ToString(), true, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("AuthoritySubfield", "SF_DATA", TalratixDatabase.LIB.ToString(), true, columns);
 
 			return table;
 		}

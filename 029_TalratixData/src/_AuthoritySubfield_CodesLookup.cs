@@ -32,11 +32,11 @@ namespace Talratix.Data
                 // of "key.value".
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {
-                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyDotValue);
+                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -9,7 +9,7 @@ namespace Talratix.Data
 		{
 			this.Table = "BIBVIEW";
 			this.IsView = true;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.Cat;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.CAT;
 			// This flag gates every code lookup and description column. If it is false,
 			// GetCodeColumn, GetCodeColumnData and SetCodeColumns do nothing beyond renaming.
 			this.CodeColumns = true;
@@ -1240,7 +1240,7 @@ namespace Talratix.Data
 			}
 			// The definition always names the Cat database and is flagged as a view, matching the
 			// constructor settings.
-			Core.Table table = new Core.Table("Bibview", "BIBVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.Cat.ToString(), true, cols);
+			Core.Table table = new Core.Table("Bibview", "BIBVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), true, cols);
 			return table;
 		}
 		
@@ -1275,7 +1275,7 @@ namespace Talratix.Data
 					cols.Add(col);
 				}		
 			}
-			Core.Table table = new Core.Table("Bibview", "BIBVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.Cat.ToString(), true, cols);
+			Core.Table table = new Core.Table("Bibview", "BIBVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), true, cols);
 			return table;
 		}
 

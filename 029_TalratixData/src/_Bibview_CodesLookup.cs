@@ -28,11 +28,11 @@ namespace Talratix.Data
                 // twice.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    d = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    d = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {
-                    d = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyThenValue);
+                    d = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return d;

@@ -32,7 +32,7 @@ namespace Talratix.Data
 		   if (keyColumn.Equals(valueColumn))
 		   {
 		   result = this.GetLookup(keyColumn, valueColumn, 
-                  Talratix.Data.Core.LookupDisplayMode.KeyOnly);
+                  Talratix.Data.Core.LookupDisplayMode.Key);
 		   }
 		   else
 		   { 

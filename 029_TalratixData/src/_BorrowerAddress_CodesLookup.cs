@@ -27,9 +27,9 @@ namespace Talratix.Data
                 // Same key and value column means ValueOnly display; otherwise KeyValue shows the
                 // key with its value.
                 if (keyColumn.Equals(valueColumn)) {
-                    _Lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+                    _Lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 } else
-                    _Lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+                    _Lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
             }
             return _Lookup;
         }

@@ -41,7 +41,7 @@ namespace Talratix.Data
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -43,9 +43,9 @@ namespace Talratix.Data
 				// When key and value are the same column, entries show the value alone rather than
 				// a value-dash-id form that would repeat it.
 				if (keyColumn.Equals(valueColumn))
-					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.ShowValueOnly);
+					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
 				else
-					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueDashID);
+					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 			}
 
 			return lookup;
@@ -71,7 +71,7 @@ namespace Talratix.Data
 		{
 			this.Table = "BOR_CIRC_WORK";
 			this.IsView = false;
-			this.DatabaseValue = DataEntity.TalratixDatabase.Catalog;
+			this.DatabaseValue = DataEntity.TalratixDatabase.CAT;
 			this.CodeColumns = false;
 		}
 		#endregion
@@ -207,7 +207,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("BorrowerCircWork", "BOR_CIRC_WORK", DataEntity.TalratixDatabase.Catalog.ToString(), false, column);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("BorrowerCircWork", "BOR_CIRC_WORK", DataEntity.TalratixDatabase.CAT.ToString(), false, column);
 
 			return table;
 		}
@@ -239,7 +239,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("BorrowerCircWork", "BOR_CIRC_WORK", DataEntity.TalratixDatabase.Catalog.ToString(), false, column);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("BorrowerCircWork", "BOR_CIRC_WORK", DataEntity.TalratixDatabase.CAT.ToString(), false, column);
 
 			return table;
 		}

@@ -25,7 +25,7 @@ namespace Talratix.Data
             this.IsView = false;
             // CodeColumns is false here, so code lookups and description columns stay off unless a
             // derived class turns them on.
-            this.DatabaseValue = TalratixDatabase.LIB_MMS;  
+            this.DatabaseValue = TalratixDatabase.LIB;  
             this.CodeColumns = false;
 		}
 	
@@ -225,7 +225,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table t = new Table("BorrowerFileMap", "BOR_FILE_MAP", TalratixDatabase.LIB_MMS.ToString(), false, columns);
+            Table t = new Table("BorrowerFileMap", "BOR_FILE_MAP", TalratixDatabase.LIB.ToString(), false, columns);
             return t;
         }
 
@@ -258,7 +258,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table t = new Table("BorrowerFileMap", "BOR_FILE_MAP", TalratixDatabase.LIB_MMS.ToString(), false, columns);
+            Table t = new Table("BorrowerFileMap", "BOR_FILE_MAP", TalratixDatabase.LIB.ToString(), false, columns);
             return t;
         }
 

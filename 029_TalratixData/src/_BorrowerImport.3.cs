@@ -7,7 +7,6 @@ using Talratix.Data;
 using Talratix.Data.Core;
 
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 
 namespace Talratix.Data
 {

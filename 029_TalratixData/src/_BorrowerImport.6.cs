@@ -10,11 +10,6 @@ namespace Talratix.Data
         {
             public partial class AggregateParameterTearOff
             {
-                /// <summary>
-                /// Every getter below reaches the query through this clause's entity at the moment
-                /// it is read, so the entity's Query must be ready by then.
-                /// </summary>
-                private AggregateClause aggregateClause;    
 	            /// <summary>
 	            /// Each read of a property in this tear-off builds a fresh parameter and appends it
 	            /// to the query. Reading the same property twice adds the column twice, so store

@@ -59,7 +59,7 @@ namespace Talratix.Data {
 						// Each read of this property builds a new HavingParameter for the column
 						// named by ColumnNames.Address1Line4, which is "BOR_ADDR14". The getter is
 						// not a plain lookup.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address1Line4);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address1Line4);
 						// Registration happens as a side effect of reading the property. Reading
 						// it twice in one expression adds two parameters to the same query, so
 						// callers should read it once per condition and keep the returned
@@ -83,7 +83,7 @@ namespace Talratix.Data {
 						// it must stay as it is. It resolves through ColumnNames.Address21Line1 to
 						// "BOR_ADDR21", and ColumnDBNames maps that column back to this exact
 						// spelling.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address21Line1);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address21Line1);
 						// As with every tear-off here, this reaches the query through
 						// havingClause.entity. The HavingClause must be bound to an entity before
 						// any of these getters is read.
@@ -102,7 +102,7 @@ namespace Talratix.Data {
 						// "BOR_ADDR22" is reached through ColumnNames.Address2Line2. Renaming this
 						// property without renaming the ColumnNames entry and the ColumnDBNames
 						// value breaks the round trip between property names and column names.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address2Line2);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address2Line2);
 						// Every read registers another parameter. A loop or a debugger watch that
 						// evaluates this getter changes the query.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -119,7 +119,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_ADDR23", the column behind
 						// Address2Line3.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address2Line3);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address2Line3);
 						// The query keeps each parameter it is given. Registering here, before
 						// returning, lets a condition built on the result take effect without any
 						// further call.
@@ -137,7 +137,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_ADDR24", the column behind
 						// Address2Line4.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address2Line4);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address2Line4);
 						// Reading this getter once adds one HAVING parameter to the query. It does
 						// not replace an earlier one.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -154,7 +154,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_ADDR31", the column behind
 						// Address3Line1.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address3Line1);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address3Line1);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -171,7 +171,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_ADDR32", the column behind
 						// Address3Line2.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address3Line2);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address3Line2);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -188,7 +188,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_ADDR33", the column behind
 						// Address3Line3.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address3Line3);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address3Line3);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -205,7 +205,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_ADDR34", the column behind
 						// Address3Line4.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Address3Line4);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Address3Line4);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -222,7 +222,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_AREA_CD". In Parameters that column
 						// is sent as VarWChar with size 8.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.AreaCode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.AreaCode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -239,7 +239,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_BAR_NO". In Parameters that column is
 						// sent as VarWChar with size 25.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.BorrowerBarcode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.BorrowerBarcode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -256,7 +256,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_CHANGE_TYPE". In Parameters that
 						// column is sent as VarWChar with size 1.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.ChangeType);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.ChangeType);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -273,7 +273,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_CLASS". In Parameters that column is
 						// sent as VarWChar with size 10.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.ClassCode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.ClassCode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -290,7 +290,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_COMPLETE". In Parameters that column
 						// is sent as VarWChar with size 1.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Complete);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Complete);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -308,7 +308,7 @@ namespace Talratix.Data {
 						// This builds the parameter for "BOR_DATE_MODIFIED". That column is bound
 						// as DBTimeStamp in Parameters, so a Sum-style aggregate like the one in
 						// the summary example may not suit it.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.DateModified);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.DateModified);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -325,7 +325,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_DOB". That column is also bound as
 						// DBTimeStamp.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.DateOfBirth);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.DateOfBirth);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -342,7 +342,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_DPBARCODE1". In Parameters that
 						// column is sent as VarWChar with size 254.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.DPBarcode1);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.DPBarcode1);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -358,7 +358,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter DPBarcode2 {
 					get {
 						// This builds the parameter for "BOR_DPBARCODE2".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.DPBarcode2);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.DPBarcode2);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -374,7 +374,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter DPBarcode3 {
 					get {
 						// This builds the parameter for "BOR_DPBARCODE3".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.DPBarcode3);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.DPBarcode3);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -391,7 +391,7 @@ namespace Talratix.Data {
 					get {
 						// This builds the parameter for "BOR_EMAIL". In Parameters that column is
 						// sent as VarWChar with size 75.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Email);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Email);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -407,7 +407,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Given {
 					get {
 						// This builds the parameter for "BOR_GIVEN".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Given);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Given);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -424,7 +424,7 @@ namespace Talratix.Data {
 					get {
 						// The property is named BorrowerGroupCode, but the column is "BOR_GROUP".
 						// The link between them is held only by ColumnNames and ColumnDBNames.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.BorrowerGroupCode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.BorrowerGroupCode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -440,7 +440,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Initials {
 					get {
 						// This builds the parameter for "BOR_INIT".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Initials);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Initials);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -456,7 +456,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter LocationCode {
 					get {
 						// This builds the parameter for "BOR_LOCATION".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.LocationCode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.LocationCode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -472,7 +472,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter UseMobileForNotices {
 					get {
 						// This builds the parameter for "BOR_MOB_USFN".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.UseMobileForNotices);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.UseMobileForNotices);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -488,7 +488,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter MobileTelephone {
 					get {
 						// This builds the parameter for "BOR_MOBILE_TEL".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.MobileTelephone);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.MobileTelephone);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -505,7 +505,7 @@ namespace Talratix.Data {
 					get {
 						// The property is named OpacId, but the column is "BOR_OUCR_NO". Use
 						// ColumnNames rather than deriving the column name from the property name.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.OpacId);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.OpacId);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -521,7 +521,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Postcode1 {
 					get {
 						// This builds the parameter for "BOR_PCODE1".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Postcode1);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Postcode1);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -537,7 +537,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Postcode2 {
 					get {
 						// This builds the parameter for "BOR_PCODE2".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Postcode2);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Postcode2);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -553,7 +553,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Postcode3 {
 					get {
 						// This builds the parameter for "BOR_PCODE3".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Postcode3);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Postcode3);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -569,7 +569,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter PIN {
 					get {
 						// This builds the parameter for "BOR_PIN".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.PIN);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.PIN);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -585,7 +585,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Reference1 {
 					get {
 						// This builds the parameter for "BOR_REF1".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Reference1);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Reference1);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -601,7 +601,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Reference2 {
 					get {
 						// This builds the parameter for "BOR_REF2".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Reference2);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Reference2);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -617,7 +617,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter RegistrationDate {
 					get {
 						// This builds the parameter for "BOR_REGDATE".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.RegistrationDate);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.RegistrationDate);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -633,7 +633,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Sex {
 					get {
 						// This builds the parameter for "BOR_SEX".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Sex);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Sex);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -649,7 +649,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter StartLocationCode {
 					get {
 						// This builds the parameter for "BOR_START_LOCATION".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.StartLocationCode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.StartLocationCode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -665,7 +665,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter StartMembershipDate {
 					get {
 						// This builds the parameter for "BOR_START_MSHIP".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.StartMembershipDate);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.StartMembershipDate);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -681,7 +681,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Status {
 					get {
 						// This builds the parameter for "BOR_STATUS".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Status);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Status);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -697,7 +697,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Suburb1 {
 					get {
 						// This builds the parameter for "BOR_SUBURB1".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Suburb1);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Suburb1);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -713,7 +713,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Suburb2 {
 					get {
 						// This builds the parameter for "BOR_SUBURB2".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Suburb2);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Suburb2);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -729,7 +729,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Suburb3 {
 					get {
 						// This builds the parameter for "BOR_SUBURB3".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Suburb3);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Suburb3);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -745,7 +745,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Surname {
 					get {
 						// This builds the parameter for "BOR_SURNAME".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Surname);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Surname);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -761,7 +761,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Telephone1 {
 					get {
 						// This builds the parameter for "BOR_TELEPHONE1".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Telephone1);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Telephone1);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -777,7 +777,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Telephone2 {
 					get {
 						// This builds the parameter for "BOR_TELEPHONE2".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Telephone2);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Telephone2);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -793,7 +793,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Telephone3 {
 					get {
 						// This builds the parameter for "BOR_TELEPHONE3".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Telephone3);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Telephone3);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -809,7 +809,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Title {
 					get {
 						// This builds the parameter for "BOR_TITLE".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Title);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Title);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -825,7 +825,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter TypeCode {
 					get {
 						// The property is named TypeCode, but the column is "BOR_TYPE".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.TypeCode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.TypeCode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -841,7 +841,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter UseEmailForNotices {
 					get {
 						// This builds the parameter for "BOR_USE_EMAIL".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.UseEmailForNotices);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.UseEmailForNotices);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -857,7 +857,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter WardCode {
 					get {
 						// This builds the parameter for "BOR_WARD_CD".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.WardCode);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.WardCode);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -874,7 +874,7 @@ namespace Talratix.Data {
 					get {
 						// This is one of only two columns without the "BOR_" prefix. It maps to
 						// "EXTERNAL_ID".
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.ExternalId);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.ExternalId);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);
@@ -890,7 +890,7 @@ namespace Talratix.Data {
 				public Talratix.Data.Core.HavingParameter Sequence {
 					get {
 						// This maps to "SEQ_NO", the other column without the "BOR_" prefix.
-						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(BorrowerImport.ColumnNames.Sequence);
+						Talratix.Data.Core.HavingParameter p = new Talratix.Data.Core.HavingParameter(_BorrowerImport.ColumnNames.Sequence);
 						// Reading the getter registers the parameter on the query as a side
 						// effect.
 						this.havingClause.entity.Query.AddHavingParameter(p);

@@ -20,7 +20,7 @@ namespace Talratix.Data
         {
 			this.Table = @"BOR_IMPORT";
 			this.IsView = false;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.USER;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			this.CodeColumns = false;
         }		
 		#region Properties 
@@ -545,7 +545,7 @@ namespace Talratix.Data
                 }
             }
 
-            Core.Table dataentity = new Core.Table("BorrowerImport", "BOR_IMPORT", TalratixDatabase.USER.ToString(), false, columns);
+            Core.Table dataentity = new Core.Table("BorrowerImport", "BOR_IMPORT", TalratixDatabase.LIB.ToString(), false, columns);
             return dataentity;
         }
         /// <summary>
@@ -576,7 +576,7 @@ namespace Talratix.Data
                 }
             }
 
-            Core.Table dataentity = new Core.Table("BorrowerImport", "BOR_IMPORT", TalratixDatabase.USER.ToString(), false, columns);
+            Core.Table dataentity = new Core.Table("BorrowerImport", "BOR_IMPORT", TalratixDatabase.LIB.ToString(), false, columns);
             return dataentity;
         }
         /// <summary>

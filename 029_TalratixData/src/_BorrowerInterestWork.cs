@@ -42,7 +42,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 			this.IsView = false;
 			
 			// Database name	
-			this.DatabaseValue = TalratixDatabase.LIBServerV5;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			
 			// Is this table mapped with the Code values for getting their 'friendly' value? (CodeValues)
 			this.CodeColumns = false;
@@ -293,7 +293,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
                 }
             }
             
-            Table table = new Table("BorrowerInterestWork", "BOR_INTEREST_WORK", TalratixDatabase.LIBServerV5.ToString(), false, ColumnsList);
+            Table table = new Table("BorrowerInterestWork", "BOR_INTEREST_WORK", TalratixDatabase.LIB.ToString(), false, ColumnsList);
 
             return table;	
         }
@@ -331,7 +331,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
                 }
             }
             
-            Table table = new Table("BorrowerInterestWork", "BOR_INTEREST_WORK", TalratixDatabase.LIBServerV5.ToString(), false, ColumnsList);
+            Table table = new Table("BorrowerInterestWork", "BOR_INTEREST_WORK", TalratixDatabase.LIB.ToString(), false, ColumnsList);
 
             return table;	
         }        
@@ -538,11 +538,11 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 					WhereParameter parm;
 			    	if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 			        {
-					    parm = new WhereParameter(BorrowerInterestWork.ColumnNames.AuthMarc, ParametersOracle.AuthMarc);
+					    parm = new WhereParameter(_BorrowerInterestWork.ColumnNames.AuthMarc, ParametersOracle.AuthMarc);
 				    }
 				    else
 				    {
-				        parm = new WhereParameter(BorrowerInterestWork.ColumnNames.AuthMarc, Parameters.AuthMarc);				    
+				        parm = new WhereParameter(_BorrowerInterestWork.ColumnNames.AuthMarc, Parameters.AuthMarc);				    
 				    }
 					this.whereClause.entity.Query.AddWhereParameter(parm);
 					return parm;
@@ -556,11 +556,11 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 					WhereParameter parm;
 			    	if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 			        {
-					    parm = new WhereParameter(BorrowerInterestWork.ColumnNames.BorrowerBarcode, ParametersOracle.BorrowerBarcode);
+					    parm = new WhereParameter(_BorrowerInterestWork.ColumnNames.BorrowerBarcode, ParametersOracle.BorrowerBarcode);
 				    }
 				    else
 				    {
-				        parm = new WhereParameter(BorrowerInterestWork.ColumnNames.BorrowerBarcode, Parameters.BorrowerBarcode);				    
+				        parm = new WhereParameter(_BorrowerInterestWork.ColumnNames.BorrowerBarcode, Parameters.BorrowerBarcode);				    
 				    }
 					this.whereClause.entity.Query.AddWhereParameter(parm);
 					return parm;
@@ -574,11 +574,11 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 					WhereParameter parm;
 			    	if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 			        {
-					    parm = new WhereParameter(BorrowerInterestWork.ColumnNames.CatalogueId, ParametersOracle.CatalogueId);
+					    parm = new WhereParameter(_BorrowerInterestWork.ColumnNames.CatalogueId, ParametersOracle.CatalogueId);
 				    }
 				    else
 				    {
-				        parm = new WhereParameter(BorrowerInterestWork.ColumnNames.CatalogueId, Parameters.CatalogueId);				    
+				        parm = new WhereParameter(_BorrowerInterestWork.ColumnNames.CatalogueId, Parameters.CatalogueId);				    
 				    }
 					this.whereClause.entity.Query.AddWhereParameter(parm);
 					return parm;
@@ -667,7 +667,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 			{
 				get
 				{
-					AggregateParameter aggregate = new AggregateParameter(BorrowerInterestWork.ColumnNames.AuthMarc);					
+					AggregateParameter aggregate = new AggregateParameter(_BorrowerInterestWork.ColumnNames.AuthMarc);					
 					this.aggregateClause.entity.Query.AddAggregateParameter(aggregate);
 					return aggregate;
 				}
@@ -677,7 +677,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 			{
 				get
 				{
-					AggregateParameter aggregate = new AggregateParameter(BorrowerInterestWork.ColumnNames.BorrowerBarcode);					
+					AggregateParameter aggregate = new AggregateParameter(_BorrowerInterestWork.ColumnNames.BorrowerBarcode);					
 					this.aggregateClause.entity.Query.AddAggregateParameter(aggregate);
 					return aggregate;
 				}
@@ -687,7 +687,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 			{
 				get
 				{
-					AggregateParameter aggregate = new AggregateParameter(BorrowerInterestWork.ColumnNames.CatalogueId);					
+					AggregateParameter aggregate = new AggregateParameter(_BorrowerInterestWork.ColumnNames.CatalogueId);					
 					this.aggregateClause.entity.Query.AddAggregateParameter(aggregate);
 					return aggregate;
 				}
@@ -774,7 +774,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 			{
 				get
 				{
-					HavingParameter parm = new HavingParameter(BorrowerInterestWork.ColumnNames.AuthMarc);					
+					HavingParameter parm = new HavingParameter(_BorrowerInterestWork.ColumnNames.AuthMarc);					
 					this.havingClause.entity.Query.AddHavingParameter(parm);
 					return parm;
 				}
@@ -784,7 +784,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 			{
 				get
 				{
-					HavingParameter parm = new HavingParameter(BorrowerInterestWork.ColumnNames.BorrowerBarcode);					
+					HavingParameter parm = new HavingParameter(_BorrowerInterestWork.ColumnNames.BorrowerBarcode);					
 					this.havingClause.entity.Query.AddHavingParameter(parm);
 					return parm;
 				}
@@ -794,7 +794,7 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 			{
 				get
 				{
-					HavingParameter parm = new HavingParameter(BorrowerInterestWork.ColumnNames.CatalogueId);					
+					HavingParameter parm = new HavingParameter(_BorrowerInterestWork.ColumnNames.CatalogueId);					
 					this.havingClause.entity.Query.AddHavingParameter(parm);
 					return parm;
 				}

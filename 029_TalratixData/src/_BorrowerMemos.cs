@@ -28,7 +28,7 @@ namespace Talratix.Data
 		{
 			this.Table = "BOR_MEMOS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Lib;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = true;
 		}
 
@@ -1298,7 +1298,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Table table = new Table("BorrowerMemos", "BOR_MEMOS", TalratixDatabase.Lib.ToString(), true, columns);
+			Table table = new Table("BorrowerMemos", "BOR_MEMOS", TalratixDatabase.LIB.ToString(), true, columns);
 				
 			return table;
 		}
@@ -1338,7 +1338,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Table table = new Table("BorrowerMemos", "BOR_MEMOS", TalratixDatabase.Lib.ToString(), true, columns);
+			Table table = new Table("BorrowerMemos", "BOR_MEMOS", TalratixDatabase.LIB.ToString(), true, columns);
 				
 			return table;
 		}

@@ -17,7 +17,7 @@ namespace Talratix.Data
         {
             this.Table = "BOR_PIC_IMPORT";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.BDL_LOCAL;
+            this.DatabaseValue = TalratixDatabase.LOCAL;
             this.CodeColumns = false;
         }
 		
@@ -189,7 +189,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			return new Talratix.Data.Core.Table("BorrowerPictureImport", "BOR_PIC_IMPORT", Talratix.Data.Core.DataEntity.TalratixDatabase.BDL_LOCAL.ToString(), false, columns);
+			return new Talratix.Data.Core.Table("BorrowerPictureImport", "BOR_PIC_IMPORT", Talratix.Data.Core.DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
 		}
 
 		/// <summary>
@@ -223,7 +223,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			return new Talratix.Data.Core.Table("BorrowerPictureImport", "BOR_PIC_IMPORT", Talratix.Data.Core.DataEntity.TalratixDatabase.BDL_LOCAL.ToString(), false, columns);
+			return new Talratix.Data.Core.Table("BorrowerPictureImport", "BOR_PIC_IMPORT", Talratix.Data.Core.DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
 		}
 		
 		/// <summary>

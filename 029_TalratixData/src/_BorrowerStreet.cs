@@ -10,7 +10,6 @@ using Talratix.Data;
 using Talratix.Data.Core;
 
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 
 #endregion
 

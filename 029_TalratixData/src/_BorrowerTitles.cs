@@ -23,7 +23,7 @@ namespace Talratix.Data
 		{
 			Table = "BOR_TITLES";
 			IsView = false;
-			DatabaseValue = TalratixDatabase.StaffTrak;
+			DatabaseValue = TalratixDatabase.LIB;
 			// CodeColumns stays false here, so GetCodeColumn, GetCodeColumnData and the
 			// description step in SetCodeColumns return empty results unless a subclass turns it
 			// on.
@@ -175,7 +175,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Table table = new Table("BorrowerTitles", "BOR_TITLES", TalratixDatabase.StaffTrak.ToString(), false, cols);
+            Table table = new Table("BorrowerTitles", "BOR_TITLES", TalratixDatabase.LIB.ToString(), false, cols);
             return table;
         }
 
@@ -204,7 +204,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Table table = new Table("BorrowerTitles", "BOR_TITLES", TalratixDatabase.StaffTrak.ToString(), false, cols);
+            Table table = new Table("BorrowerTitles", "BOR_TITLES", TalratixDatabase.LIB.ToString(), false, cols);
             return table;
         }
 

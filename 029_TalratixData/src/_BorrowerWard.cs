@@ -17,7 +17,7 @@ namespace Talratix.Data {
     public _BorrowerWard() {
       base.Table = "WARD";
       base.IsView = false;
-      base.DatabaseValue = TalratixDatabase.Borrowers;
+      base.DatabaseValue = TalratixDatabase.CAT;
       base.CodeColumns = false;
   }
 
@@ -360,7 +360,7 @@ namespace Talratix.Data {
         }
       }
 
-      Table table = new Table("BorrowerWard", "WARD", TalratixDatabase.Borrowers.ToString(), false, columns);
+      Table table = new Table("BorrowerWard", "WARD", TalratixDatabase.CAT.ToString(), false, columns);
       return table;
     }
     public Table GetTableAndCodeValues(string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS) {
@@ -384,7 +384,7 @@ namespace Talratix.Data {
         }
       }
 
-      Table table = new Table("BorrowerWard", "WARD", TalratixDatabase.Borrowers.ToString(), false, columns);
+      Table table = new Table("BorrowerWard", "WARD", TalratixDatabase.CAT.ToString(), false, columns);
       return table;
     }
     /// <summary>

@@ -42,9 +42,9 @@ namespace Talratix.Data
                 // Equal column names use KeyOnly so each entry shows just the key, not the key
                 // beside itself.
                 if (keyColumn.Equals(valueColumn))
-                    d = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    d = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 else
-                    d = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Combine);
+                    d = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
             }
             return d;
         }

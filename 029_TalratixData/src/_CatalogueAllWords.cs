@@ -23,7 +23,7 @@ namespace Talratix.Data
 			// Table is used directly in the generated insert, update and delete text.
 			this.Table = "CAT_ALLWORDS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.TalratixServices;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// With this false, GetCodeColumn and GetCodeColumnData return empty results and
 			// SetCodeColumns only renames columns.
 			this.CodeColumns = false;
@@ -1125,7 +1125,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table tbl = new Table("CatalogueAllWords", "CAT_ALLWORDS", TalratixDatabase.TalratixServices.ToString(), false, columns);
+			Table tbl = new Table("CatalogueAllWords", "CAT_ALLWORDS", TalratixDatabase.LIB.ToString(), false, columns);
 			return tbl;
 		}
 
@@ -1154,7 +1154,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table tbl = new Table("CatalogueAllWords", "CAT_ALLWORDS", TalratixDatabase.TalratixServices.ToString(), false, columns);
+			Table tbl = new Table("CatalogueAllWords", "CAT_ALLWORDS", TalratixDatabase.LIB.ToString(), false, columns);
 			return tbl;
 		}
 

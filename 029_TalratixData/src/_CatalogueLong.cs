@@ -20,7 +20,7 @@ namespace Talratix.Data
 		{
 			this.Table = "CAT_LONG";
 			base.IsView = false;
-			base.DatabaseValue = DataEntity.TalratixDatabase.CATALOG;
+			base.DatabaseValue = DataEntity.TalratixDatabase.CAT;
 			base.CodeColumns = false;
 			base.UniqueIdColumn = "CL_UNIQUE_NO";
 			
@@ -213,7 +213,7 @@ namespace Talratix.Data
 				cols.Add(c);
 			}
 			}
-			Table t = new Table("CatalogueLong", "CAT_LONG", TalratixDatabase.CATALOG.ToString(), false, cols);
+			Table t = new Table("CatalogueLong", "CAT_LONG", TalratixDatabase.CAT.ToString(), false, cols);
 			return t;
 		}
 
@@ -243,7 +243,7 @@ namespace Talratix.Data
 				cols.Add(c);
 			}
 			}
-			Table t = new Table("CatalogueLong", "CAT_LONG", TalratixDatabase.CATALOG.ToString(), false, cols);
+			Table t = new Table("CatalogueLong", "CAT_LONG", TalratixDatabase.CAT.ToString(), false, cols);
 			return t;
 		}
 

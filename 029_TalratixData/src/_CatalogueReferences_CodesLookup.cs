@@ -33,7 +33,7 @@ namespace Talratix.Data
                     lookup = this.GetLookup(
                         keyColumn,
                         valueColumn,
-                        LookupDisplayMode.Default);
+                        LookupDisplayMode.Key);
                 }
                 else
                 {

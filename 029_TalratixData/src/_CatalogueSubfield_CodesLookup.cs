@@ -34,7 +34,7 @@ namespace Talratix.Data
                 // The comparison is case-sensitive, so "code" and "CODE" use KeyAndValue.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

@@ -33,7 +33,7 @@ public Dictionary<object,object> GetLookup(string connectionString, string keyCo
 		// Same key and value column gives keys only.
 		if (keyColumn.Equals(valueColumn))
 		{
-			result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.OnlyKey);
+			result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 		}
 		else
 		{

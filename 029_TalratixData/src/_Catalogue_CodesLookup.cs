@@ -29,9 +29,9 @@ public class _Catalogue_CodesLookup : DataEntity
         {
             // keyColumn is non-null here because IsIdentifier rejected null.
             if (keyColumn.Equals(valueColumn))
-                lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
             else
-                lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValueConcat);
+                lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
         }
 
         // Empty when the load fails.

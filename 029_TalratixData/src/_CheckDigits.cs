@@ -35,7 +35,7 @@ namespace Talratix.Data
 
             // Any means the entity is not tied to one of the databases; the same value is written
             // into the metadata in GetTable.
-            this.DatabaseValue = TalratixDatabase.Any;
+            this.DatabaseValue = TalratixDatabase.LIB;
 
 			// With CodeColumns false, GetCodeColumn always returns an empty dictionary and
 			// GetCodeColumnData an empty CodeValues. SetCodeColumns then only renames columns.
@@ -350,7 +350,7 @@ namespace Talratix.Data
                 }
             }
 
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("CheckDigits", "CHECKDIGITS", TalratixDatabase.Any.ToString(), false, columns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("CheckDigits", "CHECKDIGITS", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 
@@ -387,7 +387,7 @@ namespace Talratix.Data
                 }
             }
 
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("CheckDigits", "CHECKDIGITS", TalratixDatabase.Any.ToString(), false, columns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("CheckDigits", "CHECKDIGITS", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 

@@ -23,7 +23,7 @@ namespace Talratix.Data
 		{
 			this.Table = "CAT_MAINT";
 			this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.Catalogue;
+            this.DatabaseValue = TalratixDatabase.CAT;
             this.CodeColumns = false;
 		}
 		#endregion
@@ -272,6 +272,8 @@ namespace Talratix.Data
 				return this.whereClause;
 			}
 		}
+
+		private WhereClause whereClause;
 		#endregion
 
 		#region Aggregate Clause
@@ -673,7 +675,7 @@ namespace Talratix.Data
                 }
             }
 
-            var table = new Table("DataTransfer", "CAT_MAINT", TalratixDatabase.Catalogue.ToString(), false, list);
+            var table = new Table("DataTransfer", "CAT_MAINT", TalratixDatabase.CAT.ToString(), false, list);
 
             return table;
         }
@@ -710,7 +712,7 @@ namespace Talratix.Data
                 }
             }
 
-            var table = new Table("DataTransfer", "CAT_MAINT", TalratixDatabase.Catalogue.ToString(), false, list);
+            var table = new Table("DataTransfer", "CAT_MAINT", TalratixDatabase.CAT.ToString(), false, list);
 
             return table;
         }

@@ -39,7 +39,7 @@ namespace Talratix.Data
 
             // The comparison is case-sensitive, so "Code" and "CODE" take the KeyAndValue path.
             if (keyColumn.Equals(valueColumn))
-                lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
             else
                 lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 

@@ -33,7 +33,7 @@ namespace Talratix.Data
                 // When key and value are the same column, only the key is shown.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    allObjs = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    allObjs = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

@@ -33,7 +33,7 @@ namespace Talratix.Data
 			// Marks the entity as a view. The column properties below still have setters, so rows
 			// can be edited in memory.
 			this.IsView = true;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.Local;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LOCAL;
 			// Turns on the code-column features. With this false, GetCodeColumn always returns an
 			// empty dictionary, GetCodeColumnData returns empty CodeValues, and SetCodeColumns
 			// only renames columns.
@@ -708,7 +708,7 @@ namespace Talratix.Data
 			}
 			// The table name and database tag are fixed for this view. The boolean matches IsView
 			// in the constructor.
-			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("DcProcessAllView", "DCPROCESSALLVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.Local.ToString(), true, cols);
+			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("DcProcessAllView", "DCPROCESSALLVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.LOCAL.ToString(), true, cols);
 			return t;
 		}	
 		
@@ -744,7 +744,7 @@ namespace Talratix.Data
 					cols.Add(c);
 				}
 			}
-			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("DcProcessAllView", "DCPROCESSALLVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.Local.ToString(), true, cols);
+			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("DcProcessAllView", "DCPROCESSALLVIEW", Talratix.Data.Core.DataEntity.TalratixDatabase.LOCAL.ToString(), true, cols);
 			return t;
 		}
 		

@@ -36,11 +36,11 @@ namespace Talratix.Data
                 // Use the same key and value columns
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.ValuePlusDisplayKey);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.DisplayPlusKey);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -25,7 +25,7 @@ namespace Talratix.Data
 		{
             this.Table = "DCPROCESSARCHIVE";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.borls;
+            this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;   
 		}	
 
@@ -894,7 +894,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("DcProcessArchive", "DCPROCESSARCHIVE", TalratixDatabase.borls.ToString(), false, columns);
+            Table table = new Table("DcProcessArchive", "DCPROCESSARCHIVE", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 
@@ -926,7 +926,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("DcProcessArchive", "DCPROCESSARCHIVE", TalratixDatabase.borls.ToString(), false, columns);
+            Table table = new Table("DcProcessArchive", "DCPROCESSARCHIVE", TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }

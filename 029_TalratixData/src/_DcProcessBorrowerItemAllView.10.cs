@@ -1,6 +1,5 @@
 using Talratix.Data;
 using Talratix.Data.Core;
-using Talratix.Data.Helper;
 using System.Data.Common;
 
 namespace Talratix.Data

@@ -3,7 +3,6 @@ namespace Talratix.Data
 	using System;
 	using System.Data.Common;
 	using System.Data.OleDb;
-	using Talratix.Data.Resources;
 	using Talratix.Data.Core;
 
 	/// <summary>

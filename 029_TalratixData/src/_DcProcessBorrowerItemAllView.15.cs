@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Oracle.ManagedDataAccess.Client;
 
-using Talratix.Model;
 using Talratix.Data.Core;
 
 namespace Talratix.Data

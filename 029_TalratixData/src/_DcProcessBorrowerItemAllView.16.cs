@@ -1,7 +1,6 @@
 namespace Talratix.Data {
     using System.Collections.Generic;
     using System.Data.SqlTypes;
-    using Oracle.ManagedDataAccess.Types;
     using Oracle.ManagedDataAccess.Client;
     using Talratix.Data.Core;
         

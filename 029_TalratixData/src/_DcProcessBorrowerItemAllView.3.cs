@@ -5,7 +5,6 @@ using System;
 using Talratix.Data.Core;
 using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 
 #endregion
 

@@ -1,9 +1,5 @@
 using System;
 using Talratix.Data.Core;
-using Talratix.Data.Core.Configuration;
-using Talratix.Data.Core.Interfaces;
-using Talratix.Data.Core.Query;
-using Talratix.Data.Core.SqlClient;
 
 namespace Talratix.Data
 {
@@ -47,7 +43,7 @@ namespace Talratix.Data
 						// returned object afterwards is reflected in the query. Reaching the query
 						// goes through aggregateClause and its entity, and fails if either has not
 						// been set.
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						// The caller gets the registered instance back rather than a copy. That
 						// lets a caller chain further settings onto the parameter after selecting
 						// the column.
@@ -67,7 +63,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionItemBarcode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -80,7 +76,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionLocationCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -97,7 +93,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionMarkForDelete);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -110,7 +106,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionMfdReference);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -123,7 +119,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionName);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -136,7 +132,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionUserName);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -153,7 +149,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionPaid);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -166,7 +162,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionPaymentType);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -183,7 +179,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionQuantity);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -196,7 +192,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionReceiptNumber);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -209,7 +205,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionReport);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -222,7 +218,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionSupplierCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -235,7 +231,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionTitle);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -253,7 +249,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionId);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -266,7 +262,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionTypeCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -284,7 +280,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.FinancialTransactionValue);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -301,7 +297,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.Paid);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -318,7 +314,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.Process);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -331,7 +327,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.ProcessDescription);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -344,7 +340,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.ProcessId);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -361,7 +357,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.RunDate);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -374,7 +370,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemCallSet);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -387,7 +383,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemCatalogueId);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -400,7 +396,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemConvertValue);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -417,7 +413,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemCost);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -430,7 +426,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemDateAccessioned);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -443,7 +439,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemDateDue);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -456,7 +452,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemDateReceived);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -469,7 +465,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemDatetime);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -482,7 +478,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemEdition);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -495,7 +491,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemForLoan);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -508,7 +504,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemFormCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -521,7 +517,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIllDue);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -534,7 +530,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIllRenew);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -547,7 +543,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIllSupplierCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -560,7 +556,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIsOnLoan);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -573,7 +569,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIsOnOrder);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -586,7 +582,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIsReserved);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -603,7 +599,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIssuseDate);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -616,7 +612,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIssueDue);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -633,7 +629,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIssuseLocationCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -646,7 +642,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIssueRenewed);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -659,7 +655,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemIssueTypeCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -672,7 +668,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemBarcode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -685,7 +681,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemItemOriginCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -698,7 +694,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemItemTypeCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -711,7 +707,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLastDepreciationDate);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -724,7 +720,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLastReservationNumber);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -737,7 +733,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLastStockTakeDate);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -750,7 +746,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLastactiveDate);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -763,7 +759,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLibGroupCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -781,7 +777,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLine1);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -794,7 +790,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLine2);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -807,7 +803,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLine3);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -820,7 +816,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLine4);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -833,7 +829,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLine5);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -846,7 +842,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLine6);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -859,7 +855,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemLoanTypeCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -872,7 +868,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemFloorLocationCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -889,7 +885,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemPermenantLocationCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -902,7 +898,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemTemporaryLocationCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -915,7 +911,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemOpacShow);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -928,7 +924,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemUserName);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -941,7 +937,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemUserAlert);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -954,7 +950,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemOriginalCost);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -967,7 +963,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemProcessCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -980,7 +976,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemProcessDate);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -993,7 +989,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemRelatedId);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1006,7 +1002,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemStatsCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1019,7 +1015,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemStockTake);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1036,7 +1032,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemTimesBorrowerForPeriod);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1049,7 +1045,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemTimesBorrowed);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1062,7 +1058,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemTimesRenewed);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1075,7 +1071,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemTimesRenewedForPeriod);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1088,7 +1084,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemTimesReserved);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1101,7 +1097,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemTimesReservedForPeriod);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1114,7 +1110,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemVolume);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1131,7 +1127,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.TypeCode);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1148,7 +1144,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.StockItemId);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}
@@ -1166,7 +1162,7 @@ namespace Talratix.Data
 					get 
 					{
 						AggregateParameter item = new AggregateParameter(ColumnNames.Value);
-						this.aggregateClause.entity.Query.AddAggregateParameter(item);
+						this._aggregateClause.entity.Query.AddAggregateParameter(item);
 						return item;
 					}
 				}

@@ -29,7 +29,7 @@ namespace Talratix.Data {
 			base.IsView = true;
 			// This ties the entity to the Oracle provider imported above, so any switch to another
 			// database has to change this value and the client import together.
-			base.DatabaseValue = TalratixDatabase.Oracle;
+			base.DatabaseValue = TalratixDatabase.LIB;
 			// This is set together with the table name in the constructor, so every instance
 			// carries the same column-naming mode from the moment it is created.
 			base.CodeColumns = true;

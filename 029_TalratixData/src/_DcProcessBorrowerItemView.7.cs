@@ -1303,28 +1303,6 @@ namespace Talratix.Data
 			/// property rather than this field, or it may see null.
 			/// </summary>
 			private AggregateParameterTearOff tearOff;
-			
-			/// <summary>
-			/// Every aggregate parameter below is read through this one factory, so it is created
-			/// on first use and then reused for the life of this clause. Each property asks it for
-			/// a parameter only when its own cache is still null.
-			/// </summary>
-			public AggregateParameterTearOff TearOff
-			{
-				// Nothing here is locked, and nothing is ever reset once it is set. A cached
-				// parameter lasts as long as this clause lasts.
-				get
-				{
-					// The factory is built on the first request only. Later calls return the same
-					// instance, so every parameter of one clause comes from one factory.
-					if (tearOff == null)
-					{
-						tearOff = new AggregateParameterTearOff();
-					}
-					
-					return tearOff;
-				}
-			}
 
 			#endregion
 		}

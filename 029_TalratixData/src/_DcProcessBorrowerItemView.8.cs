@@ -30,16 +30,16 @@ namespace Talratix.Data
 					// Null means this column has not been requested through the clause yet.
 					// Setting the field back to null would cause the next read to add a second
 					// parameter for the same column.
-					if(stockItemIssueDate == null)
+					if(_stockItemIssueDate == null)
 					{
 						// This call registers the parameter with the query. The field holds what
 						// was registered, so the clause and the query share the same instance.
-						stockItemIssueDate = TearOff.StockItemIssueDate;
+						_stockItemIssueDate = TearOff.StockItemIssueDate;
 					}
 					
 					// Repeated reads return the cached parameter, so changes made through any
 					// reference reach the query's single entry for this column.
-					return stockItemIssueDate;
+					return _stockItemIssueDate;
 				}
 			}
 
@@ -51,12 +51,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemIssueDateDue == null)
+					if(_stockItemIssueDateDue == null)
 					{
-						stockItemIssueDateDue = TearOff.StockItemIssueDateDue;
+						_stockItemIssueDateDue = TearOff.StockItemIssueDateDue;
 					}
 					
-					return stockItemIssueDateDue;
+					return _stockItemIssueDateDue;
 				}
 			}
 
@@ -68,12 +68,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemIssuseLocationCode == null)
+					if(_stockItemIssuseLocationCode == null)
 					{
-						stockItemIssuseLocationCode = TearOff.StockItemIssuseLocationCode;
+						_stockItemIssuseLocationCode = TearOff.StockItemIssuseLocationCode;
 					}
 					
-					return stockItemIssuseLocationCode;
+					return _stockItemIssuseLocationCode;
 				}
 			}
 
@@ -85,12 +85,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemIssuseRenewed == null)
+					if(_stockItemIssuseRenewed == null)
 					{
-						stockItemIssuseRenewed = TearOff.StockItemIssuseRenewed;
+						_stockItemIssuseRenewed = TearOff.StockItemIssuseRenewed;
 					}
 					
-					return stockItemIssuseRenewed;
+					return _stockItemIssuseRenewed;
 				}
 			}
 
@@ -101,12 +101,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemIssueTypeCode == null)
+					if(_stockItemIssueTypeCode == null)
 					{
-						stockItemIssueTypeCode = TearOff.StockItemIssueTypeCode;
+						_stockItemIssueTypeCode = TearOff.StockItemIssueTypeCode;
 					}
 					
-					return stockItemIssueTypeCode;
+					return _stockItemIssueTypeCode;
 				}
 			}
 
@@ -117,12 +117,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemBarcode == null)
+					if(_stockItemBarcode == null)
 					{
-						stockItemBarcode = TearOff.StockItemBarcode;
+						_stockItemBarcode = TearOff.StockItemBarcode;
 					}
 					
-					return stockItemBarcode;
+					return _stockItemBarcode;
 				}
 			}
 
@@ -133,12 +133,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemItemOriginCode == null)
+					if(_stockItemItemOriginCode == null)
 					{
-						stockItemItemOriginCode = TearOff.StockItemItemOriginCode;
+						_stockItemItemOriginCode = TearOff.StockItemItemOriginCode;
 					}
 					
-					return stockItemItemOriginCode;
+					return _stockItemItemOriginCode;
 				}
 			}
 
@@ -149,12 +149,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stItemTypeCode == null)
+					if(_stItemTypeCode == null)
 					{
-						stItemTypeCode = TearOff.StItemTypeCode;
+						_stItemTypeCode = TearOff.StItemTypeCode;
 					}
 					
-					return stItemTypeCode;
+					return _stItemTypeCode;
 				}
 			}
 
@@ -165,12 +165,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLastDepreciated == null)
+					if(_stockItemLastDepreciated == null)
 					{
-						stockItemLastDepreciated = TearOff.StockItemLastDepreciated;
+						_stockItemLastDepreciated = TearOff.StockItemLastDepreciated;
 					}
 					
-					return stockItemLastDepreciated;
+					return _stockItemLastDepreciated;
 				}
 			}
 
@@ -181,12 +181,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLastReserveNumber == null)
+					if(_stockItemLastReserveNumber == null)
 					{
-						stockItemLastReserveNumber = TearOff.StockItemLastReserveNumber;
+						_stockItemLastReserveNumber = TearOff.StockItemLastReserveNumber;
 					}
 					
-					return stockItemLastReserveNumber;
+					return _stockItemLastReserveNumber;
 				}
 			}
 
@@ -197,12 +197,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLastTakeDate == null)
+					if(_stockItemLastTakeDate == null)
 					{
-						stockItemLastTakeDate = TearOff.StockItemLastTakeDate;
+						_stockItemLastTakeDate = TearOff.StockItemLastTakeDate;
 					}
 					
-					return stockItemLastTakeDate;
+					return _stockItemLastTakeDate;
 				}
 			}
 
@@ -213,12 +213,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLastActiveDate == null)
+					if(_stockItemLastActiveDate == null)
 					{
-						stockItemLastActiveDate = TearOff.StockItemLastActiveDate;
+						_stockItemLastActiveDate = TearOff.StockItemLastActiveDate;
 					}
 					
-					return stockItemLastActiveDate;
+					return _stockItemLastActiveDate;
 				}
 			}
 
@@ -229,12 +229,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stLibGroupCode == null)
+					if(_stLibGroupCode == null)
 					{
-						stLibGroupCode = TearOff.StLibGroupCode;
+						_stLibGroupCode = TearOff.StLibGroupCode;
 					}
 					
-					return stLibGroupCode;
+					return _stLibGroupCode;
 				}
 			}
 
@@ -246,12 +246,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLine1 == null)
+					if(_stockItemLine1 == null)
 					{
-						stockItemLine1 = TearOff.StockItemLine1;
+						_stockItemLine1 = TearOff.StockItemLine1;
 					}
 					
-					return stockItemLine1;
+					return _stockItemLine1;
 				}
 			}
 
@@ -259,12 +259,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLine2 == null)
+					if(_stockItemLine2 == null)
 					{
-						stockItemLine2 = TearOff.StockItemLine2;
+						_stockItemLine2 = TearOff.StockItemLine2;
 					}
 					
-					return stockItemLine2;
+					return _stockItemLine2;
 				}
 			}
 
@@ -272,12 +272,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLine3 == null)
+					if(_stockItemLine3 == null)
 					{
-						stockItemLine3 = TearOff.StockItemLine3;
+						_stockItemLine3 = TearOff.StockItemLine3;
 					}
 					
-					return stockItemLine3;
+					return _stockItemLine3;
 				}
 			}
 
@@ -285,12 +285,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLine4 == null)
+					if(_stockItemLine4 == null)
 					{
-						stockItemLine4 = TearOff.StockItemLine4;
+						_stockItemLine4 = TearOff.StockItemLine4;
 					}
 					
-					return stockItemLine4;
+					return _stockItemLine4;
 				}
 			}
 
@@ -298,12 +298,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLine5 == null)
+					if(_stockItemLine5 == null)
 					{
-						stockItemLine5 = TearOff.StockItemLine5;
+						_stockItemLine5 = TearOff.StockItemLine5;
 					}
 					
-					return stockItemLine5;
+					return _stockItemLine5;
 				}
 			}
 
@@ -311,12 +311,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLine6 == null)
+					if(_stockItemLine6 == null)
 					{
-						stockItemLine6 = TearOff.StockItemLine6;
+						_stockItemLine6 = TearOff.StockItemLine6;
 					}
 					
-					return stockItemLine6;
+					return _stockItemLine6;
 				}
 			}
 
@@ -327,12 +327,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemLoanTypeCode == null)
+					if(_stockItemLoanTypeCode == null)
 					{
-						stockItemLoanTypeCode = TearOff.StockItemLoanTypeCode;
+						_stockItemLoanTypeCode = TearOff.StockItemLoanTypeCode;
 					}
 					
-					return stockItemLoanTypeCode;
+					return _stockItemLoanTypeCode;
 				}
 			}
 
@@ -343,12 +343,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemFloorLocationCode == null)
+					if(_stockItemFloorLocationCode == null)
 					{
-						stockItemFloorLocationCode = TearOff.StockItemFloorLocationCode;
+						_stockItemFloorLocationCode = TearOff.StockItemFloorLocationCode;
 					}
 					
-					return stockItemFloorLocationCode;
+					return _stockItemFloorLocationCode;
 				}
 			}
 
@@ -359,12 +359,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemPermenantLocationCode == null)
+					if(_stockItemPermenantLocationCode == null)
 					{
-						stockItemPermenantLocationCode = TearOff.StockItemPermenantLocationCode;
+						_stockItemPermenantLocationCode = TearOff.StockItemPermenantLocationCode;
 					}
 					
-					return stockItemPermenantLocationCode;
+					return _stockItemPermenantLocationCode;
 				}
 			}
 
@@ -375,12 +375,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemTemporaryLocationCode == null)
+					if(_stockItemTemporaryLocationCode == null)
 					{
-						stockItemTemporaryLocationCode = TearOff.StockItemTemporaryLocationCode;
+						_stockItemTemporaryLocationCode = TearOff.StockItemTemporaryLocationCode;
 					}
 					
-					return stockItemTemporaryLocationCode;
+					return _stockItemTemporaryLocationCode;
 				}
 			}
 
@@ -391,12 +391,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemOpacShow == null)
+					if(_stockItemOpacShow == null)
 					{
-						stockItemOpacShow = TearOff.StockItemOpacShow;
+						_stockItemOpacShow = TearOff.StockItemOpacShow;
 					}
 					
-					return stockItemOpacShow;
+					return _stockItemOpacShow;
 				}
 			}
 
@@ -407,12 +407,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemUserName == null)
+					if(_stockItemUserName == null)
 					{
-						stockItemUserName = TearOff.StockItemUserName;
+						_stockItemUserName = TearOff.StockItemUserName;
 					}
 					
-					return stockItemUserName;
+					return _stockItemUserName;
 				}
 			}
 
@@ -423,12 +423,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemUserAlert == null)
+					if(_stockItemUserAlert == null)
 					{
-						stockItemUserAlert = TearOff.StockItemUserAlert;
+						_stockItemUserAlert = TearOff.StockItemUserAlert;
 					}
 					
-					return stockItemUserAlert;
+					return _stockItemUserAlert;
 				}
 			}
 
@@ -439,12 +439,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemOriginalCost == null)
+					if(_stockItemOriginalCost == null)
 					{
-						stockItemOriginalCost = TearOff.StockItemOriginalCost;
+						_stockItemOriginalCost = TearOff.StockItemOriginalCost;
 					}
 					
-					return stockItemOriginalCost;
+					return _stockItemOriginalCost;
 				}
 			}
 
@@ -455,12 +455,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemProcessCode == null)
+					if(_stockItemProcessCode == null)
 					{
-						stockItemProcessCode = TearOff.StockItemProcessCode;
+						_stockItemProcessCode = TearOff.StockItemProcessCode;
 					}
 					
-					return stockItemProcessCode;
+					return _stockItemProcessCode;
 				}
 			}
 
@@ -471,12 +471,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemProcessDate == null)
+					if(_stockItemProcessDate == null)
 					{
-						stockItemProcessDate = TearOff.StockItemProcessDate;
+						_stockItemProcessDate = TearOff.StockItemProcessDate;
 					}
 					
-					return stockItemProcessDate;
+					return _stockItemProcessDate;
 				}
 			}
 
@@ -487,12 +487,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemRelatedId == null)
+					if(_stockItemRelatedId == null)
 					{
-						stockItemRelatedId = TearOff.StockItemRelatedId;
+						_stockItemRelatedId = TearOff.StockItemRelatedId;
 					}
 					
-					return stockItemRelatedId;
+					return _stockItemRelatedId;
 				}
 			}
 
@@ -503,12 +503,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemStatsCode == null)
+					if(_stockItemStatsCode == null)
 					{
-						stockItemStatsCode = TearOff.StockItemStatsCode;
+						_stockItemStatsCode = TearOff.StockItemStatsCode;
 					}
 					
-					return stockItemStatsCode;
+					return _stockItemStatsCode;
 				}
 			}
 
@@ -519,12 +519,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemStockTake == null)
+					if(_stockItemStockTake == null)
 					{
-						stockItemStockTake = TearOff.StockItemStockTake;
+						_stockItemStockTake = TearOff.StockItemStockTake;
 					}
 					
-					return stockItemStockTake;
+					return _stockItemStockTake;
 				}
 			}
 
@@ -536,12 +536,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemTimesBorrowedForPeriod == null)
+					if(_stockItemTimesBorrowedForPeriod == null)
 					{
-						stockItemTimesBorrowedForPeriod = TearOff.StockItemTimesBorrowedForPeriod;
+						_stockItemTimesBorrowedForPeriod = TearOff.StockItemTimesBorrowedForPeriod;
 					}
 					
-					return stockItemTimesBorrowedForPeriod;
+					return _stockItemTimesBorrowedForPeriod;
 				}
 			}
 
@@ -552,12 +552,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemTimesBorrowed == null)
+					if(_stockItemTimesBorrowed == null)
 					{
-						stockItemTimesBorrowed = TearOff.StockItemTimesBorrowed;
+						_stockItemTimesBorrowed = TearOff.StockItemTimesBorrowed;
 					}
 					
-					return stockItemTimesBorrowed;
+					return _stockItemTimesBorrowed;
 				}
 			}
 
@@ -568,12 +568,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemTimesRenewed == null)
+					if(_stockItemTimesRenewed == null)
 					{
-						stockItemTimesRenewed = TearOff.StockItemTimesRenewed;
+						_stockItemTimesRenewed = TearOff.StockItemTimesRenewed;
 					}
 					
-					return stockItemTimesRenewed;
+					return _stockItemTimesRenewed;
 				}
 			}
 
@@ -584,12 +584,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemTimesRenewedForPeriod == null)
+					if(_stockItemTimesRenewedForPeriod == null)
 					{
-						stockItemTimesRenewedForPeriod = TearOff.StockItemTimesRenewedForPeriod;
+						_stockItemTimesRenewedForPeriod = TearOff.StockItemTimesRenewedForPeriod;
 					}
 					
-					return stockItemTimesRenewedForPeriod;
+					return _stockItemTimesRenewedForPeriod;
 				}
 			}
 
@@ -600,12 +600,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemTimesReserved == null)
+					if(_stockItemTimesReserved == null)
 					{
-						stockItemTimesReserved = TearOff.StockItemTimesReserved;
+						_stockItemTimesReserved = TearOff.StockItemTimesReserved;
 					}
 					
-					return stockItemTimesReserved;
+					return _stockItemTimesReserved;
 				}
 			}
 
@@ -616,12 +616,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemTimesReservedForPeriod == null)
+					if(_stockItemTimesReservedForPeriod == null)
 					{
-						stockItemTimesReservedForPeriod = TearOff.StockItemTimesReservedForPeriod;
+						_stockItemTimesReservedForPeriod = TearOff.StockItemTimesReservedForPeriod;
 					}
 					
-					return stockItemTimesReservedForPeriod;
+					return _stockItemTimesReservedForPeriod;
 				}
 			}
 
@@ -632,12 +632,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemVolume == null)
+					if(_stockItemVolume == null)
 					{
-						stockItemVolume = TearOff.StockItemVolume;
+						_stockItemVolume = TearOff.StockItemVolume;
 					}
 					
-					return stockItemVolume;
+					return _stockItemVolume;
 				}
 			}
 
@@ -648,12 +648,12 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(typeCode == null)
+					if(_typeCode == null)
 					{
-						typeCode = TearOff.TypeCode;
+						_typeCode = TearOff.TypeCode;
 					}
 					
-					return typeCode;
+					return _typeCode;
 				}
 			}
 
@@ -664,29 +664,28 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if(stockItemId == null)
+					if(_stockItemId == null)
 					{
-						stockItemId = TearOff.StockItemId;
+						_stockItemId = TearOff.StockItemId;
 					}
 					
-					return stockItemId;
+					return _stockItemId;
 				}
 			}
 
 			/// <summary>
-			/// Cached like the others. The backing field shares its name with the setter keyword
-			/// value, but this is a get-only property, so the name refers to the field.
+			/// Cached like the others.
 			/// </summary>
 			public Talratix.Data.Core.AggregateParameter Value
 			{
 				get
 				{
-					if(value == null)
+					if(_value == null)
 					{
-						value = TearOff.Value;
+						_value = TearOff.Value;
 					}
 					
-					return value;
+					return _value;
 				}
 			}
 

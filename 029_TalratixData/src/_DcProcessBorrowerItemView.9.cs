@@ -33,7 +33,7 @@ namespace Talratix.Data
 						// The parameter is added first and returned afterwards. The caller
 						// therefore gets back the same instance that was passed to
 						// AddAggregateParameter.
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						// A caller that keeps no reference to the result still leaves the
 						// parameter in the query. Discarding the return value does not undo the
 						// add.
@@ -49,7 +49,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.FinancialTransactionReceiptNumber);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -58,7 +58,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.FinancialTransactionReport);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -67,7 +67,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.FinancialTransactionSupplierCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -76,7 +76,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.FinancialTransactionItemTitle);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -90,7 +90,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.FinancialTransactionId);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -99,7 +99,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.FinancialTransactionTypeCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -113,7 +113,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.FinancialTransactionValue);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -126,7 +126,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.Paid);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -139,7 +139,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.Process);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -153,7 +153,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.PrcoessDescription);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -165,7 +165,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.ProcessId);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -177,7 +177,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.RunDate);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -186,7 +186,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemCallSet);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -195,7 +195,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemCatId);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -204,7 +204,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemConvertValue);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -213,7 +213,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemCost);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -222,7 +222,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemDateAccessioned);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -231,7 +231,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemDateDue);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -240,7 +240,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemDateReceived);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -249,7 +249,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemDatetime);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -258,7 +258,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemEdition);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -267,7 +267,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemForLoan);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -276,7 +276,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemFormCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -285,7 +285,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIllDue);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -294,7 +294,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIllRenew);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -303,7 +303,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIllSupplierCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -312,7 +312,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIsOnLoan);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -321,7 +321,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIsOnOrder);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -330,7 +330,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIsReserved);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -339,7 +339,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIssueDate);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -348,7 +348,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIssueDateDue);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -361,7 +361,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIssuseLocationCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -374,7 +374,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIssuseRenewed);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -383,7 +383,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemIssueTypeCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -392,7 +392,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemBarcode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -401,7 +401,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemItemOriginCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -414,7 +414,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StItemTypeCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -423,7 +423,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLastDepreciated);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -432,7 +432,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLastReserveNumber);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -441,7 +441,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLastTakeDate);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -450,7 +450,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLastActiveDate);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -463,7 +463,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StLibGroupCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -472,7 +472,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLine1);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -481,7 +481,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLine2);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -490,7 +490,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLine3);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -499,7 +499,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLine4);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -508,7 +508,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLine5);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -517,7 +517,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLine6);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -526,7 +526,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemLoanTypeCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -535,7 +535,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemFloorLocationCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -548,7 +548,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemPermenantLocationCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -557,7 +557,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemTemporaryLocationCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -566,7 +566,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemOpacShow);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -575,7 +575,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemUserName);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -584,7 +584,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemUserAlert);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -593,7 +593,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemOriginalCost);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -602,7 +602,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemProcessCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -611,7 +611,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemProcessDate);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -620,7 +620,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemRelatedId);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -629,7 +629,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemStatsCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -638,7 +638,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemStockTake);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -652,7 +652,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemTimesBorrowedForPeriod);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -661,7 +661,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemTimesBorrowed);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -670,7 +670,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemTimesRenewed);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -679,7 +679,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemTimesRenewedForPeriod);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -688,7 +688,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemTimesReserved);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -697,7 +697,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemTimesReservedForPeriod);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -706,7 +706,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemVolume);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -719,7 +719,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.TypeCode);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -728,7 +728,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.StockItemId);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}
@@ -742,7 +742,7 @@ namespace Talratix.Data
 					get
 					{
 						AggregateParameter aggregate = new AggregateParameter(_DcProcessBorrowerItemView.ColumnNames.Value);
-						aggregateClause.entity.Query.AddAggregateParameter(aggregate);
+						_clause.entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
 				}

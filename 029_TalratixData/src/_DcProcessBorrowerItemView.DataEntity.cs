@@ -111,7 +111,7 @@ namespace Talratix.Data
 				}
 			}
 
-            Table queryTable = new Table("DcProcessBorrowerItemView", "DCPROCESSBORROWERITEMVIEW", TalratixDatabase.Library_Cat_TALRATIX.ToString(), true, columns);
+            Table queryTable = new Table("DcProcessBorrowerItemView", "DCPROCESSBORROWERITEMVIEW", TalratixDatabase.CAT.ToString(), true, columns);
 			
 			return queryTable;
 		}
@@ -151,7 +151,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table queryTable = new Table("DcProcessBorrowerItemView", "DCPROCESSBORROWERITEMVIEW", TalratixDatabase.Library_Cat_TALRATIX.ToString(), true, columns);
+            Table queryTable = new Table("DcProcessBorrowerItemView", "DCPROCESSBORROWERITEMVIEW", TalratixDatabase.CAT.ToString(), true, columns);
 
             return queryTable;
         }

@@ -24,7 +24,7 @@ namespace Talratix.Data {
 			this.IsView = true;
 			// The database value is set here after Table, so the base entity has the table name
 			// before any column access happens.
-			this.DatabaseValue = TalratixDatabase.MimerSQL;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// CodeColumns is switched on for every instance, and no other member in this file
 			// changes it.
 			this.CodeColumns = true;

@@ -19,7 +19,7 @@ public abstract class _DcProcessLog : DataEntity
 		// PROCESSLOGID column of DC_SYSTAB.
 		base.Table="DCPROCESSLOG";
 		base.IsView = false;
-		base.DatabaseValue = TalratixDatabase.LocalOnly;
+		base.DatabaseValue = TalratixDatabase.LOCAL;
 		base.CodeColumns = false;
 		this.UniqueIdColumn = "ID";
 		this.SystabTable = "DC_SYSTAB";
@@ -1078,7 +1078,7 @@ public abstract class _DcProcessLog : DataEntity
 
         // The table descriptor always reports the LocalOnly database and not a view, matching the
         // constructor settings.
-        Table table = new Table("DcProcessLog", "DCPROCESSLOG", TalratixDatabase.LocalOnly.ToString(), false, columns);
+        Table table = new Table("DcProcessLog", "DCPROCESSLOG", TalratixDatabase.LOCAL.ToString(), false, columns);
 
         return table;
     }
@@ -1109,7 +1109,7 @@ public abstract class _DcProcessLog : DataEntity
             }
         }
 
-        Table table = new Table("DcProcessLog", "DCPROCESSLOG", TalratixDatabase.LocalOnly.ToString(), false, columns);
+        Table table = new Table("DcProcessLog", "DCPROCESSLOG", TalratixDatabase.LOCAL.ToString(), false, columns);
 
         return table;
     }

@@ -16,7 +16,7 @@ namespace Talratix.Data
 		{
 			this.Table = "DCPROCESSQUERY";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.ADVC;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// With CodeColumns false, GetCodeColumn returns an empty dictionary, and
 			// GetCodeColumnData and the description pass in SetCodeColumns do nothing for this
 			// table.
@@ -186,7 +186,7 @@ namespace Talratix.Data
                     lstColumn.Add(col);
                 }
             }
-            Table tbl = new Table("DcProcessQuery", "DCPROCESSQUERY", TalratixDatabase.ADVC.ToString(), false, lstColumn);
+            Table tbl = new Table("DcProcessQuery", "DCPROCESSQUERY", TalratixDatabase.LIB.ToString(), false, lstColumn);
             return tbl;
         }
 
@@ -215,7 +215,7 @@ namespace Talratix.Data
                     lstColumn.Add(col);
                 }
             }
-            Table tbl = new Table("DcProcessQuery", "DCPROCESSQUERY", TalratixDatabase.ADVC.ToString(), false, lstColumn);
+            Table tbl = new Table("DcProcessQuery", "DCPROCESSQUERY", TalratixDatabase.LIB.ToString(), false, lstColumn);
             return tbl;
         }
 

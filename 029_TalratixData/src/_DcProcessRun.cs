@@ -19,7 +19,7 @@ namespace Talratix.Data
 		{
 			this.Table = "DCPROCESSRUN";
 			this.IsView = false;
-			this.DatabaseValue = DataEntity.TalratixDatabase.ADS;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		
 			// ID is the only column the update and delete commands use in their Where clause, so
@@ -826,7 +826,7 @@ namespace Talratix.Data
                     columns.Add(dcCol);
                 }
             }
-            Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("DcProcessRun", "DCPROCESSRUN", DataEntity.TalratixDatabase.ADS.ToString(), false, columns);
+            Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("DcProcessRun", "DCPROCESSRUN", DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
             return returnValue;
 
         }
@@ -857,7 +857,7 @@ namespace Talratix.Data
                     columns.Add(dcCol);
             	}
 			}		
-            Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("DcProcessRun", "DCPROCESSRUN", DataEntity.TalratixDatabase.ADS.ToString(), false, columns);
+            Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("DcProcessRun", "DCPROCESSRUN", DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
             return returnValue;
         }
 

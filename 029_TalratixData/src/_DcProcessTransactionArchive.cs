@@ -468,27 +468,27 @@ namespace Talratix.Data
             command.CommandText = commandBuilder.ToString();
 
             OleDbParameter parameter = null;
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.FinancialTransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.FinancialTransactionId);
             parameter.SourceColumn = ColumnNames.FinancialTransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.Paid);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.Paid);
             parameter.SourceColumn = ColumnNames.Paid;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.TypeCode);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.TypeCode);
             parameter.SourceColumn = ColumnNames.TypeCode;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.Value);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.Value);
             parameter.SourceColumn = ColumnNames.Value;
             parameter.SourceVersion = DataRowVersion.Current;
 
@@ -517,38 +517,38 @@ namespace Talratix.Data
             command.CommandText = commandBuilder.ToString();
 
             OleDbParameter parameter = null;
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.FinancialTransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.FinancialTransactionId);
             parameter.SourceColumn = ColumnNames.FinancialTransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.Paid);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.Paid);
             parameter.SourceColumn = ColumnNames.Paid;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.TypeCode);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.TypeCode);
             parameter.SourceColumn = ColumnNames.TypeCode;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.Value);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.Value);
             parameter.SourceColumn = ColumnNames.Value;
             parameter.SourceVersion = DataRowVersion.Current;
             // The two key parameters are appended a second time with the Original row version for
             // the WHERE clause. OLE DB binds '?' markers by position, so these eight parameters
             // must stay in the same order as the markers in the text: the six SET values, then the
             // two keys. This lets an update change the primary key itself.
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
             parameter.SourceVersion = DataRowVersion.Original;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
             parameter.SourceVersion = DataRowVersion.Original;
 
@@ -571,11 +571,11 @@ namespace Talratix.Data
             OleDbParameter parameter = null;
             // Delete binds the Original key values, so a row whose key was edited before deletion
             // still targets the row that is stored in the database.
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
 		    parameter.SourceVersion = DataRowVersion.Original;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.Parameters.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.Parameters.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
 		    parameter.SourceVersion = DataRowVersion.Original;
 
@@ -603,27 +603,27 @@ namespace Talratix.Data
             command.CommandText = commandBuilder.ToString();
 
             OracleParameter parameter = null;
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.FinancialTransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.FinancialTransactionId);
             parameter.SourceColumn = ColumnNames.FinancialTransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.Paid);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.Paid);
             parameter.SourceColumn = ColumnNames.Paid;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.TypeCode);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.TypeCode);
             parameter.SourceColumn = ColumnNames.TypeCode;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.Value);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.Value);
             parameter.SourceColumn = ColumnNames.Value;
             parameter.SourceVersion = DataRowVersion.Current;
 
@@ -650,37 +650,37 @@ namespace Talratix.Data
             command.CommandText = commandBuilder.ToString();
 
             OracleParameter parameter = null;
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.FinancialTransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.FinancialTransactionId);
             parameter.SourceColumn = ColumnNames.FinancialTransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.Paid);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.Paid);
             parameter.SourceColumn = ColumnNames.Paid;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.TypeCode);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.TypeCode);
             parameter.SourceColumn = ColumnNames.TypeCode;
             parameter.SourceVersion = DataRowVersion.Current;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.Value);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.Value);
             parameter.SourceColumn = ColumnNames.Value;
             parameter.SourceVersion = DataRowVersion.Current;
             // Same as the OLE DB update: the original key values bind to :7 and :8 so the row can
             // be found even if its key columns were changed. The parameters are added in the :1 to
             // :8 order.
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
             parameter.SourceVersion = DataRowVersion.Original;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
             parameter.SourceVersion = DataRowVersion.Original;
 
@@ -701,11 +701,11 @@ namespace Talratix.Data
 
 								
             OracleParameter parameter = null;
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.ProcessRunId);
             parameter.SourceColumn = ColumnNames.ProcessRunId;
 		    parameter.SourceVersion = DataRowVersion.Original;
 
-            parameter = command.Parameters.Add(DcProcessTransactionArchive.ParametersOracle.TransactionId);
+            parameter = command.Parameters.Add(_DcProcessTransactionArchive.ParametersOracle.TransactionId);
             parameter.SourceColumn = ColumnNames.TransactionId;
 		    parameter.SourceVersion = DataRowVersion.Original;
 

@@ -22,7 +22,7 @@ namespace Talratix.Data
                 if (keyColumn.Equals(valueColumn)) {
                     out_data = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 } else {
-                    out_data = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+                    out_data = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return out_data;

@@ -29,11 +29,11 @@ namespace Talratix.Data
 				// Equal key and value columns show only the code, otherwise both.
 				if (keyColumn.Equals(valueColumn))
 				{
-					dic = GetLookup(keyColumn,valueColumn,LookupDisplayMode.KeyOnly);
+					dic = GetLookup(keyColumn,valueColumn,LookupDisplayMode.Key);
 				}
 				else	
 				{
-					dic = GetLookup(keyColumn,valueColumn,LookupDisplayMode.ValueCombined);
+					dic = GetLookup(keyColumn,valueColumn,LookupDisplayMode.KeyAndValue);
 				}
 			}
 			return dic;

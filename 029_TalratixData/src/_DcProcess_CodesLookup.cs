@@ -37,11 +37,11 @@ namespace Talratix.Data
                 // valueColumn throws here.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lkValue = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly); 
+                    lkValue = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key); 
                 }
                 else
                 {
-                    lkValue = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Description);
+                    lkValue = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 
                 }
             

@@ -30,7 +30,7 @@ namespace Talratix.Data
                 // mode; otherwise key and value are both shown.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    codes = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly); 
+                    codes = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key); 
                 }
                 else
                 {

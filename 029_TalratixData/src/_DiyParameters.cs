@@ -20,7 +20,7 @@ namespace Talratix.Data {
 		public _DiyParameters() {
 			this.Table            = "DIY_FLAGS";
 			this.IsView           = false;
-            this.DatabaseValue = DataEntity.TalratixDatabase.talratix_main;
+            this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 			this.CodeColumns      = false;
 		}
 
@@ -720,7 +720,7 @@ namespace Talratix.Data {
             Core.Table table = new Core.Table(
                 "DiyParameters", //FriendlyName
                 "DIY_FLAGS", //DatabaseName
-                DataEntity.TalratixDatabase.talratix_main.ToString(), //DatabaseEntity
+                DataEntity.TalratixDatabase.LIB.ToString(), //DatabaseEntity
                 false, //IsView
                 columns //Columns
             );
@@ -784,7 +784,7 @@ namespace Talratix.Data {
             Core.Table table = new Core.Table(
                 "DiyParameters", //FriendlyName
                 "DIY_FLAGS", //DatabaseName
-                DataEntity.TalratixDatabase.talratix_main.ToString(), //DatabaseEntity
+                DataEntity.TalratixDatabase.LIB.ToString(), //DatabaseEntity
                 false, //IsView
                 columns //Columns
             );

@@ -12,7 +12,6 @@ using System.Text;
 
 using Talratix.Data;
 using Talratix.Data.Core;
-using Talratix.Data.Bases;
 
 using System.Data.OleDb;
 using Oracle.ManagedDataAccess.Client;
@@ -31,7 +30,7 @@ public _FileKeyword ()
 {
   this.Table = "FILE_KEYWORD";
   IsView = false;
-  DatabaseValue = TalratixDatabase.Ams;
+  DatabaseValue = TalratixDatabase.LIB;
   CodeColumns = false;
 }
 #endregion
@@ -214,7 +213,7 @@ public Talratix.Data.Core.Table GetTable()
             }
         }
 
-        Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("FileKeyword", "FILE_KEYWORD", TalratixDatabase.Ams.ToString(), false, cols);
+        Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("FileKeyword", "FILE_KEYWORD", TalratixDatabase.LIB.ToString(), false, cols);
 
         return tbl;
     }
@@ -254,7 +253,7 @@ public Talratix.Data.Core.Table GetTableAndCodeValues(string connectionStringCAT
             }
         }
 
-        Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("FileKeyword", "FILE_KEYWORD", TalratixDatabase.Ams.ToString(), false, cols);
+        Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("FileKeyword", "FILE_KEYWORD", TalratixDatabase.LIB.ToString(), false, cols);
 
         return tbl;
     }

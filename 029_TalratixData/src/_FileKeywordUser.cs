@@ -23,7 +23,7 @@ namespace Talratix.Data
 		{
 			this.Table = "FILE_KW_OPER";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Parent;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 
@@ -548,7 +548,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("FileKeywordUser", "FILE_KW_OPER", TalratixDatabase.Parent.ToString(), false, lc);
+            Table table = new Table("FileKeywordUser", "FILE_KW_OPER", TalratixDatabase.LIB.ToString(), false, lc);
             return table;
         }
         #endregion
@@ -582,7 +582,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("FileKeywordUser", "FILE_KW_OPER", TalratixDatabase.Parent.ToString(), false, lc);
+            Table table = new Table("FileKeywordUser", "FILE_KW_OPER", TalratixDatabase.LIB.ToString(), false, lc);
             return table;
         }
         #endregion

@@ -1161,6 +1161,10 @@ namespace Talratix.Data
 			}
 		}
 
+		private WhereClause whereClause;
+		private AggregateClause aggregateClause;
+		private HavingClause havingClause;
+
 		/// <summary>
 		/// The cached clauses hold parameters already registered with the old query, so they are
 		/// dropped before the base flush to keep them from leaking into the next query.

@@ -18,7 +18,7 @@ namespace Talratix.Data
 			// same column that the update and delete commands use as their key.
 			this.Table = "FILE_WHERE";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.LOCAL_SCHEMA;
+			this.DatabaseValue = TalratixDatabase.LOCAL;
 			// While this is false, GetCodeColumn and GetCodeColumnData always return empty
 			// results. SetCodeColumns then only renames columns and adds no description columns.
 			this.CodeColumns = false;
@@ -202,7 +202,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("FileWhere", "FILE_WHERE", TalratixDatabase.LOCAL_SCHEMA.ToString(), false, cols);
+			Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("FileWhere", "FILE_WHERE", TalratixDatabase.LOCAL.ToString(), false, cols);
 			return returnValue;
 		}
 
@@ -235,7 +235,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("FileWhere", "FILE_WHERE", TalratixDatabase.LOCAL_SCHEMA.ToString(), false, cols);
+			Talratix.Data.Core.Table returnValue = new Talratix.Data.Core.Table("FileWhere", "FILE_WHERE", TalratixDatabase.LOCAL.ToString(), false, cols);
 			return returnValue;
 		}
 

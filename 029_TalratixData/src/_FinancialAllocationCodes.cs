@@ -21,7 +21,7 @@ public abstract class _FinancialAllocationCodes : Talratix.Data.Core.DataEntity
 		// commands build their SQL from Table.
 		this.Table = "FIN_ALLOC";
 		this.IsView = false;
-		this.DatabaseValue = TalratixDatabase.Voyager;
+		this.DatabaseValue = TalratixDatabase.LIB;
 		this.CodeColumns = false;
 	}
 		
@@ -635,7 +635,7 @@ public abstract class _FinancialAllocationCodes : Talratix.Data.Core.DataEntity
 				columnList.Add(column);
 			}
 		}
-		Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("FinancialAllocationCodes", "FIN_ALLOC", TalratixDatabase.Voyager.ToString(), false, columnList);
+		Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("FinancialAllocationCodes", "FIN_ALLOC", TalratixDatabase.LIB.ToString(), false, columnList);
 		return table;
 	}	
 	/// <summary>
@@ -664,7 +664,7 @@ public abstract class _FinancialAllocationCodes : Talratix.Data.Core.DataEntity
 				columnList.Add(column);
 			}
 		}
-		Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("FinancialAllocationCodes", "FIN_ALLOC", TalratixDatabase.Voyager.ToString(), false, columnList);
+		Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("FinancialAllocationCodes", "FIN_ALLOC", TalratixDatabase.LIB.ToString(), false, columnList);
 		return table;
 	}
 	/// <summary>

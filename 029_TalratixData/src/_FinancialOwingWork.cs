@@ -23,7 +23,7 @@ namespace Talratix.Data
 			this.Table = "FIN_OWING_WORK";
 			this.IsView = false;
 			// Marks the entity as living in the Local database.
-			this.DatabaseValue = DataEntity.TalratixDatabase.Local;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LOCAL;
 			// With this false, GetCodeColumn and GetCodeColumnData always return empty results,
 			// and SetCodeColumns only renames columns.
 			this.CodeColumns = false;
@@ -207,7 +207,7 @@ namespace Talratix.Data
 					columns.Add(col);
 				}
 			}
-			return new Table("FinancialOwingWork", "FIN_OWING_WORK", DataEntity.TalratixDatabase.Local.ToString(), false, columns); 
+			return new Table("FinancialOwingWork", "FIN_OWING_WORK", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns); 
 		}
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace Talratix.Data
 					columns.Add(col);
 				}
 			}
-			return new Table("FinancialOwingWork", "FIN_OWING_WORK", DataEntity.TalratixDatabase.Local.ToString(), false, columns); 
+			return new Table("FinancialOwingWork", "FIN_OWING_WORK", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns); 
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace Talratix.Data
 	{
 	this.Table = "FIN_STD_JNL";
 		this.IsView = false;
-		this.DatabaseValue = DataEntity.TalratixDatabase.LIBRARY;
+		this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 		this.CodeColumns = false;	}
 	
 	public System.Nullable<System.Decimal> Amount
@@ -555,7 +555,7 @@ namespace Talratix.Data
 			}
 		}
 		
-		Table newTable = new Table("FinancialStandardJournal", "FIN_STD_JNL", TalratixDatabase.LIBRARY.ToString(), false, cols);
+		Table newTable = new Table("FinancialStandardJournal", "FIN_STD_JNL", TalratixDatabase.LIB.ToString(), false, cols);
         return newTable;
 
 	} 
@@ -589,7 +589,7 @@ namespace Talratix.Data
 			}
 		}
 		
-		Table newTable = new Table("FinancialStandardJournal", "FIN_STD_JNL", TalratixDatabase.LIBRARY.ToString(), false, cols);
+		Table newTable = new Table("FinancialStandardJournal", "FIN_STD_JNL", TalratixDatabase.LIB.ToString(), false, cols);
 	    return newTable;
 
 	} 	

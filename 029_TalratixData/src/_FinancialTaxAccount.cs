@@ -15,7 +15,7 @@ namespace Talratix.Data
 		{
 			this.Table = "FIN_TAX_ACCOUNT";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Financial;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 
@@ -562,7 +562,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("FinancialTaxAccount", "FIN_TAX_ACCOUNT", TalratixDatabase.Financial.ToString(), false, columns);
+            Table table = new Table("FinancialTaxAccount", "FIN_TAX_ACCOUNT", TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }
@@ -594,7 +594,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("FinancialTaxAccount", "FIN_TAX_ACCOUNT", TalratixDatabase.Financial.ToString(), false, columns);
+            Table table = new Table("FinancialTaxAccount", "FIN_TAX_ACCOUNT", TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }

@@ -19,7 +19,7 @@ public abstract class _FinancialTaxCodes : DataEntity
  		{
 			this.Table = "FIN_TAX_CODES";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Talratix;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// Code columns are off for this table. GetCodeColumn, GetCodeColumnData and the
 			// description columns in SetCodeColumns therefore all do nothing unless this is
 			// changed.
@@ -577,7 +577,7 @@ public abstract class _FinancialTaxCodes : DataEntity
                     columns.Add(column);
                 }
             }
-            Table table = new Table("FinancialTaxCodes", "FIN_TAX_CODES", TalratixDatabase.Talratix.ToString(), false, columns);
+            Table table = new Table("FinancialTaxCodes", "FIN_TAX_CODES", TalratixDatabase.LIB.ToString(), false, columns);
             return (table);
 		}
 		
@@ -610,7 +610,7 @@ public abstract class _FinancialTaxCodes : DataEntity
                     columns.Add(column);
                 }
             }
-            Table table = new Table("FinancialTaxCodes", "FIN_TAX_CODES", TalratixDatabase.Talratix.ToString(), false, columns);
+            Table table = new Table("FinancialTaxCodes", "FIN_TAX_CODES", TalratixDatabase.LIB.ToString(), false, columns);
             return (table);
 		}
 	    

@@ -39,7 +39,7 @@ namespace Talratix.Data
                 // key and value together.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    pairs = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    pairs = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

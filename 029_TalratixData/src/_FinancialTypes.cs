@@ -19,7 +19,7 @@ namespace Talratix.Data
 			base.IsView = false;
 			// Tells the base class which database this table lives in. GetTable reports the same
 			// value, so keep the two in step.
-			base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.CATALOGUING;
+			base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.CAT;
 			// With CodeColumns false, GetCodeColumn and GetCodeColumnData return empty results and
 			// SetCodeColumns only renames columns. Code lookups start only if a caller turns this
 			// on.
@@ -286,7 +286,7 @@ namespace Talratix.Data
 					list.Add(column);
 				}
 			}
-			Talratix.Data.Core.Table result = new Talratix.Data.Core.Table("FinancialTypes", "FIN_TYPES", Talratix.Data.Core.DataEntity.TalratixDatabase.CATALOGUING.ToString(), false, list);
+			Talratix.Data.Core.Table result = new Talratix.Data.Core.Table("FinancialTypes", "FIN_TYPES", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), false, list);
 			return result;
 		}
 		/// <summary>
@@ -314,7 +314,7 @@ namespace Talratix.Data
 					list.Add(column);
 				}
 			}
-			Talratix.Data.Core.Table result = new Talratix.Data.Core.Table("FinancialTypes", "FIN_TYPES", Talratix.Data.Core.DataEntity.TalratixDatabase.CATALOGUING.ToString(), false, list);
+			Talratix.Data.Core.Table result = new Talratix.Data.Core.Table("FinancialTypes", "FIN_TYPES", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), false, list);
 			return result;
 		}
 		/// <summary>

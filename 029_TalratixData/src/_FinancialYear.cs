@@ -29,7 +29,7 @@ namespace Talratix.Data
 		{
             base.Table = "FIN_YEAR";
             base.IsView = false;
-            base.DatabaseValue = TalratixDatabase.AMDocLibCOMMS;
+            base.DatabaseValue = TalratixDatabase.LIB;
             base.CodeColumns = false;
 		}
 		#endregion
@@ -942,7 +942,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Table t = new Table("FinancialYear", "FIN_YEAR", TalratixDatabase.AMDocLibCOMMS.ToString(), false, cols);
+            Table t = new Table("FinancialYear", "FIN_YEAR", TalratixDatabase.LIB.ToString(), false, cols);
             return t;
         }
 
@@ -968,7 +968,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Table t = new Table("FinancialYear", "FIN_YEAR", TalratixDatabase.AMDocLibCOMMS.ToString(), false, cols);
+            Table t = new Table("FinancialYear", "FIN_YEAR", TalratixDatabase.LIB.ToString(), false, cols);
             return t;
         } 
 

@@ -22,7 +22,7 @@ namespace Talratix.Data
 		{
 			Table = "FIN_CURRENCY";
 			IsView = false;
-			DatabaseValue = TalratixDatabase.LIBRARY;
+			DatabaseValue = TalratixDatabase.LIB;
 			CodeColumns = false;
 		}
 		
@@ -743,7 +743,7 @@ namespace Talratix.Data
 			}
 			
 			// The same fixed names and database as the constructor uses. Keep the two in step.
-			Table table = new Table("ForeignCurrency", "FIN_CURRENCY", TalratixDatabase.LIBRARY.ToString(), false, columns);
+			Table table = new Table("ForeignCurrency", "FIN_CURRENCY", TalratixDatabase.LIB.ToString(), false, columns);
 		
 			return table;
 		}
@@ -780,7 +780,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Table table = new Table("ForeignCurrency", "FIN_CURRENCY", TalratixDatabase.LIBRARY.ToString(), false, columns);
+			Table table = new Table("ForeignCurrency", "FIN_CURRENCY", TalratixDatabase.LIB.ToString(), false, columns);
 		
 			return table;
 		}

@@ -3,8 +3,6 @@ namespace Talratix.Data
 	using System;
 	
 	using Talratix.Data.Core;
-	using Talratix.Data.Core.Interfaces;
-	using Talratix.Data.Core.Exceptions;
 	using System.Data;
 	using System.Data.OleDb;
 	using System.Collections.Generic;

@@ -28,9 +28,9 @@ namespace Talratix.Data {
                 // The comparison is case-sensitive, so "CODE" and "code" count as different
                 // columns.
                 if (keyColumn.Equals(valueColumn)) {
-                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.DisplayValueOnly);
+                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 } else {
-                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.DisplayValueAndKey);
+                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -27,7 +27,7 @@ namespace Talratix.Data {
                 if (keyColumn.Equals(valueColumn)) {
                     ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
                 } else {
-                    ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.ValueOnly);
+                    ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Value);
                 }
             }
             // Returns an empty dictionary when the load fails.

@@ -19,7 +19,7 @@ namespace Talratix.Data
 		{
 			this.Table = "KWORD_DESCRIPTIONS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.intr_mort;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 
@@ -636,7 +636,7 @@ namespace Talratix.Data
                     columns.Add(column);
 				}
 			}
-			Core.Table table = new Table("KeyWordDescriptions", "KWORD_DESCRIPTIONS", TalratixDatabase.intr_mort.ToString(),false, columns);
+			Core.Table table = new Table("KeyWordDescriptions", "KWORD_DESCRIPTIONS", TalratixDatabase.LIB.ToString(),false, columns);
 			return table;
 		}
 
@@ -724,7 +724,7 @@ namespace Talratix.Data
                     columns.Add(column);
                 }
             }
-            Core.Table table = new Table("KeyWordDescriptions", "KWORD_DESCRIPTIONS", TalratixDatabase.intr_mort.ToString(), false, columns);
+            Core.Table table = new Table("KeyWordDescriptions", "KWORD_DESCRIPTIONS", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 

@@ -36,7 +36,7 @@ public abstract class _KeywordStoplist : Talratix.Data.Core.DataEntity
         this.IsView = false;
 		// The database stays ACS MSSQL Core even when Oracle commands are used. GetTable reports
 		// the same value.
-		this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.ACSMSSQLCore;
+		this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
         // With CodeColumns false, every code lookup and description column step in this class is
         // skipped.
         this.CodeColumns = false;
@@ -477,7 +477,7 @@ public abstract class _KeywordStoplist : Talratix.Data.Core.DataEntity
                 columns.Add(col);
             }
         }
-        Table providerTableInfo = new Table("KeywordStoplist", "KWORD_STOPLIST", DataEntity.TalratixDatabase.ACSMSSQLCore.ToString(), false, columns);
+        Table providerTableInfo = new Table("KeywordStoplist", "KWORD_STOPLIST", DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
         return providerTableInfo;
     }
 
@@ -514,7 +514,7 @@ public abstract class _KeywordStoplist : Talratix.Data.Core.DataEntity
                 columns.Add(col);
             }
         }
-        Table providerTableInfo = new Table("KeywordStoplist", "KWORD_STOPLIST", DataEntity.TalratixDatabase.ACSMSSQLCore.ToString(), false, columns);
+        Table providerTableInfo = new Table("KeywordStoplist", "KWORD_STOPLIST", DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
         return providerTableInfo;
     }
 

@@ -21,7 +21,7 @@ namespace Talratix.Data
 		{
 			this.Table = "LIB_LOC_FLOOR";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Local;
+			this.DatabaseValue = TalratixDatabase.LOCAL;
             // With CodeColumns false, GetCodeColumn, GetCodeColumnData and the lookup half of
             // SetCodeColumns return empty results or do nothing, whatever the arguments.
             this.CodeColumns = false;
@@ -393,7 +393,7 @@ namespace Talratix.Data
             }
             // No code values are loaded here. Each column gets an empty CodeValues, unlike
             // GetTableAndCodeValues.
-            Table tbl = new Table("LibraryFloorLocations", "LIB_LOC_FLOOR", TalratixDatabase.Local.ToString(), false, cols);
+            Table tbl = new Table("LibraryFloorLocations", "LIB_LOC_FLOOR", TalratixDatabase.LOCAL.ToString(), false, cols);
             return tbl;
         }
 
@@ -424,7 +424,7 @@ namespace Talratix.Data
                 }
             }
             
-            Table tbl = new Table("LibraryFloorLocations", "LIB_LOC_FLOOR", TalratixDatabase.Local.ToString(), false, cols);
+            Table tbl = new Table("LibraryFloorLocations", "LIB_LOC_FLOOR", TalratixDatabase.LOCAL.ToString(), false, cols);
             return tbl;
         }
 

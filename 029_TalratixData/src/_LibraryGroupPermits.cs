@@ -23,7 +23,7 @@ namespace Talratix.Data
 		{
 			base.Table = "LIB_GROUP_PERMITS";
             base.IsView = false;
-            base.DatabaseValue = TalratixDatabase.Sirsi;
+            base.DatabaseValue = TalratixDatabase.LIB;
             base.CodeColumns = false;
 		}
 		
@@ -192,7 +192,7 @@ namespace Talratix.Data
                 }
             }
            
-            Table tbl = new Table("LibraryGroupPermits", "LIB_GROUP_PERMITS", TalratixDatabase.Sirsi.ToString(), false, cols);
+            Table tbl = new Table("LibraryGroupPermits", "LIB_GROUP_PERMITS", TalratixDatabase.LIB.ToString(), false, cols);
 
             return tbl;
         }
@@ -225,7 +225,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table tbl = new Table("LibraryGroupPermits", "LIB_GROUP_PERMITS", TalratixDatabase.Sirsi.ToString(), false, cols);
+            Table tbl = new Table("LibraryGroupPermits", "LIB_GROUP_PERMITS", TalratixDatabase.LIB.ToString(), false, cols);
 
             return tbl;
         }

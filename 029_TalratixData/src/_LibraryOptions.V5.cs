@@ -23,7 +23,7 @@ namespace Talratix.Data
 		{
 			this.Table = "LIB_OPTIONS";
 			this.IsView = false;
-			this.DatabaseValue = DataEntity.TalratixDatabase.LOCAL_UNICODE;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LOCAL;
             this.CodeColumns = true;
 		}
 
@@ -524,7 +524,7 @@ namespace Talratix.Data
             }
 
             //create the table
-            Table table = new Table("LibraryOptions", "LIB_OPTIONS", TalratixDatabase.LOCAL_UNICODE.ToString(), true, cols);
+            Table table = new Table("LibraryOptions", "LIB_OPTIONS", TalratixDatabase.LOCAL.ToString(), true, cols);
             return table;
 
         }
@@ -562,7 +562,7 @@ namespace Talratix.Data
             }
 
             //create the table
-            Table table = new Table("LibraryOptions", "LIB_OPTIONS", TalratixDatabase.LOCAL_UNICODE.ToString(), true, cols);
+            Table table = new Table("LibraryOptions", "LIB_OPTIONS", TalratixDatabase.LOCAL.ToString(), true, cols);
             return table;
 
         }

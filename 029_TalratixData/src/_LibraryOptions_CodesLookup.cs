@@ -25,7 +25,7 @@ namespace Talratix.Data
 				// When key and value name the same column, only the key is shown.
 				if (keyColumn.Equals(valueColumn))
 				{
-					codesLookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyColumnOnly);
+					codesLookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				}
 				else
 				{

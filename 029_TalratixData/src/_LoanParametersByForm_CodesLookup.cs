@@ -33,11 +33,11 @@ namespace Talratix.Data
 				// The same column as key and value picks the single-column display mode.
 				if(keyColumn.Equals(valueColumn))
 				{
-					reslt = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.OneColumnOnly);
+					reslt = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				}
 				else
 				{
-					reslt = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+					reslt = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 				}
 			}
 

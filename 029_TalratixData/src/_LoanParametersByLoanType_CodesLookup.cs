@@ -37,7 +37,7 @@ namespace Talratix.Data
                 // KeyAndValue.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    LookupReturnList = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    LookupReturnList = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

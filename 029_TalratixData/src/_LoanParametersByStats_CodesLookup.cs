@@ -23,7 +23,7 @@ namespace Talratix.Data
                 // Case-sensitive comparison; "Code" and "CODE" take the key-and-value branch.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

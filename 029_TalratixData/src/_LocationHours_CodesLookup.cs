@@ -34,7 +34,7 @@ namespace Talratix.Data
                 // When key and value name the same column, only the key is displayed.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

@@ -30,7 +30,7 @@ namespace Talratix.Data
             {
                 // Identical key and value columns show the key alone.
                 if(keyColumn.Equals(valueColumn))
-                    _LocationMaps_CodesLookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    _LocationMaps_CodesLookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 else
                     _LocationMaps_CodesLookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
             }

@@ -8,7 +8,6 @@ using System.Text;
 using System.Data.Common;
 using Talratix.Data.Core;
 using Oracle.ManagedDataAccess.Client;
-using OracleClientFactory = Oracle.ManagedDataAccess.Client.OracleClientFactory;
 
 namespace Talratix.Data
 {

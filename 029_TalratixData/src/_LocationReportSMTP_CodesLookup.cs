@@ -34,11 +34,11 @@ namespace Talratix.Data
 				// Same key and value column shows only the key.
 				if( keyColumn.Equals(valueColumn) )
 				{
-					dict = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyOnly);
+					dict = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Key);
 				}
 				else
 				{
-					dict = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.ValueOnly);
+					dict = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Value);
 				}
 			}
 			

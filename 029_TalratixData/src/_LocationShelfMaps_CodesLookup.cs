@@ -39,11 +39,11 @@ namespace Talratix.Data
                 // presumably so the one column's text is not shown twice around a pipe.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
                 else
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyPipeValue);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -22,7 +22,7 @@ namespace Talratix.Data
 		{
 			base.Table = "NCIP_INDEX_CACHE";
 			base.IsView = false;
-			base.DatabaseValue = TalratixDatabase.Catalogue;
+			base.DatabaseValue = TalratixDatabase.CAT;
 			// With CodeColumns false, GetCodeColumn and GetCodeColumnData return empty results,
 			// and SetCodeColumns only renames columns.
 			base.CodeColumns = false;;
@@ -804,7 +804,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table =  new Table("NcipIndexCache",  "NCIP_INDEX_CACHE", TalratixDatabase.Catalogue.ToString(), false, columns);
+			Table table =  new Table("NcipIndexCache",  "NCIP_INDEX_CACHE", TalratixDatabase.CAT.ToString(), false, columns);
 
 			return table;
 		}
@@ -852,7 +852,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("NcipIndexCache", "NCIP_INDEX_CACHE", TalratixDatabase.Catalogue.ToString(), false, columns);
+			Table table = new Table("NcipIndexCache", "NCIP_INDEX_CACHE", TalratixDatabase.CAT.ToString(), false, columns);
 
 			return table;
 		}

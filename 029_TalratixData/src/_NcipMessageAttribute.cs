@@ -23,7 +23,7 @@ namespace Talratix.Data
 		{
 			Table = "NCIP_MSG_ATTR";
 			IsView = false;
-			DatabaseValue = TalratixDatabase.SQLUni;
+			DatabaseValue = TalratixDatabase.LIB;
 			CodeColumns = false;
 			// NMA_ID is the key column. Update and Delete match on it alone.
 			UniqueIdColumn = "NMA_ID";
@@ -814,7 +814,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table table = new Table("NcipMessageAttribute", "NCIP_MSG_ATTR",TalratixDatabase.SQLUni.ToString(),false, columns);
+			Table table = new Table("NcipMessageAttribute", "NCIP_MSG_ATTR",TalratixDatabase.LIB.ToString(),false, columns);
 			return table;
 		}
 		
@@ -840,7 +840,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table table = new Table("NcipMessageAttribute", "NCIP_MSG_ATTR",TalratixDatabase.SQLUni.ToString(),false, columns);
+			Table table = new Table("NcipMessageAttribute", "NCIP_MSG_ATTR",TalratixDatabase.LIB.ToString(),false, columns);
 			return table;
 		}
 		

@@ -30,7 +30,7 @@ namespace Talratix.Data
 			// so it must hold the bare table name exactly as the database knows it.
 			this.Table = "NCIP_MSG_HISTORY";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.LIBOracle;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// While this stays false, GetCodeColumn and GetCodeColumnData always return empty
 			// results and SetCodeColumns only renames the columns.
 			this.CodeColumns = false;
@@ -309,7 +309,7 @@ namespace Talratix.Data
 
             // The logical name, the physical table name and the database name are repeated here as
             // literals. They must stay in step with the constructor settings.
-            var table = new Table("NcipMessageHistory", "NCIP_MSG_HISTORY", TalratixDatabase.LIBOracle.ToString(), false, lstColumns);
+            var table = new Table("NcipMessageHistory", "NCIP_MSG_HISTORY", TalratixDatabase.LIB.ToString(), false, lstColumns);
             return table;
         }
 
@@ -346,7 +346,7 @@ namespace Talratix.Data
                 }
             }
 
-            var table = new Table("NcipMessageHistory", "NCIP_MSG_HISTORY", TalratixDatabase.LIBOracle.ToString(), false,
+            var table = new Table("NcipMessageHistory", "NCIP_MSG_HISTORY", TalratixDatabase.LIB.ToString(), false,
                                   lstColumns);
             return table;
         }

@@ -15,7 +15,7 @@ namespace Talratix.Data
 		{
 			this.Table = "NCIP_SCHEME_REFS";
 			this.IsView = false;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.NCIP;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			// With CodeColumns false, every code lookup and the description-column step in
 			// SetCodeColumns are skipped.
 			this.CodeColumns = false;
@@ -168,7 +168,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Talratix.Data.Core.Table table = new Table("NcipSchemeRefs", "NCIP_SCHEME_REFS", TalratixDatabase.NCIP.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Table("NcipSchemeRefs", "NCIP_SCHEME_REFS", TalratixDatabase.LIB.ToString(), false, columns);
 
 			return table;	
 		}
@@ -200,7 +200,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table table = new Table("NcipSchemeRefs", "NCIP_SCHEME_REFS", TalratixDatabase.NCIP.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Table("NcipSchemeRefs", "NCIP_SCHEME_REFS", TalratixDatabase.LIB.ToString(), false, columns);
 
 			return table;	
 		}

@@ -11,7 +11,6 @@ using System.Reflection;
 using Talratix.Data.Core;
 
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using System.Data;
 
 #endregion
@@ -31,7 +30,7 @@ namespace Talratix.Data
 		{
             base.Table = "NCIP_SCHEMES";
 			base.IsView = false;
-            base.DatabaseValue = TalratixDatabase.LCP;
+            base.DatabaseValue = TalratixDatabase.LIB;
             base.CodeColumns = false;
             base.UniqueIdColumn = "NS_ID";
             base.SystabTable = "NCIP_SYSTAB";
@@ -648,7 +647,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("NcipSchemes", "NCIP_SCHEMES", TalratixDatabase.LCP.ToString(), false, columns);
+            Table table = new Table("NcipSchemes", "NCIP_SCHEMES", TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }
@@ -682,7 +681,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("NcipSchemes", "NCIP_SCHEMES", TalratixDatabase.LCP.ToString(), false, columns);
+            Table table = new Table("NcipSchemes", "NCIP_SCHEMES", TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }

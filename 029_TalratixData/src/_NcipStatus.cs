@@ -21,7 +21,7 @@ namespace Talratix.Data
         {
             this.Table = "NCIP_STATUS";
             this.IsView = false;
-            this.DatabaseValue = DataEntity.TalratixDatabase.Local;
+            this.DatabaseValue = DataEntity.TalratixDatabase.LOCAL;
             this.CodeColumns = false;
 
         }
@@ -277,7 +277,7 @@ namespace Talratix.Data
                     columns.Add(col);
                 }
             }
-            Table tbl = new Table("NcipStatus", "NCIP_STATUS", DataEntity.TalratixDatabase.Local.ToString(), false, columns);
+            Table tbl = new Table("NcipStatus", "NCIP_STATUS", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
             
             return tbl;
         }
@@ -309,7 +309,7 @@ namespace Talratix.Data
                     columns.Add(col);
                 }
             }
-            Table tbl = new Table("NcipStatus", "NCIP_STATUS", DataEntity.TalratixDatabase.Local.ToString(), false, columns);
+            Table tbl = new Table("NcipStatus", "NCIP_STATUS", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
             return tbl;
         }
 

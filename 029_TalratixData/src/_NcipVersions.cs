@@ -12,7 +12,7 @@ namespace Talratix.Data
 			// Table is read directly by the insert, update and delete commands.
 			this.Table = "NCIP_VERSIONS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.L3RS;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// While CodeColumns is false, GetCodeColumn, GetCodeColumnData and the Desc step of
 			// SetCodeColumns do nothing.
 			this.CodeColumns = false;
@@ -928,7 +928,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipVersions", "NCIP_VERSIONS", TalratixDatabase.L3RS.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipVersions", "NCIP_VERSIONS", TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 		
@@ -959,7 +959,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipVersions", "NCIP_VERSIONS", TalratixDatabase.L3RS.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipVersions", "NCIP_VERSIONS", TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 		

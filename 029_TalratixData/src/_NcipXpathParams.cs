@@ -26,7 +26,7 @@ namespace Talratix.Data
 		{
 			Table = "NCIP_XPATH_PARAMS";
 			IsView = false;
-			DatabaseValue = TalratixDatabase.Cat;
+			DatabaseValue = TalratixDatabase.CAT;
 			// With this false, GetCodeColumn and GetCodeColumnData always return empty results,
 			// and SetCodeColumns only renames columns.
 			CodeColumns = false;
@@ -237,7 +237,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table tab = new Table("NcipXpathParams", "NCIP_XPATH_PARAMS", TalratixDatabase.Cat.ToString(), false, columns);
+			Table tab = new Table("NcipXpathParams", "NCIP_XPATH_PARAMS", TalratixDatabase.CAT.ToString(), false, columns);
 			return tab;
 		}
 
@@ -271,7 +271,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table tab = new Table("NcipXpathParams", "NCIP_XPATH_PARAMS", TalratixDatabase.Cat.ToString(), false, columns);
+			Table tab = new Table("NcipXpathParams", "NCIP_XPATH_PARAMS", TalratixDatabase.CAT.ToString(), false, columns);
 			return tab;
 		}
 

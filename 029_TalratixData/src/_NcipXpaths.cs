@@ -14,7 +14,7 @@ namespace Talratix.Data
 		{
 			this.Table = "NCIP_XPATHS";
 			this.IsView = false;
-			this.DatabaseValue = DataEntity.TalratixDatabase.LIBRARY;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 			// With CodeColumns false, GetCodeColumn and GetCodeColumnData return empty results,
 			// and SetCodeColumns only renames the columns.
 			this.CodeColumns = false;
@@ -252,7 +252,7 @@ namespace Talratix.Data
 
 			// The table name, database and view flag are written literally here. They must be kept
 			// in line with the values set in the constructor.
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipXpaths", "NCIP_XPATHS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIBRARY.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipXpaths", "NCIP_XPATHS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 
@@ -283,7 +283,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipXpaths", "NCIP_XPATHS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIBRARY.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("NcipXpaths", "NCIP_XPATHS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 

@@ -19,7 +19,7 @@ namespace Talratix.Data
         {
             this.Table = "OPAC_BUTTONS";
             this.IsView = false;
-            this.DatabaseValue = DataEntity.TalratixDatabase.Catalog;
+            this.DatabaseValue = DataEntity.TalratixDatabase.CAT;
             this.CodeColumns = false;
         }
 
@@ -305,7 +305,7 @@ namespace Talratix.Data
 
             Table table = new Table("OpacButtons", 
                                     "OPAC_BUTTONS",
-                DataEntity.TalratixDatabase.Catalog.ToString(),
+                DataEntity.TalratixDatabase.CAT.ToString(),
                 false, 
                 columnList);
             return table;
@@ -342,7 +342,7 @@ namespace Talratix.Data
 
             Table table = new Table("OpacButtons", 
                                     "OPAC_BUTTONS",
-                DataEntity.TalratixDatabase.Catalog.ToString(),
+                DataEntity.TalratixDatabase.CAT.ToString(),
                 false, 
                 columnList);
             return table;

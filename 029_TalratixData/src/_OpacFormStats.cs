@@ -23,7 +23,7 @@ namespace Talratix.Data {
 		public _OpacFormStats() {
 			base.Table = "OPAC_FORM_STATS";
 			base.IsView = false;
-			base.DatabaseValue = TalratixDatabase.LIBRARY;
+			base.DatabaseValue = TalratixDatabase.LIB;
 			base.CodeColumns = false;
 		}
 
@@ -181,7 +181,7 @@ namespace Talratix.Data {
 				}
 			}
 			
-			Table table = new Table("OpacFormStats", "OPAC_FORM_STATS", TalratixDatabase.LIBRARY.ToString(), false, columns);		
+			Table table = new Table("OpacFormStats", "OPAC_FORM_STATS", TalratixDatabase.LIB.ToString(), false, columns);		
 			return table;
 		}
 		
@@ -218,7 +218,7 @@ namespace Talratix.Data {
 				}
 			}
 			
-			Table table = new Table("OpacFormStats", "OPAC_FORM_STATS", TalratixDatabase.LIBRARY.ToString(), false, columns);		
+			Table table = new Table("OpacFormStats", "OPAC_FORM_STATS", TalratixDatabase.LIB.ToString(), false, columns);		
 			return table;
 		}
 		

@@ -49,7 +49,7 @@ namespace Talratix.Data
             // rather than a view and is tied to the DASHBOARD database.
             base.Table = "OPAC_MAIN_MENU";
             base.IsView = false;
-            base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.DASHBOARD;
+            base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
             // With CodeColumns false, GetCodeColumn, GetCodeColumnData and the description step of
             // SetCodeColumns all return without adding code data.
             base.CodeColumns = false;
@@ -265,7 +265,7 @@ namespace Talratix.Data
             }
             // The friendly table name, DB table name and database name passed here must agree with
             // the constructor's Table and DatabaseValue.
-            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("OpacMainMenu", "OPAC_MAIN_MENU", Talratix.Data.Core.DataEntity.TalratixDatabase.DASHBOARD.ToString(), false, columns);
+            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("OpacMainMenu", "OPAC_MAIN_MENU", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
         }
 
@@ -305,7 +305,7 @@ namespace Talratix.Data
                     columns.Add(column);                    
                 }
             }
-            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("OpacMainMenu", "OPAC_MAIN_MENU", Talratix.Data.Core.DataEntity.TalratixDatabase.DASHBOARD.ToString(), false, columns);
+            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("OpacMainMenu", "OPAC_MAIN_MENU", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
         }
 

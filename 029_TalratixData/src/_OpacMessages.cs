@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using Talratix.Data.Core;
 
 namespace Talratix.Data
@@ -21,7 +20,7 @@ namespace Talratix.Data
 			// CodeColumns is false, so every code-list path below returns empty results.
 			base.Table = "OPAC_MESSAGES";
 			base.IsView = false;
-			base.DatabaseValue = TalratixDatabase.TalratixOPAC;
+			base.DatabaseValue = TalratixDatabase.LIB;
 			base.CodeColumns = false; 
 		}	
 
@@ -248,7 +247,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Talratix.Data.Core.Table tablex = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.TalratixOPAC.ToString(), false, cols);
+            Talratix.Data.Core.Table tablex = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.LIB.ToString(), false, cols);
             return tablex;
         }
 
@@ -296,7 +295,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Talratix.Data.Core.Table tablex = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.TalratixOPAC.ToString(), false, cols);
+            Talratix.Data.Core.Table tablex = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.LIB.ToString(), false, cols);
             return tablex;
         }
 

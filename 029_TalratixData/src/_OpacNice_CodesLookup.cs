@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using Talratix.Data.Core;
 
 namespace Talratix.Data
@@ -32,11 +31,11 @@ namespace Talratix.Data
                 // When key and value are the same column, the key itself is what the UI shows.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyUsedForUI);
+                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValuePairOrder);
+                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -20,7 +20,7 @@ public _OpacParameters()
 {
 this.Table = "OPAC_PARAMS";
 this.IsView = false;
-this.DatabaseValue = TalratixDatabase.OPAC;
+this.DatabaseValue = TalratixDatabase.LIB;
 // Code columns start off, so GetCodeColumn, GetCodeColumnData and the code part of SetCodeColumns
 // do nothing until this is set to true.
 this.CodeColumns = false;
@@ -189,7 +189,7 @@ columns.Add(col);
 }
 // The table name, database name and false here mirror the constructor's Table, DatabaseValue and
 // IsView settings, so they must change together.
-Table table = new Table("OpacParameters", "OPAC_PARAMS", TalratixDatabase.OPAC.ToString(), false, columns);
+Table table = new Table("OpacParameters", "OPAC_PARAMS", TalratixDatabase.LIB.ToString(), false, columns);
 return table;
 }
 
@@ -216,7 +216,7 @@ Column col = new Column(colDBName, colName, colType, colSize, colPrecision, colS
 columns.Add(col);
 }
 }
-Table table = new Table("OpacParameters", "OPAC_PARAMS", TalratixDatabase.OPAC.ToString(), false, columns);
+Table table = new Table("OpacParameters", "OPAC_PARAMS", TalratixDatabase.LIB.ToString(), false, columns);
 return table;
 }
 

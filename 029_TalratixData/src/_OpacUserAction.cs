@@ -25,7 +25,7 @@ namespace Talratix.Data
         {
             Table = "OPACUSERACTION";
             IsView = false;
-            DatabaseValue = TalratixDatabase.LIBDB;
+            DatabaseValue = TalratixDatabase.LIB;
             CodeColumns = false;
         }
 
@@ -654,7 +654,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Table table = new Table("OpacUserAction", "OPACUSERACTION", TalratixDatabase.LIBDB.ToString(), false, cols);
+            Table table = new Table("OpacUserAction", "OPACUSERACTION", TalratixDatabase.LIB.ToString(), false, cols);
             return table;
         }
 
@@ -684,7 +684,7 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Table table = new Table("OpacUserAction", "OPACUSERACTION", TalratixDatabase.LIBDB.ToString(), false, cols);
+            Table table = new Table("OpacUserAction", "OPACUSERACTION", TalratixDatabase.LIB.ToString(), false, cols);
             return table;
         }
 

@@ -347,7 +347,7 @@ namespace Talratix.Data
 			base.IsView = false;
 			// CodeColumns is false, so SetCodeColumns only renames columns and GetCodeColumn
 			// returns empty dictionaries.
-			base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.OPEN_OPAC_PARAMS;
+			base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			base.CodeColumns = false;
 		}
 		
@@ -470,7 +470,7 @@ namespace Talratix.Data
 					columns.Add(col);
 				}
 			}
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("OpenOpacParams", "OPEN_OPAC_PARAMS", Talratix.Data.Core.DataEntity.TalratixDatabase.OPEN_OPAC_PARAMS.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("OpenOpacParams", "OPEN_OPAC_PARAMS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 
@@ -495,7 +495,7 @@ namespace Talratix.Data
 					columns.Add(col);
 				}
 			}
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("OpenOpacParams", "OPEN_OPAC_PARAMS", Talratix.Data.Core.DataEntity.TalratixDatabase.OPEN_OPAC_PARAMS.ToString(), false, columns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("OpenOpacParams", "OPEN_OPAC_PARAMS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 

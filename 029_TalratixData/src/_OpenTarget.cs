@@ -18,7 +18,7 @@ namespace Talratix.Data
 		public _OpenTarget()  {
 			this.Table = "OPEN_TARGET";
 			this.IsView=false;
-			this.DatabaseValue = TalratixDatabase.LIBR;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 			this.UniqueIdColumn = "ID";
 			this.SystabTable = "OPEN_SYSTAB";
@@ -160,7 +160,7 @@ namespace Talratix.Data
 			}
 			// The same layout as GetTable, but each column also carries the code values read
 			// through the four connection strings.
-			Table table = new Table("OpenTarget", "OPEN_TARGET", TalratixDatabase.LIBR.ToString(), false, columns);
+			Table table = new Table("OpenTarget", "OPEN_TARGET", TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 
@@ -194,7 +194,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table table = new Table("OpenTarget", "OPEN_TARGET", TalratixDatabase.LIBR.ToString(), false, columns);
+			Table table = new Table("OpenTarget", "OPEN_TARGET", TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 

@@ -25,7 +25,7 @@ namespace Talratix.Data
 			// as "Insert Into " + Table and similar.
 			this.Table = "OPEN_TRANSACTION";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.SAM;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 			// ID is the key column. The update and delete commands locate a row by its ID alone.
 			this.UniqueIdColumn = _OpenTransaction.ColumnNames.ID ;
@@ -323,7 +323,7 @@ namespace Talratix.Data
 			#endregion
 			// The first argument is the friendly table name and the second is the database table
 			// name.
-			Table table = new Table("OpenTransaction", "OPEN_TRANSACTION", TalratixDatabase.SAM.ToString(), false, columnList);
+			Table table = new Table("OpenTransaction", "OPEN_TRANSACTION", TalratixDatabase.LIB.ToString(), false, columnList);
 			return table;
 		}
 		#endregion
@@ -358,7 +358,7 @@ namespace Talratix.Data
 				}
 			}
 			#endregion
-			Table table = new Table("OpenTransaction", "OPEN_TRANSACTION", TalratixDatabase.SAM.ToString(), false, columnList);
+			Table table = new Table("OpenTransaction", "OPEN_TRANSACTION", TalratixDatabase.LIB.ToString(), false, columnList);
 			return table;
 		}
 		#endregion

@@ -26,7 +26,7 @@ namespace Talratix.Data
 		{
 			this.Table = "ORD_CONV_FORM";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.SHDB;
+			this.DatabaseValue = TalratixDatabase.LIB;
 		    this.CodeColumns = false;
 		}
 		#endregion
@@ -491,7 +491,7 @@ namespace Talratix.Data
 			}
 			
 			// The final false matches IsView set in the constructor.
-			Table table = new Table("OrderConversionForm", "ORD_CONV_FORM", TalratixDatabase.SHDB.ToString(), false, columns);
+			Table table = new Table("OrderConversionForm", "ORD_CONV_FORM", TalratixDatabase.LIB.ToString(), false, columns);
 			
 			return table;
 		}
@@ -519,7 +519,7 @@ namespace Talratix.Data
 				}		
 			}
 			
-			Table table = new Table("OrderConversionForm", "ORD_CONV_FORM", TalratixDatabase.SHDB.ToString(), false, columns);
+			Table table = new Table("OrderConversionForm", "ORD_CONV_FORM", TalratixDatabase.LIB.ToString(), false, columns);
 			
 			return table;
 		}

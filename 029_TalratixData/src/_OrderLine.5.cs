@@ -4,7 +4,6 @@ using System;
 using System.Data.OleDb;
 
 using Talratix.Data.Core;
-using Talratix.Data.Core.Interfaces;
 
 using Oracle.ManagedDataAccess.Client;
 

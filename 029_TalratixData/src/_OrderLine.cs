@@ -31,7 +31,7 @@ namespace Talratix.Data
 		{
 			this.Table = "ORD_COMPONENT";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.LIBRARY;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = true;
 			this.UniqueIdColumn = "OC_COMP_NO";
 			this.SystabTable = "ORD_SYSTAB";
@@ -680,7 +680,7 @@ namespace Talratix.Data
 			}
 			// The logical name, physical table and database passed here repeat the values set in
 			// the constructor, and both must be changed together.
-			Table tbl = new Table("OrderLine","ORD_COMPONENT", TalratixDatabase.LIBRARY.ToString(), true, cols);
+			Table tbl = new Table("OrderLine","ORD_COMPONENT", TalratixDatabase.LIB.ToString(), true, cols);
 			return tbl;
 		}
 	
@@ -709,7 +709,7 @@ namespace Talratix.Data
 					cols.Add(column);
 				}
 			}
-			Table tbl = new Table("OrderLine","ORD_COMPONENT", TalratixDatabase.LIBRARY.ToString(), true, cols);
+			Table tbl = new Table("OrderLine","ORD_COMPONENT", TalratixDatabase.LIB.ToString(), true, cols);
 			return tbl;
 		}
 	

@@ -29,11 +29,11 @@ namespace Talratix.Data
 				// value is not shown twice.
 				if (keyColumn.Equals(valueColumn)) 
 				{
-					values = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndDescriptionIfBothSame); 
+					values = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue); 
 				}
 				else
 				{
-					values = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndDescription); 
+					values = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue); 
 				}
 			}
 			// If the query fails, an empty dictionary is returned rather than null.

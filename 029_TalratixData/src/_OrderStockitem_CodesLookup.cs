@@ -26,7 +26,7 @@ namespace Talratix.Data
                 // with descriptions.
                 if (keyColumn.Equals(valueColumn))
                     lookup = this.GetLookup(keyColumn, valueColumn,
-                                          LookupDisplayMode.KeyFieldOnly);
+                                          LookupDisplayMode.Key);
                 else
                     lookup = this.GetLookup(keyColumn, valueColumn,
                                           LookupDisplayMode.KeyAndValue);

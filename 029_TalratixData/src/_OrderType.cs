@@ -19,7 +19,7 @@ namespace Talratix.Data
 		{
 			base.Table = "ORD_TYPE";
 			base.IsView = false;
-			base.DatabaseValue = DataEntity.TalratixDatabase.POLICY_MGT;
+			base.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 			base.CodeColumns = false;
 		}
 		
@@ -191,7 +191,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("OrderType", "ORD_TYPE", DataEntity.TalratixDatabase.POLICY_MGT.ToString(), false, columns);
+			Table table = new Table("OrderType", "ORD_TYPE", DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;	
 		}
 		#endregion
@@ -226,7 +226,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("OrderType", "ORD_TYPE", DataEntity.TalratixDatabase.POLICY_MGT.ToString(), false, columns);
+			Table table = new Table("OrderType", "ORD_TYPE", DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;	
 		}
 		#endregion

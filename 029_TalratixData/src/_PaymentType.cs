@@ -20,7 +20,7 @@ namespace  Talratix.Data
 		{
 			this.Table = "PAYMENT_TYPE";
 			this.IsView = false;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.OPACIN4Ctmp;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			// With CodeColumns false, GetCodeColumn and GetCodeColumnData return empty results,
 			// and SetCodeColumns only renames columns.
 			this.CodeColumns = false;
@@ -501,7 +501,7 @@ namespace  Talratix.Data
 			
 			// The descriptor records the logical name, the table name, the database name and false
 			// for IsView, matching the values set in the constructor.
-			Talratix.Data.Core.Table returnTable = new Talratix.Data.Core.Table("PaymentType", "PAYMENT_TYPE", (Talratix.Data.Core.DataEntity.TalratixDatabase.OPACIN4Ctmp).ToString(), false, columns);
+			Talratix.Data.Core.Table returnTable = new Talratix.Data.Core.Table("PaymentType", "PAYMENT_TYPE", (Talratix.Data.Core.DataEntity.TalratixDatabase.LIB).ToString(), false, columns);
 			return returnTable;
 		}
 
@@ -529,7 +529,7 @@ namespace  Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table returnTable = new Talratix.Data.Core.Table("PaymentType", "PAYMENT_TYPE", (Talratix.Data.Core.DataEntity.TalratixDatabase.OPACIN4Ctmp).ToString(), false, columns);
+			Talratix.Data.Core.Table returnTable = new Talratix.Data.Core.Table("PaymentType", "PAYMENT_TYPE", (Talratix.Data.Core.DataEntity.TalratixDatabase.LIB).ToString(), false, columns);
 			return returnTable;
 		}
 

@@ -38,11 +38,11 @@ namespace Talratix.Data
 				// columns.
 				if( keyColumn.Equals( valueColumn ) )
 				{
-					lookup = GetLookup( keyColumn, valueColumn, LookupDisplayMode.KeyOnly );
+					lookup = GetLookup( keyColumn, valueColumn, LookupDisplayMode.Key );
 				}
 				else
 				{
-					lookup = GetLookup( keyColumn, valueColumn, LookupDisplayMode.LookupOnly );
+					lookup = GetLookup( keyColumn, valueColumn, LookupDisplayMode.Value );
 				}
 
 			}		

@@ -22,7 +22,7 @@ namespace Talratix.Data
 		{
 			this.Table = "PER_SUBS_INSTRUCTS";
 			this.IsView = false;
-			base.DatabaseValue = TalratixDatabase.Talratix_LIB;
+			base.DatabaseValue = TalratixDatabase.LIB;
 			// Code columns are off for this entity. GetCodeColumn and GetCodeColumnData therefore
 			// return empty results, and SetCodeColumns only renames columns.
 			this.CodeColumns = false;
@@ -719,7 +719,7 @@ namespace Talratix.Data
                     columns.Add(col);
                 }
             }
-            Table tbl = new Table("PeriodicalSubscriptionInstructions", "PER_SUBS_INSTRUCTS", TalratixDatabase.Talratix_LIB.ToString(), false, columns);
+            Table tbl = new Table("PeriodicalSubscriptionInstructions", "PER_SUBS_INSTRUCTS", TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
 		}
         /// <summary>
@@ -747,7 +747,7 @@ namespace Talratix.Data
                     columns.Add(col);
                 }
             }
-            Table tbl = new Table("PeriodicalSubscriptionInstructions", "PER_SUBS_INSTRUCTS", TalratixDatabase.Talratix_LIB.ToString(), false, columns);
+            Table tbl = new Table("PeriodicalSubscriptionInstructions", "PER_SUBS_INSTRUCTS", TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
         }
         /// <summary>

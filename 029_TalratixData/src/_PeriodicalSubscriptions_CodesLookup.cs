@@ -36,7 +36,7 @@ namespace Talratix.Data
                 // KeyAndValue branch.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    dictionary = GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+                    dictionary = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }
                 else
                 {

@@ -32,7 +32,7 @@ namespace Talratix.Data
                     Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
                 else{
-                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.OnlyValue);
+                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }
             }
 

@@ -16,7 +16,7 @@ namespace Talratix.Data
 		{
             this.Table = "REPORT_EMAIL_ATTACHMENT";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.TalratixLocal;
+            this.DatabaseValue = TalratixDatabase.LOCAL;
             this.CodeColumns = false;
 		}
 
@@ -563,7 +563,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("ReportEmailAttachment", "REPORT_EMAIL_ATTACHMENT", TalratixDatabase.TalratixLocal.ToString(), false, colVal);
+			Table table = new Table("ReportEmailAttachment", "REPORT_EMAIL_ATTACHMENT", TalratixDatabase.LOCAL.ToString(), false, colVal);
 			return table;
 		}
 		
@@ -592,7 +592,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("ReportEmailAttachment", "REPORT_EMAIL_ATTACHMENT", TalratixDatabase.TalratixLocal.ToString(), false, colVal);
+			Table table = new Table("ReportEmailAttachment", "REPORT_EMAIL_ATTACHMENT", TalratixDatabase.LOCAL.ToString(), false, colVal);
 			return table;
 		}
 		

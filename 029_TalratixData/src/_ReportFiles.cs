@@ -21,7 +21,7 @@ namespace Talratix.Data
 		{	
 			this.Table = "REPORT_FILES";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Local;
+			this.DatabaseValue = TalratixDatabase.LOCAL;
 			this.CodeColumns = true;
 			this.UniqueIdColumn = "RF_FILE_NO";
 			this.SystabTable = "REP_SYSTAB";
@@ -225,7 +225,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table t = new Table("ReportFiles", "REPORT_FILES", TalratixDatabase.Local.ToString(), true, lstColumns);
+            Table t = new Table("ReportFiles", "REPORT_FILES", TalratixDatabase.LOCAL.ToString(), true, lstColumns);
             return t;
         }
 
@@ -253,7 +253,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table t = new Table("ReportFiles", "REPORT_FILES", TalratixDatabase.Local.ToString(), true, lstColumns);
+            Table t = new Table("ReportFiles", "REPORT_FILES", TalratixDatabase.LOCAL.ToString(), true, lstColumns);
             return t;
         }
 

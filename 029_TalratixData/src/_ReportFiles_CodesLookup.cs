@@ -33,7 +33,7 @@ namespace Talratix.Data
                 // Equal key and value columns give a keys-only lookup. The comparison is ordinal
                 // and case-sensitive, and a null valueColumn selects key-and-value.
                 if (keyColumn.Equals(valueColumn)) 
-                { lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly); }
+                { lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key); }
                 else
                 { lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue); }
             }

@@ -369,7 +369,7 @@ namespace Talratix.Data
 		{
 			this.Table = "REP_ORDER";
 			this.IsView = false;
-			this.DatabaseValue= Talratix.Data.Core.DataEntity.TalratixDatabase.Reporting;
+			this.DatabaseValue= Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			this.CodeColumns = false;
 			this.UniqueIdColumn = "RO_ORDER_NO";
 			this.SystabTable = "REP_SYSTAB";
@@ -587,7 +587,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Table tbl = new Table("ReportOrder", "REP_ORDER", Talratix.Data.Core.DataEntity.TalratixDatabase.Reporting.ToString(), false, cols);
+			Table tbl = new Table("ReportOrder", "REP_ORDER", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, cols);
 			
 			return tbl;
 		}
@@ -626,7 +626,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Table tbl = new Table("ReportOrder", "REP_ORDER", Talratix.Data.Core.DataEntity.TalratixDatabase.Reporting.ToString(), false, cols);
+			Table tbl = new Table("ReportOrder", "REP_ORDER", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, cols);
 			
 			return tbl;
 		}

@@ -25,11 +25,11 @@ namespace Talratix.Data
             {
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.SameDisplay);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.BothDisplay);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

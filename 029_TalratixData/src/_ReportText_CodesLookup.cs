@@ -35,7 +35,7 @@ namespace Talratix.Data
                 // check above.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    temp = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    temp = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

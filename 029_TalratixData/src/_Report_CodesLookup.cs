@@ -35,10 +35,10 @@ namespace Talratix.Data
                 // Asking for the key as its own value selects the combined key-and-value display.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Combined);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 } else
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }                
             }
 

@@ -24,7 +24,7 @@ namespace Talratix.Data
 			this.Table = "ReservationStockitemView";
 			// The entity is marked as a view.
 			this.IsView = true;
-			this.DatabaseValue = TalratixDatabase.LIBRARY;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = true;
 		}
 		
@@ -3976,7 +3976,7 @@ namespace Talratix.Data
             
             // The final true is passed alongside the view name, in line with IsView being set in
             // the constructor.
-            var table = new Table("Reservationstockitemview", "ReservationStockitemView", TalratixDatabase.LIBRARY.ToString(), true, colList);
+            var table = new Table("Reservationstockitemview", "ReservationStockitemView", TalratixDatabase.LIB.ToString(), true, colList);
         
             return table;
         }
@@ -4012,7 +4012,7 @@ namespace Talratix.Data
 		        }
             }
             
-            var table = new Table("Reservationstockitemview", "ReservationStockitemView", TalratixDatabase.LIBRARY.ToString(), true, colList);
+            var table = new Table("Reservationstockitemview", "ReservationStockitemView", TalratixDatabase.LIB.ToString(), true, colList);
         
             return table;
         }

@@ -45,7 +45,7 @@ namespace Talratix.Data {
 		    {
 		        //get the Table info here
 				if (keyColumn.Equals(valueColumn))
-				    result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+				    result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 				else    
 		            result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);		        
 		    }

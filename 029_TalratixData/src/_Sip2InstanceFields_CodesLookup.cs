@@ -26,7 +26,7 @@ namespace Talratix.Data {
             {
                 // Asking for the same column twice shows the code alone.
                 if(keyColumn.Equals(valueColumn))
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 else
                     lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
             }

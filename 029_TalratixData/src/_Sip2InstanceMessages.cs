@@ -32,7 +32,7 @@ namespace Talratix.Data
 		{
 		base.Table = "SIP2INSTANCEMESSAGES";
         base.IsView = false;
-        base.DatabaseValue = TalratixDatabase.SIP2;
+        base.DatabaseValue = TalratixDatabase.LIB;
         base.CodeColumns = true;
 		}
 
@@ -471,7 +471,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Table table = new Table("Sip2InstanceMessages", "SIP2INSTANCEMESSAGES", TalratixDatabase.SIP2.ToString(), true, columns);
+			Table table = new Table("Sip2InstanceMessages", "SIP2INSTANCEMESSAGES", TalratixDatabase.LIB.ToString(), true, columns);
 			return table;
 		}
 
@@ -506,7 +506,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("Sip2InstanceMessages", "SIP2INSTANCEMESSAGES", TalratixDatabase.SIP2.ToString(), true, columns);
+			Table table = new Table("Sip2InstanceMessages", "SIP2INSTANCEMESSAGES", TalratixDatabase.LIB.ToString(), true, columns);
 			return table;
 		}
 

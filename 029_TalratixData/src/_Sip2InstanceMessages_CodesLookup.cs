@@ -43,7 +43,7 @@ namespace Talratix.Data
 				// When both columns are the same, the result holds keys only.
 				if (keyColumn.Equals(valueColumn))
 				{
-					myReturn = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+					myReturn = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				}
 				else
 				{

@@ -44,9 +44,9 @@ namespace Talratix.Data
 				// When key and value name the same column, rows are read in KeyOnly mode rather
 				// than as a key/value pair.
 				if(keyColumn.Equals(valueColumn))
-					_lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+					_lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				else
-					_lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+					_lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 			}
 
 			return _lookup;

@@ -19,7 +19,7 @@ namespace Talratix.Data
         {
             this.Table = "SIP2INSTANCES";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.LIBRARY;
+            this.DatabaseValue = TalratixDatabase.LIB;
             this.CodeColumns = false;
             this.UniqueIdColumn = "INSTANCEID";
             this.SystabTable = "SIP2_SYSTAB";
@@ -526,7 +526,7 @@ namespace Talratix.Data
                     columns.Add(column);
                 }
             }
-            Table retVal = new Table("Sip2Instances", "SIP2INSTANCES", TalratixDatabase.LIBRARY.ToString(), false, columns);
+            Table retVal = new Table("Sip2Instances", "SIP2INSTANCES", TalratixDatabase.LIB.ToString(), false, columns);
 
             return retVal;
         }
@@ -563,7 +563,7 @@ namespace Talratix.Data
                     columns.Add(column);
                 }
             }
-            Table retVal = new Table("Sip2Instances", "SIP2INSTANCES", TalratixDatabase.LIBRARY.ToString(), false, columns);
+            Table retVal = new Table("Sip2Instances", "SIP2INSTANCES", TalratixDatabase.LIB.ToString(), false, columns);
 
             return retVal;
          }

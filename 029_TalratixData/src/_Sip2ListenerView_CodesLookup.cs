@@ -30,9 +30,9 @@ namespace Talratix.Data
             {
                 // Equal key and value columns use Text mode; differing columns use Both.
                 if (keyColumn.Equals(valueColumn)) 
-                { lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Text); } 
+                { lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value); } 
                 else 
-                { lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Both); }
+                { lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue); }
             }
 
             return lookup;

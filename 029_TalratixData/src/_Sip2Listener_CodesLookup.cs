@@ -26,7 +26,7 @@ namespace Talratix.Data
             // Equal key and value columns would show the same text twice, so only the value is
             // displayed.
             if (keyColumn.Equals(valueColumn))
-                result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+                result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
             else
                 result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
             }

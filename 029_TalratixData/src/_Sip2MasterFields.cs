@@ -25,7 +25,7 @@ namespace Talratix.Data
 		{
 			this.Table = "SIP2MASTERFIELDS";
 			this.IsView = false;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.SIP2;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 		
@@ -845,7 +845,7 @@ namespace Talratix.Data
 			
 			Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table(	"Sip2MasterFields", 
 																	"SIP2MASTERFIELDS", 
-																	Talratix.Data.Core.DataEntity.TalratixDatabase.SIP2.ToString(), 
+																	Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), 
 																	false, 
 																	cols);
 		
@@ -887,7 +887,7 @@ namespace Talratix.Data
 			
 			Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table(	"Sip2MasterFields", 
 																	"SIP2MASTERFIELDS", 
-																	Talratix.Data.Core.DataEntity.TalratixDatabase.SIP2.ToString(), 
+																	Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), 
 																	false, 
 																	cols);
 		

@@ -13,7 +13,7 @@ public abstract class _Sip2MasterMessages : DataEntity
 	{
 		this.Table = "SIP2MASTERMESSAGES";
 		this.IsView = false;
-		this.DatabaseValue = TalratixDatabase.Local;
+		this.DatabaseValue = TalratixDatabase.LOCAL;
         this.CodeColumns = false;
 	}
 
@@ -635,7 +635,7 @@ public abstract class _Sip2MasterMessages : DataEntity
                 listColumns.Add(column);
             }
         }
-        Core.Table table = new Core.Table("Sip2MasterMessages", "SIP2MASTERMESSAGES", TalratixDatabase.Local.ToString(), false, listColumns);
+        Core.Table table = new Core.Table("Sip2MasterMessages", "SIP2MASTERMESSAGES", TalratixDatabase.LOCAL.ToString(), false, listColumns);
         return table;
     }
 
@@ -669,7 +669,7 @@ public abstract class _Sip2MasterMessages : DataEntity
                 listColumns.Add(column);
             }
         }
-        Core.Table table = new Core.Table("Sip2MasterMessages", "SIP2MASTERMESSAGES", TalratixDatabase.Local.ToString(), false, listColumns);
+        Core.Table table = new Core.Table("Sip2MasterMessages", "SIP2MASTERMESSAGES", TalratixDatabase.LOCAL.ToString(), false, listColumns);
         return table;
     }
 

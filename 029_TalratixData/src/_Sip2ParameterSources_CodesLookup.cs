@@ -46,11 +46,11 @@ namespace Talratix.Data
                 // valueColumn may be null and then falls to KeyOnly.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyIsValueColumn);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
             }
 

@@ -28,7 +28,7 @@ namespace Talratix.Data
 		{
 			this.Table = "SIP2PARAMETERTARGETS";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.TalraTixDataLOCAL;
+            this.DatabaseValue = TalratixDatabase.LOCAL;
 
             this.CodeColumns = true;
 		}
@@ -221,7 +221,7 @@ namespace Talratix.Data
                     colList.Add(c);
                 }
             }
-            Table t = new Table("Sip2ParameterTargets", "SIP2PARAMETERTARGETS", TalratixDatabase.TalraTixDataLOCAL.ToString(), true, colList);
+            Table t = new Table("Sip2ParameterTargets", "SIP2PARAMETERTARGETS", TalratixDatabase.LOCAL.ToString(), true, colList);
             return t;
         }
 
@@ -251,7 +251,7 @@ namespace Talratix.Data
                     colList.Add(c);
                 }
             }
-            Table t = new Table("Sip2ParameterTargets", "SIP2PARAMETERTARGETS", TalratixDatabase.TalraTixDataLOCAL.ToString(), true, colList);
+            Table t = new Table("Sip2ParameterTargets", "SIP2PARAMETERTARGETS", TalratixDatabase.LOCAL.ToString(), true, colList);
             return t;
         }
 

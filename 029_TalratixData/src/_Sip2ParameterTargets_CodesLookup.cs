@@ -28,10 +28,10 @@ namespace Talratix.Data {
                 // Equals is case-sensitive, so "CODE" and "code" are treated as different columns
                 // and produce key-then-value output.
                 if (keyColumn.Equals(valueColumn)) {
-                    dict = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    dict = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else {
-                    dict = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyThenValue);
+                    dict = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
 
             }

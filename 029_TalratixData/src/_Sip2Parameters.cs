@@ -22,7 +22,7 @@ namespace Talratix.Data
 		{
 			this.Table = "SIP2PARAMETERS";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.Sip2;
+            this.DatabaseValue = TalratixDatabase.LIB;
             this.CodeColumns = true;
             this.UniqueIdColumn = "PARAMETERID";
             this.SystabTable = "SIP2_SYSTAB";
@@ -306,9 +306,9 @@ namespace Talratix.Data
                         // same test appears in every getter of this class, so a change to the
                         // marker must be made in all nine.
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.Description, Sip2_Parameters.ParametersOracle.Description);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.Description, _Sip2Parameters.ParametersOracle.Description);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.Description, Sip2_Parameters.Parameters.Description);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.Description, _Sip2Parameters.Parameters.Description);
                         // Every read of a tear-off property builds a new parameter and registers
                         // it on the query. WhereClause caches the first one so that repeated reads
                         // through Where do not add duplicate conditions, but reading TearOff
@@ -324,9 +324,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.MessageText, Sip2_Parameters.ParametersOracle.MessageText);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.MessageText, _Sip2Parameters.ParametersOracle.MessageText);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.MessageText, Sip2_Parameters.Parameters.MessageText);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.MessageText, _Sip2Parameters.Parameters.MessageText);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -338,9 +338,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.OperatorType, Sip2_Parameters.ParametersOracle.OperatorType);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.OperatorType, _Sip2Parameters.ParametersOracle.OperatorType);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.OperatorType, Sip2_Parameters.Parameters.OperatorType);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.OperatorType, _Sip2Parameters.Parameters.OperatorType);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -352,9 +352,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.SourceType, Sip2_Parameters.ParametersOracle.SourceType);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.SourceType, _Sip2Parameters.ParametersOracle.SourceType);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.SourceType, Sip2_Parameters.Parameters.SourceType);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.SourceType, _Sip2Parameters.Parameters.SourceType);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -366,9 +366,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.TargetType, Sip2_Parameters.ParametersOracle.TargetType);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.TargetType, _Sip2Parameters.ParametersOracle.TargetType);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.TargetType, Sip2_Parameters.Parameters.TargetType);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.TargetType, _Sip2Parameters.Parameters.TargetType);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -380,9 +380,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.Type, Sip2_Parameters.ParametersOracle.Type);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.Type, _Sip2Parameters.ParametersOracle.Type);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.Type, Sip2_Parameters.Parameters.Type);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.Type, _Sip2Parameters.Parameters.Type);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -394,9 +394,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.ParameterID, Sip2_Parameters.ParametersOracle.ParameterID);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.ParameterID, _Sip2Parameters.ParametersOracle.ParameterID);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.ParameterID, Sip2_Parameters.Parameters.ParameterID);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.ParameterID, _Sip2Parameters.Parameters.ParameterID);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -408,9 +408,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.InstanceID, Sip2_Parameters.ParametersOracle.InstanceID);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.InstanceID, _Sip2Parameters.ParametersOracle.InstanceID);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.InstanceID, Sip2_Parameters.Parameters.InstanceID);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.InstanceID, _Sip2Parameters.Parameters.InstanceID);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -422,9 +422,9 @@ namespace Talratix.Data
                     {
                         Talratix.Data.Core.WhereParameter param;
                         if(whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.SourceValueFlag, Sip2_Parameters.ParametersOracle.SourceValueFlag);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.SourceValueFlag, _Sip2Parameters.ParametersOracle.SourceValueFlag);
                         else
-                            param = new Talratix.Data.Core.WhereParameter(Sip2_Parameters.ColumnNames.SourceValueFlag, Sip2_Parameters.Parameters.SourceValueFlag);
+                            param = new Talratix.Data.Core.WhereParameter(_Sip2Parameters.ColumnNames.SourceValueFlag, _Sip2Parameters.Parameters.SourceValueFlag);
                         whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -607,7 +607,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.Description);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.Description);
                         // Registers the new parameter on the query at once. Each read of this
                         // tear-off property adds another aggregate.
                         aggregateClause.entity.Query.AddAggregateParameter(param);
@@ -619,7 +619,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.MessageText);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.MessageText);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -629,7 +629,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.OperatorType);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.OperatorType);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -639,7 +639,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.SourceType);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.SourceType);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -649,7 +649,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.TargetType);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.TargetType);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -659,7 +659,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.Type);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.Type);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -669,7 +669,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.ParameterID);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.ParameterID);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -679,7 +679,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.InstanceID);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.InstanceID);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -689,7 +689,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(Sip2_Parameters.ColumnNames.SourceValueFlag);
+                        Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(_Sip2Parameters.ColumnNames.SourceValueFlag);
                         aggregateClause.entity.Query.AddAggregateParameter(param);
                         return param;
                     }
@@ -872,7 +872,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.Description);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.Description);
                         // Each read registers a new having parameter. Caching it in HavingClause
                         // avoids duplicates.
                         havingClause.entity.Query.AddHavingParameter(param);
@@ -884,7 +884,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.MessageText);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.MessageText);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -894,7 +894,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.OperatorType);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.OperatorType);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -904,7 +904,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.SourceType);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.SourceType);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -914,7 +914,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.TargetType);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.TargetType);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -924,7 +924,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.Type);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.Type);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -934,7 +934,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.ParameterID);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.ParameterID);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -944,7 +944,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.InstanceID);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.InstanceID);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -954,7 +954,7 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(Sip2_Parameters.ColumnNames.SourceValueFlag);
+                        Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(_Sip2Parameters.ColumnNames.SourceValueFlag);
                         havingClause.entity.Query.AddHavingParameter(param);
                         return param;
                     }
@@ -1351,7 +1351,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table nextTable = new Table("Sip2Parameters", "SIP2PARAMETERS", TalratixDatabase.Sip2.ToString(), true, colList);
+            Table nextTable = new Table("Sip2Parameters", "SIP2PARAMETERS", TalratixDatabase.LIB.ToString(), true, colList);
 
             return nextTable;
         }
@@ -1388,7 +1388,7 @@ namespace Talratix.Data
                     colList.Add(col);
                 }
             }
-            Table nextTable = new Table("Sip2Parameters", "SIP2PARAMETERS", TalratixDatabase.Sip2.ToString(), true, colList);
+            Table nextTable = new Table("Sip2Parameters", "SIP2PARAMETERS", TalratixDatabase.LIB.ToString(), true, colList);
 
             return nextTable;
         }

@@ -30,7 +30,7 @@ namespace Talratix.Data
 			{
 				// Equal key and value columns show the key only.
 				if (keyColumn.Equals(valueColumn))
-					lst = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+					lst = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				else
 					lst = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 			}

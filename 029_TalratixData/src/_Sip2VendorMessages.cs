@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using Oracle.ManagedDataAccess.Client;
 using System.Data.Common;
 using System.Text;
 
@@ -142,7 +143,11 @@ namespace Talratix.Data
 				{
 					get
 					{
-						WhereParameter parameter = new WhereParameter(_Sip2VendorMessages.ColumnNames.Id, _Sip2VendorMessages.Parameters.Id);
+						WhereParameter parameter;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parameter = new WhereParameter(_Sip2VendorMessages.ColumnNames.Id, _Sip2VendorMessages.ParametersOracle.Id);
+						else
+							parameter = new WhereParameter(_Sip2VendorMessages.ColumnNames.Id, _Sip2VendorMessages.Parameters.Id);
 						// This runs as a side effect of a getter, so even a read that only
 						// inspects the value adds the condition.
 						this.whereClause.entity.Query.AddWhereParameter(parameter);
@@ -154,7 +159,11 @@ namespace Talratix.Data
 				{
 					get
 					{
-						WhereParameter parameter = new WhereParameter(_Sip2VendorMessages.ColumnNames.Number, _Sip2VendorMessages.Parameters.Number);
+						WhereParameter parameter;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parameter = new WhereParameter(_Sip2VendorMessages.ColumnNames.Number, _Sip2VendorMessages.ParametersOracle.Number);
+						else
+							parameter = new WhereParameter(_Sip2VendorMessages.ColumnNames.Number, _Sip2VendorMessages.Parameters.Number);
 						this.whereClause.entity.Query.AddWhereParameter(parameter);
 						return parameter;
 					}
@@ -500,6 +509,92 @@ namespace Talratix.Data
 			
 			return command;
 		}
+
+		protected override OracleCommand CreateInsertCommandO()
+		{
+			OracleCommand command = new OracleCommand();
+			StringBuilder sb = new StringBuilder();
+			
+			sb.AppendLine("Insert Into " + this.Table );
+			sb.AppendLine("(ID, NUMBER)");
+			sb.AppendLine("Values");
+			sb.AppendLine("(:1, :2)");
+			
+			command.CommandText = sb.ToString();
+			
+			OracleParameter parameter;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Number);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Number;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			return command;			
+		}
+
+		protected override OracleCommand CreateUpdateCommandO()
+		{
+			OracleCommand command = new OracleCommand();
+			StringBuilder sb = new StringBuilder();
+			
+			sb.AppendLine("Update " + this.Table );
+			sb.AppendLine("Set ");
+			sb.AppendLine("ID = :1,");
+			sb.AppendLine("NUMBER = :2");
+			sb.AppendLine("Where");
+			sb.AppendLine("ID = :3 and");
+			sb.AppendLine("NUMBER = :4");
+			
+			command.CommandText = sb.ToString();
+			
+			OracleParameter parameter;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Number);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Number;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Original;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Number);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Number;
+			parameter.SourceVersion = DataRowVersion.Original;
+
+			return command;
+		}
+
+		protected override OracleCommand CreateDeleteCommandO()
+		{
+			OracleCommand command = new OracleCommand();
+			StringBuilder sb = new StringBuilder();
+			
+			sb.AppendLine("Delete From " + this.Table );
+			sb.AppendLine("Where");
+			sb.AppendLine("ID = :1 and");
+			sb.AppendLine("NUMBER = :2");
+			
+			command.CommandText = sb.ToString();
+			
+			OracleParameter parameter;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Original;
+			
+			parameter = command.Parameters.Add(_Sip2VendorMessages.ParametersOracle.Number);
+			parameter.SourceColumn = _Sip2VendorMessages.ColumnNames.Number;
+			parameter.SourceVersion = DataRowVersion.Original;
+			
+			return command;
+		}
         #endregion
 		
 		#region Helper Functions
@@ -520,6 +615,12 @@ namespace Talratix.Data
 			 /// </summary>
 			 public static OleDbParameter Id { get { return new OleDbParameter("@ID", OleDbType.Integer);}}
 			 public static OleDbParameter Number { get { return new OleDbParameter("@NUMBER", OleDbType.Integer);}}
+		}
+
+		protected class ParametersOracle
+		{
+			 public static OracleParameter Id { get { return new OracleParameter("@ID", OracleDbType.Int32);}}
+			 public static OracleParameter Number { get { return new OracleParameter("@NUMBER", OracleDbType.Int32);}}
 		}
 
 		#endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using Oracle.ManagedDataAccess.Client;
 using System.Text;
 using Talratix.Data;
 using Talratix.Data.Core;
@@ -110,7 +111,11 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        WhereParameter param = new WhereParameter(ColumnNames.Id, Parameters.Id);                        
+                        WhereParameter param;
+                        if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+                            param = new WhereParameter(ColumnNames.Id, ParametersOracle.Id);
+                        else
+                            param = new WhereParameter(ColumnNames.Id, Parameters.Id);
                         this.whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -120,7 +125,11 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        WhereParameter param = new WhereParameter(ColumnNames.Name, Parameters.Name);                        
+                        WhereParameter param;
+                        if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+                            param = new WhereParameter(ColumnNames.Name, ParametersOracle.Name);
+                        else
+                            param = new WhereParameter(ColumnNames.Name, Parameters.Name);
                         this.whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -130,7 +139,11 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        WhereParameter param = new WhereParameter(ColumnNames.Number, Parameters.Number);                        
+                        WhereParameter param;
+                        if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+                            param = new WhereParameter(ColumnNames.Number, ParametersOracle.Number);
+                        else
+                            param = new WhereParameter(ColumnNames.Number, Parameters.Number);
                         this.whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -140,7 +153,11 @@ namespace Talratix.Data
                 {
                     get
                     {
-                        WhereParameter param = new WhereParameter(ColumnNames.Value, Parameters.Value);                        
+                        WhereParameter param;
+                        if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+                            param = new WhereParameter(ColumnNames.Value, ParametersOracle.Value);
+                        else
+                            param = new WhereParameter(ColumnNames.Value, Parameters.Value);
                         this.whereClause.entity.Query.AddWhereParameter(param);
                         return param;
                     }
@@ -615,6 +632,29 @@ namespace Talratix.Data
 				get { return new OleDbParameter("@VALUE", OleDbType.VarWChar, 250); }
 			}
 		}
+
+		protected class ParametersOracle
+		{
+			public static OracleParameter Id
+			{
+				get { return new OracleParameter("@ID", OracleDbType.Int32, 0); }
+			}
+
+			public static OracleParameter Name
+			{
+				get { return new OracleParameter("@NAME", OracleDbType.NVarchar2, 250); }
+			}
+
+			public static OracleParameter Number
+			{
+				get { return new OracleParameter("@NUMBER", OracleDbType.Int32, 0); }
+			}
+
+			public static OracleParameter Value
+			{
+				get { return new OracleParameter("@VALUE", OracleDbType.NVarchar2, 250); }
+			}
+		}
 		#endregion
 		
 		#region Insert, Update, Delete Methods
@@ -759,6 +799,120 @@ namespace Talratix.Data
 			param.SourceVersion = DataRowVersion.Original;
 
 			
+			return command;
+		}
+
+		protected override OracleCommand CreateInsertCommandO()
+		{	
+			OracleCommand command = new OracleCommand();
+			StringBuilder sqlCommand = new StringBuilder();
+			
+			sqlCommand.AppendLine("Insert Into " + this.Table);
+			sqlCommand.AppendLine("(ID, NAME, NUMBER, VALUE)");
+			sqlCommand.AppendLine("Values");
+			sqlCommand.AppendLine("(:1, :2, :3, :4)");
+			
+			command.CommandText = sqlCommand.ToString();
+							
+			OracleParameter param = null;
+			
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Id);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Id;
+			param.SourceVersion = DataRowVersion.Current;
+			
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Name);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Name;
+			param.SourceVersion = DataRowVersion.Current;
+			
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Number);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Number;
+			param.SourceVersion = DataRowVersion.Current;
+			
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Value);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Value;
+			param.SourceVersion = DataRowVersion.Current;
+
+			return command;
+		}
+
+		protected override OracleCommand CreateUpdateCommandO()
+		{	
+			OracleCommand command = new OracleCommand();
+			StringBuilder sqlCommand = new StringBuilder();
+			
+			sqlCommand.AppendLine("Update " + this.Table);
+			sqlCommand.AppendLine("Set ");
+			sqlCommand.AppendLine("ID = :1,");
+			sqlCommand.AppendLine("NAME = :2,");
+			sqlCommand.AppendLine("NUMBER = :3,");
+			sqlCommand.AppendLine("VALUE = :4");			
+			sqlCommand.AppendLine("Where");
+			sqlCommand.AppendLine("ID = :5 and");
+			sqlCommand.AppendLine("NAME = :6 and");
+			sqlCommand.AppendLine("NUMBER = :7");			
+			
+			command.CommandText = sqlCommand.ToString();
+				
+			OracleParameter param = null;
+			
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Id);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Id;
+			param.SourceVersion = DataRowVersion.Current;
+	
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Name);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Name;
+			param.SourceVersion = DataRowVersion.Current;
+	
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Number);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Number;
+			param.SourceVersion = DataRowVersion.Current;
+	
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Value);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Value;
+			param.SourceVersion = DataRowVersion.Current;
+
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Id);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Id;
+			param.SourceVersion = DataRowVersion.Original;
+
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Name);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Name;
+			param.SourceVersion = DataRowVersion.Original;
+
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Number);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Number;
+			param.SourceVersion = DataRowVersion.Original;
+
+			return command;
+		}
+
+		protected override OracleCommand CreateDeleteCommandO()
+		{	
+			OracleCommand command = new OracleCommand();
+			StringBuilder sqlCommand = new StringBuilder();
+			
+			sqlCommand.AppendLine("Delete From " + this.Table);
+			sqlCommand.AppendLine("Where");
+			sqlCommand.AppendLine("ID = :1 and");
+			sqlCommand.AppendLine("NAME = :2 and");
+			sqlCommand.AppendLine("NUMBER = :3");			
+			
+			command.CommandText = sqlCommand.ToString();
+				
+			OracleParameter param = null;
+			
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Id);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Id;
+			param.SourceVersion = DataRowVersion.Original;
+
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Name);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Name;
+			param.SourceVersion = DataRowVersion.Original;
+
+			param = command.Parameters.Add(_Sip2VendorValues.ParametersOracle.Number);
+			param.SourceColumn = _Sip2VendorValues.ColumnNames.Number;
+			param.SourceVersion = DataRowVersion.Original;
+
 			return command;
 		}
 		

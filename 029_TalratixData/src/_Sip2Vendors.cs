@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using Oracle.ManagedDataAccess.Client;
 using System.Data.Common;
 using System.Text;
 
@@ -144,7 +145,11 @@ namespace Talratix.Data
 				{
 					get
 					{
-						WhereParameter parameter = new WhereParameter(_Sip2Vendors.ColumnNames.Description, _Sip2Vendors.Parameters.Description);
+						WhereParameter parameter;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parameter = new WhereParameter(_Sip2Vendors.ColumnNames.Description, _Sip2Vendors.ParametersOracle.Description);
+						else
+							parameter = new WhereParameter(_Sip2Vendors.ColumnNames.Description, _Sip2Vendors.Parameters.Description);
 						this.whereClause.entity.Query.AddWhereParameter(parameter);
 						return parameter;
 					}
@@ -154,7 +159,11 @@ namespace Talratix.Data
 				{
 					get
 					{
-						WhereParameter parameter = new WhereParameter(_Sip2Vendors.ColumnNames.Id, _Sip2Vendors.Parameters.Id);
+						WhereParameter parameter;
+						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
+							parameter = new WhereParameter(_Sip2Vendors.ColumnNames.Id, _Sip2Vendors.ParametersOracle.Id);
+						else
+							parameter = new WhereParameter(_Sip2Vendors.ColumnNames.Id, _Sip2Vendors.Parameters.Id);
 						this.whereClause.entity.Query.AddWhereParameter(parameter);
 						return parameter;
 					}
@@ -491,6 +500,82 @@ namespace Talratix.Data
 			
 			return command;
 		}
+
+		protected override OracleCommand CreateInsertCommandO()
+		{
+			OracleCommand command = new OracleCommand();
+			StringBuilder sb = new StringBuilder();
+			
+			sb.AppendLine("Insert Into " + this.Table );
+			sb.AppendLine("(DESCRIPTION, ID)");
+			sb.AppendLine("Values");
+			sb.AppendLine("(:1, :2)");
+			
+			command.CommandText = sb.ToString();
+			
+			OracleParameter parameter;
+			
+			parameter = command.Parameters.Add(_Sip2Vendors.ParametersOracle.Description);
+			parameter.SourceColumn = _Sip2Vendors.ColumnNames.Description;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			parameter = command.Parameters.Add(_Sip2Vendors.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2Vendors.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			return command;			
+		}
+
+		protected override OracleCommand CreateUpdateCommandO()
+		{
+			OracleCommand command = new OracleCommand();
+			StringBuilder sb = new StringBuilder();
+			
+			sb.AppendLine("Update " + this.Table );
+			sb.AppendLine("Set ");
+			sb.AppendLine("DESCRIPTION = :1,");
+			sb.AppendLine("ID = :2");
+			sb.AppendLine("Where");
+			sb.AppendLine("ID = :3");
+			
+			command.CommandText = sb.ToString();
+			
+			OracleParameter parameter;
+			
+			parameter = command.Parameters.Add(_Sip2Vendors.ParametersOracle.Description);
+			parameter.SourceColumn = _Sip2Vendors.ColumnNames.Description;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			parameter = command.Parameters.Add(_Sip2Vendors.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2Vendors.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Current;
+			
+			parameter = command.Parameters.Add(_Sip2Vendors.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2Vendors.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Original;
+
+			return command;
+		}
+
+		protected override OracleCommand CreateDeleteCommandO()
+		{
+			OracleCommand command = new OracleCommand();
+			StringBuilder sb = new StringBuilder();
+			
+			sb.AppendLine("Delete From " + this.Table );
+			sb.AppendLine("Where");
+			sb.AppendLine("ID = :1");
+			
+			command.CommandText = sb.ToString();
+			
+			OracleParameter parameter;
+			
+			parameter = command.Parameters.Add(_Sip2Vendors.ParametersOracle.Id);
+			parameter.SourceColumn = _Sip2Vendors.ColumnNames.Id;
+			parameter.SourceVersion = DataRowVersion.Original;
+			
+			return command;
+		}
         #endregion
 		
 		#region Helper Functions
@@ -510,6 +595,12 @@ namespace Talratix.Data
 			 /// </summary>
 			 public static OleDbParameter Description { get { return new OleDbParameter("@DESCRIPTION", OleDbType.VarWChar, 250);}}
 			 public static OleDbParameter Id { get { return new OleDbParameter("@ID", OleDbType.Integer);}}
+		}
+
+		protected class ParametersOracle
+		{
+			 public static OracleParameter Description { get { return new OracleParameter("@DESCRIPTION", OracleDbType.NVarchar2, 250);}}
+			 public static OracleParameter Id { get { return new OracleParameter("@ID", OracleDbType.Int32);}}
 		}
 
 		#endregion

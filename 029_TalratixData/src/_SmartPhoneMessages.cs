@@ -24,7 +24,7 @@ namespace Talratix.Data
 		{
 			this.Table = "SP_MESSAGES";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Local;
+			this.DatabaseValue = TalratixDatabase.LOCAL;
 			this.CodeColumns = false;
 		}
 				
@@ -526,7 +526,7 @@ namespace Talratix.Data
 					columns.Add(col);
 				}
 			}
-			Table table = new Table("SmartPhoneMessages", "SP_MESSAGES", TalratixDatabase.Local.ToString(), false, columns);
+			Table table = new Table("SmartPhoneMessages", "SP_MESSAGES", TalratixDatabase.LOCAL.ToString(), false, columns);
 			return table;
 		}
 		
@@ -551,7 +551,7 @@ namespace Talratix.Data
 					columns.Add(col);
 				}
 			}
-			Table table = new Table("SmartPhoneMessages", "SP_MESSAGES", TalratixDatabase.Local.ToString(), false, columns);
+			Table table = new Table("SmartPhoneMessages", "SP_MESSAGES", TalratixDatabase.LOCAL.ToString(), false, columns);
 			return table;
 		}
 		

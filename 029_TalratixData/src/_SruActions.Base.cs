@@ -24,7 +24,7 @@ namespace Talratix.Data
 		{
 			this.Table = "SRU_ACTIONS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.DEFAULT;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 			this.UniqueIdColumn = "ID";
 			this.SystabTable = "SRU_SYSTAB";
@@ -200,7 +200,7 @@ namespace Talratix.Data
 				}
 			}
 
-			var table = new Table("SruActions" ,"SRU_ACTIONS" , TalratixDatabase.DEFAULT + String.Empty , false , columns);
+			var table = new Table("SruActions" ,"SRU_ACTIONS" , TalratixDatabase.LIB + String.Empty , false , columns);
 			
 			return table;
 		}
@@ -238,7 +238,7 @@ namespace Talratix.Data
 				}
 			}
 
-			var table = new Table("SruActions" , "SRU_ACTIONS" , TalratixDatabase.DEFAULT + String.Empty , false , columns);
+			var table = new Table("SruActions" , "SRU_ACTIONS" , TalratixDatabase.LIB + String.Empty , false , columns);
 			
 			return table;
 		}

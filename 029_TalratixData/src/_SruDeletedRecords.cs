@@ -25,7 +25,7 @@ namespace Talratix.Data
 			base.Table = "SRU_DELETED_RECORDS";
 			
 			base.IsView = false;
-			base.DatabaseValue = TalratixDatabase.NONE;
+			base.DatabaseValue = TalratixDatabase.LIB;
 			base.CodeColumns = false;
 			base.UniqueIdColumn = "ID";
 			base.SystabTable = "SRU_SYSTAB";
@@ -754,7 +754,7 @@ namespace Talratix.Data
                     columns.Add(column);
                 }
             }
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruDeletedRecords", "SRU_DELETED_RECORDS", TalratixDatabase.NONE.ToString(), false, columns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruDeletedRecords", "SRU_DELETED_RECORDS", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
         /// <summary>
@@ -784,7 +784,7 @@ namespace Talratix.Data
                     columns.Add(column);
                 }
             }
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruDeletedRecords", "SRU_DELETED_RECORDS", TalratixDatabase.NONE.ToString(), false, columns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruDeletedRecords", "SRU_DELETED_RECORDS", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
         /// <summary>

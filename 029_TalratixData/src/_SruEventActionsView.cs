@@ -627,7 +627,7 @@ namespace Talratix.Data
 			this.IsView = true;
 			// Marks the entity as having no specific database. The same value is written into the
 			// Table built by GetTable.
-			this.DatabaseValue = TalratixDatabase.INVALID;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// With CodeColumns false, GetCodeColumn, GetCodeColumnData and the description step of
 			// SetCodeColumns all return without loading codes.
 			this.CodeColumns = false;
@@ -838,7 +838,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table tab = new Table("SruEventActionsView", "SRUEVENTACTIONSVIEW", TalratixDatabase.INVALID.ToString(), false, columns);
+			Table tab = new Table("SruEventActionsView", "SRUEVENTACTIONSVIEW", TalratixDatabase.LIB.ToString(), false, columns);
 			return tab;	
 		}	
 
@@ -868,7 +868,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table tab = new Table("SruEventActionsView", "SRUEVENTACTIONSVIEW", TalratixDatabase.INVALID.ToString(), false, columns);
+			Table tab = new Table("SruEventActionsView", "SRUEVENTACTIONSVIEW", TalratixDatabase.LIB.ToString(), false, columns);
 			return tab;	
 		}	
 		#endregion

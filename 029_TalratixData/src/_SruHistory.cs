@@ -19,7 +19,7 @@ namespace Talratix.Data
 			// stay in step with them.
 			this.Table = "SRU_HISTORY";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.DEFAULT;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			// With CodeColumns false, GetCodeColumn, GetCodeColumnData and the code part of
 			// SetCodeColumns do nothing for this entity.
 			this.CodeColumns = false;
@@ -1506,7 +1506,7 @@ namespace Talratix.Data
                 }
             }
             
-            Table table = new Table("SruHistory", "SRU_HISTORY", TalratixDatabase.DEFAULT.ToString(), false, columns);
+            Table table = new Table("SruHistory", "SRU_HISTORY", TalratixDatabase.LIB.ToString(), false, columns);
             
             return table;
         }
@@ -1540,7 +1540,7 @@ namespace Talratix.Data
                 }
             }
             
-            Table table = new Table("SruHistory", "SRU_HISTORY", TalratixDatabase.DEFAULT.ToString(), false, columns);
+            Table table = new Table("SruHistory", "SRU_HISTORY", TalratixDatabase.LIB.ToString(), false, columns);
             
             return table;
         }

@@ -18,7 +18,7 @@ namespace Talratix.Data
       // targets this name.
       this.Table = "SRU_TARGET";
       this.IsView = false;
-      this.DatabaseValue = TalratixDatabase.NONE;
+      this.DatabaseValue = TalratixDatabase.LIB;
       // With CodeColumns false, GetCodeColumn, GetCodeColumnData and the description columns in
       // SetCodeColumns all return or do nothing for this entity.
       this.CodeColumns = false;
@@ -872,7 +872,7 @@ namespace Talratix.Data
 		
       // Table name, database kind and view flag are repeated as literals here rather than read
       // from the constructor's settings. They have to be edited together with those settings.
-      Table table = new Table("SruTarget", "SRU_TARGET", TalratixDatabase.NONE.ToString(), false, sruTargetColumns);
+      Table table = new Table("SruTarget", "SRU_TARGET", TalratixDatabase.LIB.ToString(), false, sruTargetColumns);
 		
       return table;
     }
@@ -905,7 +905,7 @@ namespace Talratix.Data
         }
       }
 		
-      Table table = new Table("SruTarget", "SRU_TARGET", TalratixDatabase.NONE.ToString(), false, sruTargetColumns);
+      Table table = new Table("SruTarget", "SRU_TARGET", TalratixDatabase.LIB.ToString(), false, sruTargetColumns);
 		
       return table;
     }

@@ -180,7 +180,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("SruTargetHoldingTags", "SRU_TARGET_HOLDING_TAGS", Talratix.Data.Core.DataEntity.TalratixDatabase._UNKNOWN.ToString(), false, cols);
+			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("SruTargetHoldingTags", "SRU_TARGET_HOLDING_TAGS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, cols);
 			
 			return t;
 		}
@@ -211,7 +211,7 @@ namespace Talratix.Data
 				}
 			}
 			
-			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("SruTargetHoldingTags", "SRU_TARGET_HOLDING_TAGS", Talratix.Data.Core.DataEntity.TalratixDatabase._UNKNOWN.ToString(), false, cols);
+			Talratix.Data.Core.Table t = new Talratix.Data.Core.Table("SruTargetHoldingTags", "SRU_TARGET_HOLDING_TAGS", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, cols);
 			
 			return t;
 		}

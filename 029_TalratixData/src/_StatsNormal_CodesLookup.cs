@@ -36,9 +36,9 @@ namespace Talratix.Data
 					// Equals is case-sensitive, so "ID" and "id" count as different columns and
 					// select ValueOnly.
 					if (keyColumn.Equals(valueColumn))
-						lk = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+						lk = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 					else
-						lk = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+						lk = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
 				}
 
 				return lk;

@@ -26,9 +26,9 @@ namespace Talratix.Data {
                 // Same key and value column shows the code alone; otherwise the description is
                 // shown. The comparison is case-sensitive.
                 if (keyColumn.Equals(valueColumn))
-                    result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+                    result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 else
-                    result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+                    result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
             }
 
             return result;

@@ -24,11 +24,11 @@ namespace Talratix.Data
 		// Equals is case-sensitive, so differing case still shows key and value.
 		if (keyColumn.Equals(valueColumn))
 		{
-		list = GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+		list = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
 		}
 		else
 		{
-		list = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+		list = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 		}
 		}
 		return list;

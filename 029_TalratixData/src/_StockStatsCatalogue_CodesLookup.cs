@@ -32,9 +32,9 @@ namespace Talratix.Data {
 			if (base .Query .LoadFromSql ("Select * from " + base.Table + " order by " + keyColumn)) {
 				// When key and value name the same column, only the key is shown.
 				if (keyColumn.Equals(valueColumn)) {
-					collection = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.OnlyKey);
+					collection = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Key);
 				} else {
-					collection = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyValuePair);
+					collection = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
 				}
             }
 			return collection;

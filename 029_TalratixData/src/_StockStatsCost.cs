@@ -14,7 +14,7 @@ namespace Talratix.Data {
 		public _StockStatsCost() {
 			Table = "STK_STATS_COST";
 			IsView = false;
-		    DatabaseValue = TalratixDatabase.DBLocal;
+		    DatabaseValue = TalratixDatabase.LOCAL;
 		    CodeColumns = true;
             
         }
@@ -201,7 +201,7 @@ namespace Talratix.Data {
                 }
             }
 
-            Table tbl = new Table("StockStatsCost", "STK_STATS_COST", TalratixDatabase.DBLocal.ToString(), true, cols);
+            Table tbl = new Table("StockStatsCost", "STK_STATS_COST", TalratixDatabase.LOCAL.ToString(), true, cols);
             return tbl;
         }
 
@@ -236,7 +236,7 @@ namespace Talratix.Data {
 		        }	       
             }
 
-            Table tbl = new Table("StockStatsCost", "STK_STATS_COST", TalratixDatabase.DBLocal.ToString(), true, cols);
+            Table tbl = new Table("StockStatsCost", "STK_STATS_COST", TalratixDatabase.LOCAL.ToString(), true, cols);
             return tbl;
         }
 

@@ -38,9 +38,9 @@ namespace Talratix.Data
 				// Equals is an ordinal, case-sensitive comparison, so "CODE" and "code" give
 				// KeyTimesValue. A null valueColumn also takes that branch.
 				if (keyColumn.Equals(valueColumn)) {
-					dictionary = base.GetLookup(keyColumn, valueColumn, global::Talratix.Data.Core.LookupDisplayMode.KeyOnly);
+					dictionary = base.GetLookup(keyColumn, valueColumn, global::Talratix.Data.Core.LookupDisplayMode.Key);
 				} else {
-					dictionary = base.GetLookup(keyColumn, valueColumn, global::Talratix.Data.Core.LookupDisplayMode.KeyTimesValue);
+					dictionary = base.GetLookup(keyColumn, valueColumn, global::Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
 				}
 			}
 			return dictionary;

@@ -20,7 +20,7 @@ namespace Talratix.Data
 		{
 			this.Table = "STOCK_TAKES";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.LIBDBF;
+            this.DatabaseValue = TalratixDatabase.LIB;
             this.CodeColumns = false;
         }
 		
@@ -1986,7 +1986,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("StockTakes", "STOCK_TAKES", TalratixDatabase.LIBDBF.ToString(), false, coll);
+            Table table = new Table("StockTakes", "STOCK_TAKES", TalratixDatabase.LIB.ToString(), false, coll);
             return table;
         }
 
@@ -2023,7 +2023,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("StockTakes", "STOCK_TAKES", TalratixDatabase.LIBDBF.ToString(), false, coll);
+            Table table = new Table("StockTakes", "STOCK_TAKES", TalratixDatabase.LIB.ToString(), false, coll);
             return table;
         }
 

@@ -32,10 +32,10 @@ namespace Talratix.Data
                 // description.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookups = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.ColumnInValueOut);
+                    lookups = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Key);
                 }
                 else {
-                    lookups = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.ColumnInValue1AndColumnInValue2Out);
+                    lookups = GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
                 }
             }
 			// The result is empty when the load returns false.

@@ -28,11 +28,11 @@ namespace Talratix.Data
                 // if the columns are different, you need the valuecolumn
                 if (keyColumn.Equals(valueColumn))
                 {
-                    Retval = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+                    Retval = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }
                 else
                 {
-                    Retval = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+                    Retval = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return Retval;

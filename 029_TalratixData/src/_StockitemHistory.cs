@@ -26,7 +26,7 @@ namespace Talratix.Data {
 			// match the real table name.
 			this.Table = "STK_HISTORY";
             this.IsView = false;
-            this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB_REAL;
+            this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
             // SetCodeColumns, GetCodeColumn and GetCodeColumnData do nothing while CodeColumns is
             // false.
             this.CodeColumns = true;
@@ -797,7 +797,7 @@ namespace Talratix.Data {
 				    columns.Add(col);
 				}
 			}
-			Table table = new Table("StockitemHistory", "STK_HISTORY", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB_REAL.ToString(), true, columns);
+			Table table = new Table("StockitemHistory", "STK_HISTORY", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), true, columns);
 			return table;
         }
 
@@ -823,7 +823,7 @@ namespace Talratix.Data {
 				    columns.Add(col);
 				}
 			}
-			Table table = new Table("StockitemHistory", "STK_HISTORY", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB_REAL.ToString(), true, columns);
+			Table table = new Table("StockitemHistory", "STK_HISTORY", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), true, columns);
 			return table;
         }
 

@@ -29,9 +29,9 @@ namespace Talratix.Data
 			// the same column, the lookup is built in KeyOnly mode instead of KeyValue.
 			if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
 				if (keyColumn.Equals(valueColumn))
-					idValue = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+					idValue = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				else
-					idValue = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyValue);
+					idValue = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 			return idValue;
 		}
 

@@ -33,7 +33,7 @@ namespace Talratix.Data
 		{
 			this.Table = "STK_LOAN_TYPES";
 			this.IsView = false;
-			this.DatabaseValue = DataEntity.TalratixDatabase.Local;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LOCAL;
 			this.CodeColumns = false;
 		}  
 
@@ -1189,7 +1189,7 @@ namespace Talratix.Data
             }
             // The table descriptor always uses the OleDb parameter types, even when the entity
             // runs against Oracle.
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("StockitemLoanTypes", "STK_LOAN_TYPES", DataEntity.TalratixDatabase.Local.ToString(), false, columns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("StockitemLoanTypes", "STK_LOAN_TYPES", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
             
             return table;
         }  
@@ -1228,7 +1228,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
             }
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("StockitemLoanTypes", "STK_LOAN_TYPES", DataEntity.TalratixDatabase.Local.ToString(), false, columns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("StockitemLoanTypes", "STK_LOAN_TYPES", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
             
             return table;
         } 

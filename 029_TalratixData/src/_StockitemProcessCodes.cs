@@ -28,7 +28,7 @@ namespace Talratix.Data
 			this.Table = "STK_PROCESS";
 			this.IsView = false;
 			// Selects which of the system's databases the base entity connects to for this table.
-			this.DatabaseValue = DataEntity.TalratixDatabase.CIRC;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 			// With this false, GetCodeColumn and GetCodeColumnData return empty results, and
 			// SetCodeColumns only renames columns and adds no description columns.
 			this.CodeColumns = false;
@@ -266,7 +266,7 @@ namespace Talratix.Data
             // The friendly table name, the database table name and the database name must stay in
             // step with the constructor values.
             Table table = new Table("StockitemProcessCodes", "STK_PROCESS",
-                DataEntity.TalratixDatabase.CIRC.ToString(), false, columns);
+                DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }
@@ -310,7 +310,7 @@ namespace Talratix.Data
                 }
             }
             Table table = new Table("StockitemProcessCodes", "STK_PROCESS",
-                DataEntity.TalratixDatabase.CIRC.ToString(), false, columns);
+                DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }

@@ -8,7 +8,7 @@ namespace Talratix.Data
 			// class, so the commands below depend on them being set before any query.
 			this.Table = "STK_REVIEWS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Liberty;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 			this.UniqueIdColumn = "SR_ID";
 			this.SystabTable = "SR_SYSTAB";
@@ -188,7 +188,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table stockitemReviews = new Talratix.Data.Core.Table( "StockitemReviews", "STK_REVIEWS", TalratixDatabase.Liberty.ToString(), false, columns );
+			Talratix.Data.Core.Table stockitemReviews = new Talratix.Data.Core.Table( "StockitemReviews", "STK_REVIEWS", TalratixDatabase.LIB.ToString(), false, columns );
 			
 			return stockitemReviews;
 		}
@@ -221,7 +221,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Talratix.Data.Core.Table stockitemReviews = new Talratix.Data.Core.Table( "StockitemReviews", "STK_REVIEWS", TalratixDatabase.Liberty.ToString(), false, columns );
+			Talratix.Data.Core.Table stockitemReviews = new Talratix.Data.Core.Table( "StockitemReviews", "STK_REVIEWS", TalratixDatabase.LIB.ToString(), false, columns );
 			
 			return stockitemReviews;
 		}

@@ -7,7 +7,6 @@ using System.Data.Common;
 using Talratix.Data.Core;
 
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 
 namespace Talratix.Data
 {
@@ -22,7 +21,7 @@ namespace Talratix.Data
         {
             base.Table = "STK_STATS_GROUP";
             base.IsView = false;
-            base.DatabaseValue = TalratixDatabase.Stats;
+            base.DatabaseValue = TalratixDatabase.STATS;
 
             // With CodeColumns set to false, GetCodeColumn, GetCodeColumnData and the Desc columns
             // in SetCodeColumns all do nothing for this table.
@@ -583,7 +582,7 @@ namespace Talratix.Data
             }
 
 
-            Table tbl = new Table("StockitemStatsGroups",                    "STK_STATS_GROUP",    Convert.ToString( TalratixDatabase.Stats),
+            Table tbl = new Table("StockitemStatsGroups",                    "STK_STATS_GROUP",    Convert.ToString( TalratixDatabase.STATS),
                                   false,                columns);
 
             return tbl;
@@ -623,7 +622,7 @@ namespace Talratix.Data
             }
 
 
-            Table tbl = new Table("StockitemStatsGroups", "STK_STATS_GROUP", Convert.ToString(TalratixDatabase.Stats),
+            Table tbl = new Table("StockitemStatsGroups", "STK_STATS_GROUP", Convert.ToString(TalratixDatabase.STATS),
                                   false, columns);
 
             return tbl;

@@ -20,7 +20,7 @@ namespace Talratix.Data
 		{
 			this.Table = "STK_STOPLIST";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.Cat;
+			this.DatabaseValue = TalratixDatabase.CAT;
 			// With CodeColumns false, GetCodeColumn and GetCodeColumnData return empty results,
 			// and SetCodeColumns only renames columns.
 			this.CodeColumns = false;
@@ -950,7 +950,7 @@ namespace Talratix.Data
 			}
 
 			// Create the table object
-			Table selectedTable = new Table("StockitemStopList", "STK_STOPLIST", TalratixDatabase.Cat.ToString(), false, columns);
+			Table selectedTable = new Table("StockitemStopList", "STK_STOPLIST", TalratixDatabase.CAT.ToString(), false, columns);
 			return selectedTable;
 		}
 
@@ -980,7 +980,7 @@ namespace Talratix.Data
 			}
 
 			// Create the table object
-			Table selectedTable = new Table("StockitemStopList", "STK_STOPLIST", TalratixDatabase.Cat.ToString(), false, columns);
+			Table selectedTable = new Table("StockitemStopList", "STK_STOPLIST", TalratixDatabase.CAT.ToString(), false, columns);
 			return selectedTable;
 		}
 

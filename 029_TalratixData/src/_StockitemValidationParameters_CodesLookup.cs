@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Talratix.Data;
 using Talratix.Data.Core;
-using Talratix.Data.Core.Exceptions;
 
 namespace Talratix.Data
 {
@@ -69,11 +68,11 @@ namespace Talratix.Data
                 // comparison is ordinal and case-sensitive.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    entities = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.ValueOnly);
+                    entities = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }
                 else
                 {
-                    entities = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Default);
+                    entities = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
 

@@ -8,7 +8,6 @@ using System.Text;
 
 using Talratix.Data.Core;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 #endregion
 
 namespace Talratix.Data
@@ -26,7 +25,7 @@ namespace Talratix.Data
         {
             this.Table = "SUPPLIER_RESPONSE";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.Cat;
+            this.DatabaseValue = TalratixDatabase.CAT;
             this.CodeColumns = false;
         }
 		
@@ -237,7 +236,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("SupplierResponse", "SUPPLIER_RESPONSE", TalratixDatabase.Cat.ToString(), false, columns);
+            Table table = new Table("SupplierResponse", "SUPPLIER_RESPONSE", TalratixDatabase.CAT.ToString(), false, columns);
             return table;
         }
 
@@ -275,7 +274,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("SupplierResponse", "SUPPLIER_RESPONSE", TalratixDatabase.Cat.ToString(), false, columns);
+            Table table = new Table("SupplierResponse", "SUPPLIER_RESPONSE", TalratixDatabase.CAT.ToString(), false, columns);
             return table;
         }
 

@@ -24,7 +24,7 @@
         // CodeColumns false, the code-value paths below are turned off.
         this.Table = "SUPPLIER_STATUS";
         this.IsView = false;
-        this.DatabaseValue = TalratixDatabase.cat;
+        this.DatabaseValue = TalratixDatabase.CAT;
         this.CodeColumns = false;	
 			}
 
@@ -189,7 +189,7 @@
 						columns.Add(c);
 					}
         }
-				Table t = new Table("SupplierStatus","SUPPLIER_STATUS", TalratixDatabase.cat.ToString(), false, columns);
+				Table t = new Table("SupplierStatus","SUPPLIER_STATUS", TalratixDatabase.CAT.ToString(), false, columns);
 				return t;
 			}
 
@@ -227,7 +227,7 @@
 
           }
         }
-				Table t = new Table("SupplierStatus","SUPPLIER_STATUS", TalratixDatabase.cat.ToString(), false, columns);
+				Table t = new Table("SupplierStatus","SUPPLIER_STATUS", TalratixDatabase.CAT.ToString(), false, columns);
 				return t;
 			}
 

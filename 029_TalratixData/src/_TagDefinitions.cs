@@ -20,7 +20,7 @@ namespace Talratix.Data
 		{
 			base.Table = "TAG_TAGDEF";
 			base.IsView = false;
-			base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.Circ;
+			base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			base.CodeColumns = false;
 		}
 
@@ -1770,7 +1770,7 @@ namespace Talratix.Data
 			   }					
 			}
 			
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("TagDefinitions", "TAG_TAGDEF", Talratix.Data.Core.DataEntity.TalratixDatabase.Circ.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("TagDefinitions", "TAG_TAGDEF", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 		
@@ -1806,7 +1806,7 @@ namespace Talratix.Data
 			   }					
 			}
 			
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("TagDefinitions", "TAG_TAGDEF", Talratix.Data.Core.DataEntity.TalratixDatabase.Circ.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("TagDefinitions", "TAG_TAGDEF", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 

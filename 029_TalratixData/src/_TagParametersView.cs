@@ -31,7 +31,7 @@ namespace Talratix.Data
 		 	this.Table = "TAGPARAMETERSVIEW";
 		 	// Marked as a view.
 		 	this.IsView = true;
-		 	this.DatabaseValue = TalratixDatabase.SETT;
+		 	this.DatabaseValue = TalratixDatabase.LIB;
 			// While this is false, GetCodeColumn returns an empty map, GetCodeColumnData returns
 			// empty values, and SetCodeColumns only renames columns.
 			this.CodeColumns = false;
@@ -2576,7 +2576,7 @@ namespace Talratix.Data
             }
             // Display name, view name and database match the values the constructor sets. The
             // false flag is passed to Table with its meaning defined there.
-            var table = new Table("TagParametersView", "TAGPARAMETERSVIEW", TalratixDatabase.SETT.ToString(), false, columns);
+            var table = new Table("TagParametersView", "TAGPARAMETERSVIEW", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 
@@ -2608,7 +2608,7 @@ namespace Talratix.Data
                     columns.Add(column);
                 }
             }
-            var table = new Table("TagParametersView", "TAGPARAMETERSVIEW", TalratixDatabase.SETT.ToString(), false, columns);
+            var table = new Table("TagParametersView", "TAGPARAMETERSVIEW", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 

@@ -14,7 +14,7 @@ namespace Talratix.Data
 		{
 			base.Table = @"TALRATIX_MEDCHIEF";
 			base.IsView = false;
-			base.DatabaseValue = TalratixDatabase.Talratix;
+			base.DatabaseValue = TalratixDatabase.LIB;
 			base.CodeColumns = false;
 		}
 		public int? Id
@@ -134,7 +134,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table selectSch = new Table("TalratixMedchief", "TALRATIX_MEDCHIEF", TalratixDatabase.Talratix.ToString(), false, columns);
+			Table selectSch = new Table("TalratixMedchief", "TALRATIX_MEDCHIEF", TalratixDatabase.LIB.ToString(), false, columns);
 			return selectSch;
 		}
 		/// <summary>
@@ -162,7 +162,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table selectSch = new Table("TalratixMedchief", "TALRATIX_MEDCHIEF", TalratixDatabase.Talratix.ToString(), false, columns);
+			Table selectSch = new Table("TalratixMedchief", "TALRATIX_MEDCHIEF", TalratixDatabase.LIB.ToString(), false, columns);
 			return selectSch;
 		}
 		public CodeValues GetCodeColumnData(string colName, Dictionary<string, string> codes, string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS)

@@ -25,7 +25,7 @@ namespace Talratix.Data
 				if(keyColumn.Equals(valueColumn))
 				{
 					// Equal columns use KeyOnly so each entry shows just the key.
-					result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
+					result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				}
 				else
 				{

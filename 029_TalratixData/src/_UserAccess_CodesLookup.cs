@@ -34,7 +34,7 @@ namespace Talratix.Data
                 // Equals is case-sensitive, so "CODE" and "code" build a key-and-value lookup.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    ret = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeysOnly);
+                    ret = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

@@ -37,7 +37,7 @@ namespace Talratix.Data
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.Description);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.Value);
                 }
             }
 

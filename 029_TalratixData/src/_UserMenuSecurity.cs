@@ -27,7 +27,7 @@ namespace Talratix.Data
 		{
 			this.Table = "OPER_MENU_SECURITY";
 			this.IsView = false;
-			this.DatabaseValue = DataEntity.TalratixDatabase.LIBRARIES;
+			this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
 			// This is false by default, so the code-value lookups return empty results unless a
 			// caller enables them.
 			this.CodeColumns = false;
@@ -626,7 +626,7 @@ namespace Talratix.Data
 					}
 				}
 				
-				Table dataTable = new Table("UserMenuSecurity", "OPER_MENU_SECURITY", DataEntity.TalratixDatabase.LIBRARIES.ToString(), false, dataColumns);
+				Table dataTable = new Table("UserMenuSecurity", "OPER_MENU_SECURITY", DataEntity.TalratixDatabase.LIB.ToString(), false, dataColumns);
 
 				return dataTable;
 			}
@@ -664,7 +664,7 @@ namespace Talratix.Data
 					}
 				}
 				
-				Table dataTable = new Table("UserMenuSecurity", "OPER_MENU_SECURITY", DataEntity.TalratixDatabase.LIBRARIES.ToString(), false, dataColumns);
+				Table dataTable = new Table("UserMenuSecurity", "OPER_MENU_SECURITY", DataEntity.TalratixDatabase.LIB.ToString(), false, dataColumns);
 
 				return dataTable;
 			}

@@ -38,8 +38,8 @@ namespace Talratix.Data
 			if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn)) {
 				// Equal key and value columns use key-only display mode.
 				if (keyColumn.Equals(valueColumn))
-					lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly);
-				else lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Standard);
+					lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
+				else lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 			}
 			return lookup;
 		}

@@ -27,7 +27,7 @@ namespace Talratix.Data {
         public _UserSecurity() {
             this.Table = "OPER_SECURITY";
             this.IsView = false;
-            this.DatabaseValue = DataEntity.TalratixDatabase.LIB_DATABASE;
+            this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
             this.CodeColumns = false;
         }
 
@@ -178,7 +178,7 @@ namespace Talratix.Data {
                 }
             }
 
-            Table tblUserSecurity = new Table("UserSecurity", "OPER_SECURITY", DataEntity.TalratixDatabase.LIB_DATABASE.ToString(), false, tblCols);
+            Table tblUserSecurity = new Table("UserSecurity", "OPER_SECURITY", DataEntity.TalratixDatabase.LIB.ToString(), false, tblCols);
 
             return tblUserSecurity;
         }
@@ -208,7 +208,7 @@ namespace Talratix.Data {
                 }
             }
 
-            Table tblUserSecurity = new Table("UserSecurity", "OPER_SECURITY", DataEntity.TalratixDatabase.LIB_DATABASE.ToString(), false, tblCols);
+            Table tblUserSecurity = new Table("UserSecurity", "OPER_SECURITY", DataEntity.TalratixDatabase.LIB.ToString(), false, tblCols);
 
             return tblUserSecurity;
         }

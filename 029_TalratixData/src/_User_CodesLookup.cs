@@ -31,9 +31,9 @@ namespace Talratix.Data
 			{
 				// Ordinal, case-sensitive comparison.
 				if(keyColumn.Equals(valueColumn))
-					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyOnly );
+					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key );
 				else
-					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Description  );
+					lookup = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value  );
 
 			}
 			return lookup;

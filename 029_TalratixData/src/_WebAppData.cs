@@ -14,7 +14,7 @@ namespace Talratix.Data
     {
         this.Table = "WEB_APP_DATA";
         this.IsView = false;
-        this.DatabaseValue = TalratixDatabase.localData;
+        this.DatabaseValue = TalratixDatabase.LOCAL;
         this.CodeColumns = false;
     }
     
@@ -164,11 +164,11 @@ namespace Talratix.Data
 						// it twice adds two filters.
 						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.WebApplication, _WebAppData.ParametersOracle.WebApplication);
+							param = new WhereParameter(_WebAppData.ColumnNames.WebApplication, _WebAppData.ParametersOracle.WebApplication);
 						}
 						else
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.WebApplication, _WebAppData.Parameters.WebApplication);
+							param = new WhereParameter(_WebAppData.ColumnNames.WebApplication, _WebAppData.Parameters.WebApplication);
 						}
 						
 						this.whereClause.entity.Query.AddWhereParameter(param);
@@ -184,11 +184,11 @@ namespace Talratix.Data
         
 						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Date, _WebAppData.ParametersOracle.Date);
+							param = new WhereParameter(_WebAppData.ColumnNames.Date, _WebAppData.ParametersOracle.Date);
 						}
 						else
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Date, _WebAppData.Parameters.Date);
+							param = new WhereParameter(_WebAppData.ColumnNames.Date, _WebAppData.Parameters.Date);
 						}
 						
 						this.whereClause.entity.Query.AddWhereParameter(param);
@@ -204,11 +204,11 @@ namespace Talratix.Data
         
 						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Serial, _WebAppData.ParametersOracle.Serial);
+							param = new WhereParameter(_WebAppData.ColumnNames.Serial, _WebAppData.ParametersOracle.Serial);
 						}
 						else
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Serial, _WebAppData.Parameters.Serial);
+							param = new WhereParameter(_WebAppData.ColumnNames.Serial, _WebAppData.Parameters.Serial);
 						}
 						
 						this.whereClause.entity.Query.AddWhereParameter(param);
@@ -224,11 +224,11 @@ namespace Talratix.Data
         
 						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Set, _WebAppData.ParametersOracle.Set);
+							param = new WhereParameter(_WebAppData.ColumnNames.Set, _WebAppData.ParametersOracle.Set);
 						}
 						else
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Set, _WebAppData.Parameters.Set);
+							param = new WhereParameter(_WebAppData.ColumnNames.Set, _WebAppData.Parameters.Set);
 						}
 						
 						this.whereClause.entity.Query.AddWhereParameter(param);
@@ -244,11 +244,11 @@ namespace Talratix.Data
         
 						if (this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA="))
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Data, _WebAppData.ParametersOracle.Data);
+							param = new WhereParameter(_WebAppData.ColumnNames.Data, _WebAppData.ParametersOracle.Data);
 						}
 						else
 						{
-							param = new WhereParameter(WebAppData.ColumnNames.Data, _WebAppData.Parameters.Data);
+							param = new WhereParameter(_WebAppData.ColumnNames.Data, _WebAppData.Parameters.Data);
 						}
 						
 						this.whereClause.entity.Query.AddWhereParameter(param);
@@ -378,7 +378,7 @@ namespace Talratix.Data
 					{ 
 						get 
 						{
-							AggregateParameter param = new AggregateParameter(WebAppData.ColumnNames.WebApplication);
+							AggregateParameter param = new AggregateParameter(_WebAppData.ColumnNames.WebApplication);
 							this.aggregateClause.entity.Query.AddAggregateParameter(param);
 							return param;
 						} 
@@ -388,7 +388,7 @@ namespace Talratix.Data
 					{ 
 						get 
 						{
-							AggregateParameter param = new AggregateParameter(WebAppData.ColumnNames.Date);
+							AggregateParameter param = new AggregateParameter(_WebAppData.ColumnNames.Date);
 							this.aggregateClause.entity.Query.AddAggregateParameter(param);
 							return param;
 						} 
@@ -398,7 +398,7 @@ namespace Talratix.Data
 					{ 
 						get 
 						{
-							AggregateParameter param = new AggregateParameter(WebAppData.ColumnNames.Serial);
+							AggregateParameter param = new AggregateParameter(_WebAppData.ColumnNames.Serial);
 							this.aggregateClause.entity.Query.AddAggregateParameter(param);
 							return param;
 						} 
@@ -408,7 +408,7 @@ namespace Talratix.Data
 					{ 
 						get 
 						{
-							AggregateParameter param = new AggregateParameter(WebAppData.ColumnNames.Set);
+							AggregateParameter param = new AggregateParameter(_WebAppData.ColumnNames.Set);
 							this.aggregateClause.entity.Query.AddAggregateParameter(param);
 							return param;
 						} 
@@ -418,7 +418,7 @@ namespace Talratix.Data
 					{ 
 						get 
 						{
-							AggregateParameter param = new AggregateParameter(WebAppData.ColumnNames.Data);
+							AggregateParameter param = new AggregateParameter(_WebAppData.ColumnNames.Data);
 							this.aggregateClause.entity.Query.AddAggregateParameter(param);
 							return param;
 						} 
@@ -547,7 +547,7 @@ namespace Talratix.Data
 				{ 
 					get 
 					{
-						HavingParameter param = new HavingParameter(WebAppData.ColumnNames.WebApplication);	
+						HavingParameter param = new HavingParameter(_WebAppData.ColumnNames.WebApplication);	
 						this.havingClause.entity.Query.AddHavingParameter(param);
 						return param; 
 					} 
@@ -557,7 +557,7 @@ namespace Talratix.Data
 				{ 
 					get 
 					{
-						HavingParameter param = new HavingParameter(WebAppData.ColumnNames.Date);	
+						HavingParameter param = new HavingParameter(_WebAppData.ColumnNames.Date);	
 						this.havingClause.entity.Query.AddHavingParameter(param);
 						return param; 
 					} 
@@ -567,7 +567,7 @@ namespace Talratix.Data
 				{ 
 					get 
 					{
-						HavingParameter param = new HavingParameter(WebAppData.ColumnNames.Serial);	
+						HavingParameter param = new HavingParameter(_WebAppData.ColumnNames.Serial);	
 						this.havingClause.entity.Query.AddHavingParameter(param);
 						return param; 
 					} 
@@ -577,7 +577,7 @@ namespace Talratix.Data
 				{ 
 					get 
 					{
-						HavingParameter param = new HavingParameter(WebAppData.ColumnNames.Set);	
+						HavingParameter param = new HavingParameter(_WebAppData.ColumnNames.Set);	
 						this.havingClause.entity.Query.AddHavingParameter(param);
 						return param; 
 					} 
@@ -587,7 +587,7 @@ namespace Talratix.Data
 				{ 
 					get 
 					{
-						HavingParameter param = new HavingParameter(WebAppData.ColumnNames.Data);	
+						HavingParameter param = new HavingParameter(_WebAppData.ColumnNames.Data);	
 						this.havingClause.entity.Query.AddHavingParameter(param);
 						return param; 
 					} 
@@ -715,7 +715,7 @@ namespace Talratix.Data
               }
           }
 
-          Table tbl = new Table("WebAppData", "WEB_APP_DATA", TalratixDatabase.localData.ToString(), false, cols);
+          Table tbl = new Table("WebAppData", "WEB_APP_DATA", TalratixDatabase.LOCAL.ToString(), false, cols);
           return tbl;
       }
 
@@ -752,7 +752,7 @@ namespace Talratix.Data
               }
           }
 
-          Table tbl = new Table("WebAppData", "WEB_APP_DATA", TalratixDatabase.localData.ToString(), false, cols);
+          Table tbl = new Table("WebAppData", "WEB_APP_DATA", TalratixDatabase.LOCAL.ToString(), false, cols);
           return tbl;
       }
 

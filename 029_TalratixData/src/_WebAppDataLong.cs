@@ -14,7 +14,7 @@ namespace Talratix.Data
 		{ 
 			this.Table = "WEB_APP_DATA_LONG"; 
 			this.IsView = false; 
-			this.DatabaseValue = TalratixDatabase.Catalog; 
+			this.DatabaseValue = TalratixDatabase.CAT; 
 			this.CodeColumns = false; 
 		}
 		private WhereClause whereClause;
@@ -599,7 +599,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}	
 			}
-			Talratix.Data.Core.Table table = new Table("WebAppDataLong", "WEB_APP_DATA_LONG", Talratix.Data.Core.DataEntity.TalratixDatabase.Catalog.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Table("WebAppDataLong", "WEB_APP_DATA_LONG", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), false, columns);
 			return table;
 		}
 		public Talratix.Data.Core.Table GetTableAndCodeValues(string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS)
@@ -640,7 +640,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}	
 			}
-			Talratix.Data.Core.Table table = new Table("WebAppDataLong", "WEB_APP_DATA_LONG", Talratix.Data.Core.DataEntity.TalratixDatabase.Catalog.ToString(), false, columns);
+			Talratix.Data.Core.Table table = new Table("WebAppDataLong", "WEB_APP_DATA_LONG", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), false, columns);
 			return table;
 		}
 

@@ -24,7 +24,7 @@ namespace Talratix.Data
 		{
 		    this.Table = "WEB_APP_SESSION";
 		    this.IsView = false;
-        this.DatabaseValue = TalratixDatabase.DatabaseName;
+        this.DatabaseValue = TalratixDatabase.LIB;
         CodeColumns = false;
 		}
 
@@ -282,7 +282,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("WebAppSession", "WEB_APP_SESSION", TalratixDatabase.DatabaseName.ToString(), false, columns);
+            Table table = new Table("WebAppSession", "WEB_APP_SESSION", TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }
@@ -315,7 +315,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("WebAppSession", "WEB_APP_SESSION", TalratixDatabase.DatabaseName.ToString(), false, columns);
+            Table table = new Table("WebAppSession", "WEB_APP_SESSION", TalratixDatabase.LIB.ToString(), false, columns);
 
             return table;
         }

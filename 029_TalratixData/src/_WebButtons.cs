@@ -20,7 +20,7 @@ namespace Talratix.Data
             // GetTable repeats the table name and database, so the values must be kept in step.
             base.Table = "WEB_BUTTON_PROGRAM";
             base.IsView = false;
-            base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB_PROD;
+            base.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
             // With CodeColumns false, GetCodeColumn and GetCodeColumnData return empty results and
             // SetCodeColumns only renames columns.
             base.CodeColumns = false;
@@ -219,7 +219,7 @@ namespace Talratix.Data
                     columns.Add(clmn);
                 }
             }
-            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("WebButtons", "WEB_BUTTON_PROGRAM", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB_PROD.ToString(), false, columns);
+            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("WebButtons", "WEB_BUTTON_PROGRAM", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
         }
 
@@ -255,7 +255,7 @@ namespace Talratix.Data
                     columns.Add(clmn);
                 }
             }
-            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("WebButtons", "WEB_BUTTON_PROGRAM", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB_PROD.ToString(), false, columns);
+            Talratix.Data.Core.Table tbl = new Talratix.Data.Core.Table("WebButtons", "WEB_BUTTON_PROGRAM", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, columns);
             return tbl;
         }
 

@@ -31,7 +31,7 @@ namespace Talratix.Data
 		{
 			this.Table = "WEB_MENU_PERMITS";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.USER;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 		#endregion
@@ -247,7 +247,7 @@ namespace Talratix.Data
             }
             // The logical name, table name, database and view flag are fixed here and must stay in
             // step with the constructor.
-            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.USER.ToString(), false, ll);
+            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.LIB.ToString(), false, ll);
             return t;
         }
 
@@ -277,7 +277,7 @@ namespace Talratix.Data
                     ll.Add(c);
                 }
             }
-            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.USER.ToString(), false, ll);
+            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.LIB.ToString(), false, ll);
             return t;
         }
 

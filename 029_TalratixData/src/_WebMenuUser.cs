@@ -34,7 +34,7 @@ namespace Talratix.Data
         {
             this.Table = "WEB_USER_MENUS";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.USER;
+            this.DatabaseValue = TalratixDatabase.LIB;
             this.CodeColumns = false;
         }
 
@@ -211,7 +211,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("WebMenuUser", "WEB_USER_MENUS", TalratixDatabase.USER.ToString(), false, columns);
+            Table table = new Table("WebMenuUser", "WEB_USER_MENUS", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 
@@ -252,7 +252,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table table = new Table("WebMenuUser", "WEB_USER_MENUS", TalratixDatabase.USER.ToString(), false, columns);
+            Table table = new Table("WebMenuUser", "WEB_USER_MENUS", TalratixDatabase.LIB.ToString(), false, columns);
             return table;
         }
 

@@ -20,7 +20,7 @@ namespace Talratix.Data
 		{
 			this.Table="WEB_MENUS";
 			this.IsView=false;
-			this.DatabaseValue=TalratixDatabase.RECALL_PURCHASING;
+			this.DatabaseValue=TalratixDatabase.LIB;
 			this.CodeColumns=false;
 			
 		}
@@ -562,7 +562,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table table = new Table("WebMenus", "WEB_MENUS", TalratixDatabase.RECALL_PURCHASING.ToString(), false, columns);
+			Table table = new Table("WebMenus", "WEB_MENUS", TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 
@@ -595,7 +595,7 @@ namespace Talratix.Data
 					columns.Add(column);
 				}
 			}
-			Table table = new Table("WebMenus", "WEB_MENUS", TalratixDatabase.RECALL_PURCHASING.ToString(), false, columns);
+			Table table = new Table("WebMenus", "WEB_MENUS", TalratixDatabase.LIB.ToString(), false, columns);
 			return table;
 		}
 

@@ -24,7 +24,7 @@ namespace Talratix.Data {
             // on.
             base.Table = "Z3950_ATTR";
             base.IsView = false;
-            base.DatabaseValue = DataEntity.TalratixDatabase.Amrep;
+            base.DatabaseValue = DataEntity.TalratixDatabase.LIB;
             base.CodeColumns = false;
             // UniqueIdColumn must stay equal to ColumnNames.Id, because the update and delete SQL
             // hard-code ZA_UNIQUE_NO.
@@ -233,7 +233,7 @@ namespace Talratix.Data {
                     list.Add(item);
                 }
             }
-            Table table = new Table("Z3950Attributes", "Z3950_ATTR", DataEntity.TalratixDatabase.Amrep.ToString(), false, list);
+            Table table = new Table("Z3950Attributes", "Z3950_ATTR", DataEntity.TalratixDatabase.LIB.ToString(), false, list);
             return table;
         }
 
@@ -257,7 +257,7 @@ namespace Talratix.Data {
                     list.Add(item);
                 }
             }
-            Table table = new Table("Z3950Attributes", "Z3950_ATTR", DataEntity.TalratixDatabase.Amrep.ToString(), false, list);
+            Table table = new Table("Z3950Attributes", "Z3950_ATTR", DataEntity.TalratixDatabase.LIB.ToString(), false, list);
             return table;
         }
 

@@ -6,7 +6,6 @@ namespace Talratix.Data
     using System.Text;
     using System.Web;
     using System.Web.UI;
-    using System.Web.UI.WebControls;
     using System.Reflection;
     using System.Collections.Generic;
     using Talratix.Data.Core;
@@ -24,7 +23,7 @@ namespace Talratix.Data
             // command.
             this.Table = "Z3950_SERVER_LINK";
             this.IsView = false;
-            this.DatabaseValue = DataEntity.TalratixDatabase.VELTARIX;
+            this.DatabaseValue = DataEntity.TalratixDatabase.LIB;
             // With CodeColumns false, GetCodeColumn, GetCodeColumnData and the lookup part of
             // SetCodeColumns return empty results or do nothing.
             this.CodeColumns = false;
@@ -183,7 +182,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table selectedTable = new Table("Z3950ServerLink", "Z3950_SERVER_LINK", DataEntity.TalratixDatabase.VELTARIX.ToString(), false, tableColumns);
+            Table selectedTable = new Table("Z3950ServerLink", "Z3950_SERVER_LINK", DataEntity.TalratixDatabase.LIB.ToString(), false, tableColumns);
             return selectedTable;
         }
 
@@ -218,7 +217,7 @@ namespace Talratix.Data
                 }
             }
 
-            Table selectedTable = new Table("Z3950ServerLink", "Z3950_SERVER_LINK", DataEntity.TalratixDatabase.VELTARIX.ToString(), false, tableColumns);
+            Table selectedTable = new Table("Z3950ServerLink", "Z3950_SERVER_LINK", DataEntity.TalratixDatabase.LIB.ToString(), false, tableColumns);
             return selectedTable;
         }
 

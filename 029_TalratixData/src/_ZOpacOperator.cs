@@ -28,7 +28,7 @@ namespace Talratix.Data
 		{
 			this.Table  = "ZOPAC_OPERATOR";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.TalratixLIB;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 			// CodeColumns is false, so GetCodeColumn, GetCodeColumnData and the code-description
 			// step of SetCodeColumns return empty results or do nothing for this entity.
@@ -228,7 +228,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("ZOpacOperator", "ZOPAC_OPERATOR", TalratixDatabase.TalratixLIB.ToString(), false, listCols);
+			Table table = new Table("ZOpacOperator", "ZOPAC_OPERATOR", TalratixDatabase.LIB.ToString(), false, listCols);
 
 			return table;
 		}
@@ -276,7 +276,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table table = new Table("ZOpacOperator", "ZOPAC_OPERATOR", TalratixDatabase.TalratixLIB.ToString(), false, listCols);
+			Table table = new Table("ZOpacOperator", "ZOPAC_OPERATOR", TalratixDatabase.LIB.ToString(), false, listCols);
 
 			return table;
 		}

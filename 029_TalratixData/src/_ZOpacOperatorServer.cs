@@ -22,7 +22,7 @@ namespace Talratix.Data
 			// Table name used directly in the generated Insert, Update and Delete text.
 			this.Table = "ZOPAC_OPER_SERVER";
 			this.IsView = false;
-			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.OPAC;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 		#endregion
@@ -600,7 +600,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table tbl = new Table("ZOpacOperatorServer", "ZOPAC_OPER_SERVER", Talratix.Data.Core.DataEntity.TalratixDatabase.OPAC.ToString(), false, lstColumns);
+			Table tbl = new Table("ZOpacOperatorServer", "ZOPAC_OPER_SERVER", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, lstColumns);
 			return tbl;
 		}
 
@@ -631,7 +631,7 @@ namespace Talratix.Data
 				}
 			}
 
-			Table tbl = new Table("ZOpacOperatorServer", "ZOPAC_OPER_SERVER", Talratix.Data.Core.DataEntity.TalratixDatabase.OPAC.ToString(), false, lstColumns);
+			Table tbl = new Table("ZOpacOperatorServer", "ZOPAC_OPER_SERVER", Talratix.Data.Core.DataEntity.TalratixDatabase.LIB.ToString(), false, lstColumns);
 			return tbl;
 		}
 

@@ -18,7 +18,7 @@ namespace Talratix.Data
 		{
 			this.Table = "ZWEB_CACHE";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.local;
+			this.DatabaseValue = TalratixDatabase.LOCAL;
 			this.CodeColumns = false;
 		}
            
@@ -194,7 +194,7 @@ namespace Talratix.Data
                     colList.Add(col);
 				}
 			}
-            var tbl = new Table("ZWebCache", "ZWEB_CACHE", TalratixDatabase.local.ToString(), false, colList);
+            var tbl = new Table("ZWebCache", "ZWEB_CACHE", TalratixDatabase.LOCAL.ToString(), false, colList);
 			return tbl;
 		}
 
@@ -223,7 +223,7 @@ namespace Talratix.Data
                     colList.Add(col);
 				}
 			}
-            var tbl = new Table("ZWebCache", "ZWEB_CACHE", TalratixDatabase.local.ToString(), false, colList);
+            var tbl = new Table("ZWebCache", "ZWEB_CACHE", TalratixDatabase.LOCAL.ToString(), false, colList);
 			return tbl;
 		}
         

@@ -22,7 +22,7 @@ namespace Talratix.Data
         {
             base.Table ="ZWEB_PAGE_CACHE";
             base.IsView = false;
-            base.DatabaseValue = TalratixDatabase.Local;
+            base.DatabaseValue = TalratixDatabase.LOCAL;
             base.CodeColumns = false;
         }
 		
@@ -192,7 +192,7 @@ namespace Talratix.Data
                     colList.Add(c);
                 }
             }
-            Core.Table table = new Core.Table("ZWebPageCache", "ZWEB_PAGE_CACHE", TalratixDatabase.Local.ToString(), false, colList);
+            Core.Table table = new Core.Table("ZWebPageCache", "ZWEB_PAGE_CACHE", TalratixDatabase.LOCAL.ToString(), false, colList);
             return table;
         }
         /// <summary>
@@ -220,7 +220,7 @@ namespace Talratix.Data
                     colList.Add(c);
                 }
             }
-            Core.Table table = new Core.Table("ZWebPageCache", "ZWEB_PAGE_CACHE", TalratixDatabase.Local.ToString(), false, colList);
+            Core.Table table = new Core.Table("ZWebPageCache", "ZWEB_PAGE_CACHE", TalratixDatabase.LOCAL.ToString(), false, colList);
             return table;
         }
         #region Code Columns Methods

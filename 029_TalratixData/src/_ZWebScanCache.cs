@@ -33,7 +33,7 @@ namespace Talratix.Data
 		{
 			this.Table = "ZWEB_SCAN_CACHE";
 			this.IsView = false;
-			this.DatabaseValue = TalratixDatabase.ZWEB;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 		#region Public Properties
@@ -286,7 +286,7 @@ namespace Talratix.Data
             }
             // The table name is repeated here as a literal. It has to stay in step with the Table
             // value set in the constructor.
-            Table table = new Table("ZWebScanCache", "ZWEB_SCAN_CACHE", TalratixDatabase.ZWEB.ToString(), false, ColumnList);
+            Table table = new Table("ZWebScanCache", "ZWEB_SCAN_CACHE", TalratixDatabase.LIB.ToString(), false, ColumnList);
             return table;
         }
         /**
@@ -327,7 +327,7 @@ namespace Talratix.Data
                     ColumnList.Add(col);
                 }
             }
-            Table table = new Table("ZWebScanCache", "ZWEB_SCAN_CACHE", TalratixDatabase.ZWEB.ToString(), false, ColumnList);
+            Table table = new Table("ZWebScanCache", "ZWEB_SCAN_CACHE", TalratixDatabase.LIB.ToString(), false, ColumnList);
             return table;
         }
         /**

@@ -22,7 +22,7 @@ namespace Talratix.Data
         {
             this.Table = "WEB_DATA";
             this.IsView = false;
-            this.DatabaseValue = TalratixDatabase.Oracle;
+            this.DatabaseValue = TalratixDatabase.LIB;
             this.CodeColumns = false;
         }
 		
@@ -260,7 +260,7 @@ namespace Talratix.Data
                 }
             }
             
-            Table t = new Table("WebData", "WEB_DATA", TalratixDatabase.Oracle.ToString(), false, colList);
+            Table t = new Table("WebData", "WEB_DATA", TalratixDatabase.LIB.ToString(), false, colList);
             
             return t;
         }
@@ -296,7 +296,7 @@ namespace Talratix.Data
                 }
             }
             
-            Table t = new Table("WebData", "WEB_DATA", TalratixDatabase.Oracle.ToString(), false, colList);
+            Table t = new Table("WebData", "WEB_DATA", TalratixDatabase.LIB.ToString(), false, colList);
             
             return t;
         }
