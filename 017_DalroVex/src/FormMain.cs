@@ -466,7 +466,7 @@ namespace DalroVex
 					
 					if (!string.IsNullOrEmpty(operators.ConnectionString))
 					{
-						operators.Query.AddOrderBy(_OpacUsers.ColumnNames.Name, WhereParameter.DirectionType.Ascending);
+						operators.Query.AddOrderBy(_OpacUsers.ColumnNames.Name, WhereParameter.DirectionType.ASC);
 						if (operators.Query.Load())
 						{
 							// The alphabetically first operator becomes the default selection.

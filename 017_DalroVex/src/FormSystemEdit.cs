@@ -127,6 +127,7 @@ namespace DalroVex {
     private void InitForm() {
       comboRdbms.Items.Add(RdbmsType.Oledb.ToString());
       comboRdbms.Items.Add(RdbmsType.SqlServer.ToString());
+      comboRdbms.Items.Add(RdbmsType.Oracle.ToString());
       comboOleDb.Items.Add(OleDbProviders.JetOle4.ToString());
       comboOleDb.Items.Add(OleDbProviders.SqlServer.ToString());
     }
