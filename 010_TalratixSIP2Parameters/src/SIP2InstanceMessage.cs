@@ -336,6 +336,11 @@ namespace Talratix.SIP2.Parameters
             NotAnd = 5
         }
 
+        public enum ValueSequenceKind
+        {
+            First = 1
+        }
+
         public enum ValueForProcessParameter
         {
             IssueItemOnLoan,

@@ -1017,20 +1017,20 @@ namespace Talratix.SIP2.Parameters
                     // message empty.
                     if (retVal == false)
                     {
-                        if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.InvalidTransactionAmount))
+                        if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.InvalidAmount))
                             message = "Invalid payment amount - " + feeAmt;
 
 
                         else
-                            if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.TotalOwingZero))
+                            if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.ZeroBalance))
                             message = "Borrower amount owing is zero";
 
                         else
-                            if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.TransactionIdInvalid))
+                            if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.InvalidTransactionID))
                             message = "Transaction ID - " + tranId + " invalid";
 
                         else
-                            if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.NoCreditType))
+                            if (fin.CreditReturn.Equals(FinancialTransactions.CreditReturnType.InvalidCreditType))
                             message = "Payment not made - Credit Financial Type missing for Debit type of " + fin.Type;
                     }
 
@@ -1136,8 +1136,8 @@ namespace Talratix.SIP2.Parameters
                         {
                             // Not-operators invert the result only for parameters that are not
                             // System ones.
-                            if (fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypes.NotOperator) ||
-                                fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypes.AllNotOr))
+                            if (fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypeParameter.Not) ||
+                                fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypeParameter.NotOr))
                                 res = !res;
                         }
 
@@ -1164,14 +1164,14 @@ namespace Talratix.SIP2.Parameters
                                 if (sip2Field.Name.Equals("PatronType"))
                                 {
 
-                                    // For PatronType, the first configured value means staff and
-                                    // the second means patron.
+                                    // For PatronType, the first configured value means ADULT and
+                                    // the second means CHILD.
                                     if (sip2Field.Values.IndexOf(fieldValue) == 0)
-                                        retVal = PatronTypes.Staff.ToString();
+                                        retVal = PatronTypes.ADULT.ToString();
 
 
                                     else if (sip2Field.Values.IndexOf(fieldValue) == 1)
-                                        retVal = PatronTypes.Patron.ToString();
+                                        retVal = PatronTypes.CHILD.ToString();
                                 }
                                 else
                                     if (sip2Field.Name.Equals("PatronInternetAllowed") && issue.Borrower != null)
@@ -1179,7 +1179,7 @@ namespace Talratix.SIP2.Parameters
                                     // A passing check with no loaded borrower row stops the search
                                     // without any value.
                                     if (issue.Borrower.RowCount > 0)
-                                        retVal = PatronInternetAllowedTypes.Yes.ToString();
+                                        retVal = PatronInternetAllowedTypes.I.ToString();
 
                                     else
                                         break;
@@ -1195,11 +1195,11 @@ namespace Talratix.SIP2.Parameters
                         }
                     }
                 }
-                // PatronInternetAllowed falls back to No when a borrower is loaded but no value
+                // PatronInternetAllowed falls back to NI when a borrower is loaded but no value
                 // passed.
                 if (retVal.Equals(string.Empty) && sip2Field.Name.Equals("PatronInternetAllowed") && issue.Borrower != null)
                     if (issue.Borrower.RowCount > 0)
-                        retVal = PatronInternetAllowedTypes.No.ToString();
+                        retVal = PatronInternetAllowedTypes.NI.ToString();
             }
 
             return retVal;
@@ -1252,9 +1252,9 @@ namespace Talratix.SIP2.Parameters
                     }
                 }
 
-                if (fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypes.NotOperator) ||
-                        fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypes.AllNotOr) ||
-                        fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypes.NotOperatorNotFirst))
+                if (fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypeParameter.Not) ||
+                        fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypeParameter.NotOr) ||
+                        fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypeParameter.NotAnd))
 
                     res = !res;
 
@@ -1275,8 +1275,8 @@ namespace Talratix.SIP2.Parameters
                 }
                 else
                 {
-                    if (fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypes.Or) ||
-                        fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypes.AllNotOr))
+                    if (fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypeParameter.Or) ||
+                        fieldValue.ValueType.Equals((int)SIP2InstanceValue.ValueTypeParameter.NotOr))
                     {
                         if (valueOk == false)
                         {
@@ -1665,7 +1665,7 @@ namespace Talratix.SIP2.Parameters
                             // stock.
                             if (GetPreDefinedAction(request, ((int)PreDefinedActions.ItemCirculationStatus).ToString(),
                                                             result, property).Equals(((int
-                                                            )CirculationStatuses.InStock).ToString()))
+                                                            )CirculationStatuses.Available).ToString()))
                                 boolVal.Value = true;
                             else
                                 boolVal.Value = false;
@@ -1798,7 +1798,7 @@ namespace Talratix.SIP2.Parameters
                         bmCount.Where.EffectiveDate.Value = DateTime.Now;
                         // Borrower memos count when their effective date is now or earlier. Item
                         // memos below use strictly earlier.
-                        bmCount.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.LessOrEqual;
+                        bmCount.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.LessThanOrEqualTo;
 
                         bmCount.Query.CountAll = true;
                         bmCount.Query.CountAllAlias = "CountMemos";
@@ -1829,7 +1829,7 @@ namespace Talratix.SIP2.Parameters
                         smCount.Where.StockitemId.Value = key;
                         smCount.Where.Display.Value = "Y";
                         smCount.Where.EffectiveDate.Value = DateTime.Now;
-                        smCount.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.Less;
+                        smCount.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.LessThan;
 
                         smCount.Query.CountAll = true;
                         smCount.Query.CountAllAlias = "CountMemos";
@@ -1847,7 +1847,7 @@ namespace Talratix.SIP2.Parameters
 
                             if (stockitem.IsOnLoan.Equals("Y"))
                             {
-                                retVal = ((int)CirculationStatuses.OnLoan).ToString();
+                                retVal = ((int)CirculationStatuses.Charged).ToString();
                                 // Loading the borrower here lets later patron fields describe the
                                 // person holding the item.
                                 issue.Borrower.LoadByBarcode(stockitem.BorrowerBarcode, (Talratix.Business.CheckDigits)circParams.CheckDigits, out errStr);
@@ -1866,9 +1866,9 @@ namespace Talratix.SIP2.Parameters
                                         // hold shelf; otherwise it is in transit.
                                         if (reserve.ItemsOnReserve.CollectLocation.Equals(
                                             stockitem.TemporaryLocationCode))
-                                            retVal = ((int)CirculationStatuses.InTransitOnHoldShelf).ToString();
+                                            retVal = ((int)CirculationStatuses.WaitingOnHoldShelf).ToString();
                                         else
-                                            retVal = ((int)CirculationStatuses.InTransitBetweenLibraries).ToString();
+                                            retVal = ((int)CirculationStatuses.InTransit).ToString();
                                     }
 
                                     issue.Borrower.LoadByBarcode(reserve.ItemsOnReserve.BorrowerBarcode,
@@ -1879,10 +1879,10 @@ namespace Talratix.SIP2.Parameters
                             // A loaded item that is neither on loan nor matched to a hold reads as
                             // in stock. Unknown is used only when no item row is loaded.
                             if (retVal.Equals(string.Empty))
-                                retVal = ((int)CirculationStatuses.InStock).ToString();
+                                retVal = ((int)CirculationStatuses.Available).ToString();
                         }
                         else
-                            retVal = ((int)CirculationStatuses.Unknown).ToString();
+                            retVal = ((int)CirculationStatuses.Other).ToString();
 
                         break;
 
@@ -1937,7 +1937,7 @@ namespace Talratix.SIP2.Parameters
                         bm.Where.BorrowerId.Value = key;
                         bm.Where.Display.Value = 'Y';
                         bm.Where.EffectiveDate.Value = DateTime.Now;
-                        bm.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.LessOrEqual;
+                        bm.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.LessThanOrEqualTo;
 
                         if (bm.Query.Load())
                             retVal = bm.MemoData;
@@ -1951,7 +1951,7 @@ namespace Talratix.SIP2.Parameters
                         sm.Where.StockitemId.Value = key;
                         sm.Where.Display.Value = "Y";
                         sm.Where.EffectiveDate.Value = DateTime.Now;
-                        sm.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.Less;
+                        sm.Where.EffectiveDate.Operator = Talratix.Data.Core.WhereParameter.OperatorType.LessThan;
 
                         if (sm.Query.Load())
                             retVal = sm.MemoData;
@@ -1985,8 +1985,8 @@ namespace Talratix.SIP2.Parameters
                     bool foundAlert = false;
                     string message = string.Empty;
                     string location = string.Empty;
-                    AlertTypes alertType = AlertTypes.Transfer;
-                    AlertTypes3MChute alertType3M = AlertTypes3MChute.NoAlert;
+                    AlertTypes alertType = AlertTypes.Unknown;
+                    AlertTypes3MChute alertType3M = AlertTypes3MChute.Unknown;
 
                     // The loaded reservation is reused when it is for the same barcode, so that
                     // one reply does not query it again for every field.
@@ -2019,7 +2019,7 @@ namespace Talratix.SIP2.Parameters
                                 if (returnProcess.Item.PermanentLocationCode.Equals(circParams.LoginLocation) == false)
                                 {
                                     foundAlert = true;
-                                    alertType3M = AlertTypes3MChute.RouteToLibrary;
+                                    alertType3M = AlertTypes3MChute.TransferToOtherBranch;
                                     location = returnProcess.Item.PermanentLocationCode;
                                 }
                             }
@@ -2030,14 +2030,14 @@ namespace Talratix.SIP2.Parameters
                         foundAlert = true;
                         if (reserve.ItemsOnReserve.CollectLocation.Equals(circParams.LoginLocation))
                         {
-                            alertType3M = AlertTypes3MChute.OnHoldShelf;
-                            alertType = AlertTypes.Hold;
+                            alertType3M = AlertTypes3MChute.HoldForThisLibrary;
+                            alertType = AlertTypes.HoldForThisLibrary;
                         }
 
                         else
                         {
-                            alertType3M = AlertTypes3MChute.RouteToCollectLibrary;
-                            alertType = AlertTypes.Transit;
+                            alertType3M = AlertTypes3MChute.HoldForOtherBranch;
+                            alertType = AlertTypes.HoldForOtherBranch;
                         }
 
                         issue.Borrower.LoadByBarcode(reserve.ItemsOnReserve.BorrowerBarcode, (Talratix.Business.CheckDigits)circParams.CheckDigits, out message);
@@ -2544,7 +2544,7 @@ namespace Talratix.SIP2.Parameters
                 if (param.Type.Equals(SIP2Parameter.ParameterType.Patron))
                 {
                     result = issue.ValidateBorrower(paramSourceValue, 
-                        GroupSecurityPermissionType.DontCheck, out message);
+                        GroupSecurityPermissionType.View, out message);
                     reserve.GetReserveItemsBorrower(paramSourceValue);
                 }
                 else

@@ -506,7 +506,7 @@ namespace Talratix.SIP2.Parameters
 
             sip2ParameterSources.Clear();
             sip2ParameterSources.Where.ParameterID.Value = this.id;
-            sip2ParameterSources.Query.AddOrderBy(Sip2ParameterTargets.ColumnNames.Sequence, WhereParameter.DirectionType.Asc);
+            sip2ParameterSources.Query.AddOrderBy(Sip2ParameterTargets.ColumnNames.Sequence, WhereParameter.DirectionType.ASC);
 
             SIP2ParameterValue sip2ParamValue;
             if (sip2ParameterSources.Query.Load())
@@ -537,7 +537,7 @@ namespace Talratix.SIP2.Parameters
 
             sip2ParameterTargets.Clear();
             sip2ParameterTargets.Where.ParameterID.Value = this.id;
-            sip2ParameterTargets.Query.AddOrderBy(Sip2ParameterTargets.ColumnNames.Sequence, WhereParameter.DirectionType.Asc);
+            sip2ParameterTargets.Query.AddOrderBy(Sip2ParameterTargets.ColumnNames.Sequence, WhereParameter.DirectionType.ASC);
 
             SIP2ParameterValue sip2ParamTarget;
             if (sip2ParameterTargets.Query.Load())
