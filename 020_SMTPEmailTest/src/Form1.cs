@@ -583,14 +583,14 @@ namespace SMTPEmailTest
 						string systemName = sys.Description;
 						amb.LibraryOptions libOptions = new amb.LibraryOptions();
 						libOptions.ConnectionString = libConnection;
-						decimal? dbVersion = libOptions.GetDecimalParameter(amb.LibraryOptions.OtherParameterType.DatabaseVersionNumber);
+						decimal? dbVersion = libOptions.GetDecimalParameter(amb.LibraryOptions.OtherParameterType.TALRATIX_VERSION);
 
 						this.Text = "SMTPEmailTest (Login = " + prefix + " : " + systemName +
 							" [DB v" + dbVersion.ToString() +  "] - " + userName + " @ "
 							+ locationCode + " - " + locationDescription + ")"; 
 	
-						string valString = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.EmailConfirmationType, locationCode);
-						// The mail settings are loaded only when the email confirmation type
+						string valString = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.EMAIL_CLIENT, locationCode);
+						// The mail settings are loaded only when the email client
 						// parameter is "S" or "D". Any other value leaves the form untouched and
 						// shows an error, but the login still counts as successful.
 						if (valString.Equals("S") || valString.Equals("D"))
@@ -598,17 +598,17 @@ namespace SMTPEmailTest
 							buttonVDXILLEmail.Enabled = true;
 							checkBoxSMTPMailer.Checked = libOptions.GetEmailClient(locationCode).Equals(amb.LibraryOptions.EmailClientType.SMTP);
 
-							textBoxSMTPServer.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.ExternalMailServer, locationCode);
+							textBoxSMTPServer.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_SERVER, locationCode);
 							// Setting Checked raises CheckedChanged, which can reset the port to
 							// 25. So the port is assigned after this, and the security index after
 							// both.
-							checkBoxAuthentication.Checked = libOptions.GetBoolParameter(amb.LibraryOptions.OtherParameterType.AuthenticationRequired, locationCode);
+							checkBoxAuthentication.Checked = libOptions.GetBoolParameter(amb.LibraryOptions.OtherParameterType.SMTP_REQUIRE_LOGIN, locationCode);
 							// A missing port or one of zero or less falls back to 25, the minimum
 							// of the port control. A stored port above 999 would be rejected by
 							// the control and caught below.
-							if (libOptions.GetIntParameter(amb.LibraryOptions.OtherParameterType.ExternalMailPort, locationCode).HasValue)
+							if (libOptions.GetIntParameter(amb.LibraryOptions.OtherParameterType.SMTP_PORT, locationCode).HasValue)
 							{
-								int port = libOptions.GetIntParameter(amb.LibraryOptions.OtherParameterType.ExternalMailPort, locationCode).Value;
+								int port = libOptions.GetIntParameter(amb.LibraryOptions.OtherParameterType.SMTP_PORT, locationCode).Value;
 								if (port > 0)
 								{
 									numericUpDownPort.Value = port;
@@ -624,8 +624,8 @@ namespace SMTPEmailTest
 							}
 							if (checkBoxAuthentication.Checked)
 							{
-								textBoxUserName.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTPUserName, locationCode);
-								textBoxPassword.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTPUserPassword, locationCode);
+								textBoxUserName.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_LOGIN, locationCode);
+								textBoxPassword.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_PASSWORD, locationCode);
 								SetSecurityIndex(libOptions.GetSMTPTransportSecurity(locationCode).ToString());
 							}
 							else
@@ -634,8 +634,8 @@ namespace SMTPEmailTest
 								textBoxPassword.Text = string.Empty;
 								SetSecurityIndex("None");
 							}
-							textBoxFrom.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.EmailSendFrom, locationCode);
-							textBoxBcc.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.EmailMonitorLogon, locationCode);
+							textBoxFrom.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_SENDER_ADDRESS, locationCode);
+							textBoxBcc.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_BCC_ADDRESS, locationCode);
 						}
 						else
 						{

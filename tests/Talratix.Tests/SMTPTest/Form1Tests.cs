@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using SMTPEmailTest;
+using Talratix.VDXILLEmail;
+using Xunit;
+
+namespace Talratix.Tests.SMTPTest
+{
+    public class Form1Tests
+    {
+        /// <summary>
+        /// Accepts one SMTP session and returns the commands and message text it received.
+        /// </summary>
+        private static List<string> ServeOneMessage(TcpListener listener)
+        {
+            List<string> received = new List<string>();
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (NetworkStream stream = client.GetStream())
+            using (StreamReader reader = new StreamReader(stream))
+            using (StreamWriter writer = new StreamWriter(stream))
+            {
+                writer.NewLine = "\r\n";
+                writer.AutoFlush = true;
+                writer.WriteLine("220 localhost ESMTP test");
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    received.Add(line);
+                    string command = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line.ToUpperInvariant();
+                    if (command == "DATA")
+                    {
+                        writer.WriteLine("354 end with .");
+                        while ((line = reader.ReadLine()) != null && line != ".")
+                            received.Add(line);
+                        writer.WriteLine("250 queued");
+                    }
+                    else if (command == "QUIT")
+                    {
+                        writer.WriteLine("221 bye");
+                        break;
+                    }
+                    else
+                        writer.WriteLine("250 ok");
+                }
+            }
+            return received;
+        }
+
+        private static object Scalar(string sql, params object[] values)
+        {
+            using (var connection = new Oracle.ManagedDataAccess.Client.OracleConnection(TestDb.ConnectionString))
+            using (var command = new Oracle.ManagedDataAccess.Client.OracleCommand(sql, connection))
+            {
+                foreach (object value in values)
+                {
+                    command.Parameters.Add(new Oracle.ManagedDataAccess.Client.OracleParameter("p", value));
+                }
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        // Sends as the Send button does, through the path the form's settings choose, to a listener on a
+        // loopback port; returns the session the listener saw.
+        private static string Send(SMTPSettings settings, string method)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string attachment = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(attachment, "T020 attached text");
+                Task<List<string>> server = Task.Run(() => ServeOneMessage(listener));
+                settings.Server = "127.0.0.1";
+                settings.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                settings.To = "ill@library.test";
+                settings.Cc = "desk@library.test";
+                settings.From = "talratix@library.test";
+                settings.Subject = "T020 test";
+                settings.Message = "Test message";
+                settings.Attachment = attachment;
+
+                using (Form1 form = new Form1())
+                {
+                    object[] args = { settings, null };
+                    bool sent = (bool)typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                    Assert.True(sent, (string)args[1]);
+                }
+                Assert.True(server.Wait(10000));
+                string session = string.Join("\n", server.Result);
+                Assert.Contains("RCPT TO:<ill@library.test>", session);
+                Assert.Contains("RCPT TO:<desk@library.test>", session);
+                Assert.Contains("Subject: T020 test", session);
+                Assert.Contains(Path.GetFileName(attachment), session);
+                Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("T020 attached text")), session);
+                return session;
+            }
+            finally
+            {
+                listener.Stop();
+                File.Delete(attachment);
+            }
+        }
+
+        [Fact]
+        public void EmailPathDeliversTheAttachment()
+        {
+            // The form hands the port to Talratix.Utilities.Email only with authentication on.
+            SMTPSettings settings = new SMTPSettings { Authentication = true, Login = "t020", Password = "secret" };
+            Send(settings, "SendEmail");
+        }
+
+        [Fact]
+        public void SmtpMailerPathDeliversTheAttachmentAndBcc()
+        {
+            // Only the mail component path passes Bcc on.
+            SMTPSettings settings = new SMTPSettings { SmtpMailer = true, Security = "None", Bcc = "monitor@library.test" };
+            string session = Send(settings, "SendSMTPMailer");
+            Assert.Contains("RCPT TO:<monitor@library.test>", session);
+        }
+
+        [Fact]
+        public void SmtpMailerPathReportsAnUnreachableServer()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            SMTPSettings settings = new SMTPSettings { Server = "127.0.0.1", Port = port, To = "a@library.test",
+                From = "b@library.test", Subject = "s", Message = "m" };
+            using (Form1 form = new Form1())
+            {
+                object[] args = { settings, null };
+                bool sent = (bool)typeof(Form1).GetMethod("SendSMTPMailer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                Assert.False(sent);
+                Assert.NotEqual(string.Empty, (string)args[1]);
+            }
+        }
+
+        [Fact]
+        public void SampleIllRequestIsOneTheVdxJobAccepts()
+        {
+            TestDb.Execute("delete from STK_ITEM where STK_ITEM_NO = 'T020I1'");
+            TestDb.Execute("insert into STK_ITEM (STK_ITEM_NO, STK_LINE1, STK_LINE2) values ('T020I1', 'T020 title', 'T020 author')");
+            try
+            {
+                using (Form1 form = new Form1())
+                {
+                    form.Show();
+                    typeof(Form1).GetField("libConnection", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, TestDb.ConnectionString);
+                    Button button = (Button)form.Controls.Find("buttonVDXILLEmail", true)[0];
+                    button.Enabled = true;
+                    button.PerformClick();
+
+                    // As VDXEmailToILL.ProcessEmails takes a message: the subject, then the body's attributes.
+                    Assert.Equal("Talratix_ILL_Request", form.Controls.Find("textBoxSubject", true)[0].Text);
+                    EmailBodyParse parse = new EmailBodyParse();
+                    parse.GetBodyAttributes(form.Controls.Find("textBoxMessage", true)[0].Text);
+                    Assert.True(parse.MessageBodyAttributes.Count > 0);
+                    int illNumber = int.Parse(parse.GetKeyValue(EmailBodyParse.VDX_REFERENCE_FIELD));
+                    Assert.InRange(illNumber, 0, 10000);
+                    Assert.NotEqual(0L, Convert.ToInt64(Scalar("select count(*) from STK_ITEM where STK_LINE1 = :1 and coalesce(STK_LINE2, '') = :2",
+                        parse.GetKeyValue(EmailBodyParse.VDX_TITLE_FIELD), parse.GetKeyValue(EmailBodyParse.VDX_AUTHOR_FIELD))));
+                    Assert.Equal(string.Empty, parse.GetKeyValue(EmailBodyParse.VDX_BARCODE_FIELD));
+                }
+            }
+            finally
+            {
+                TestDb.Execute("delete from STK_ITEM where STK_ITEM_NO = 'T020I1'");
+            }
+        }
+    }
+}
