@@ -33,7 +33,7 @@ namespace Talratix.Forms
             if (loadingCircle.InvokeRequired)
             {
                 SetLoadingCircleCallback d = new SetLoadingCircleCallback(SetLoadingCircle);
-                Invoke(d, new object[] { loadingCircle, active });
+                loadingCircle.Invoke(d, new object[] { loadingCircle, active });
             }
             else
             {
@@ -47,7 +47,7 @@ namespace Talratix.Forms
             if (textBox.InvokeRequired)
             {
                 SetTextBoxCallback d = new SetTextBoxCallback(SetTextBox);
-                Invoke(d, new object[] { textBox, text });
+                textBox.Invoke(d, new object[] { textBox, text });
             }
             else
             {
@@ -60,7 +60,7 @@ namespace Talratix.Forms
             if (button.InvokeRequired)
             {
                 SetButtonTextCallback d = new SetButtonTextCallback(SetButtonText);
-                Invoke(d, new object[] { button, text });
+                button.Invoke(d, new object[] { button, text });
             }
             else
             {
@@ -73,7 +73,7 @@ namespace Talratix.Forms
             if (control.InvokeRequired)
             {
                 EnableItemCallback d = new EnableItemCallback(EnableItem);
-                Invoke(d, new object[] { control, enabled });
+                control.Invoke(d, new object[] { control, enabled });
             }
             else
             {
@@ -86,7 +86,7 @@ namespace Talratix.Forms
             if (checkBox.InvokeRequired)
             {
                 SetCheckBoxCallback d = new SetCheckBoxCallback(SetCheckBox);
-                Invoke(d, new object[] { checkBox, isChecked });
+                checkBox.Invoke(d, new object[] { checkBox, isChecked });
             }
             else
             {
@@ -99,7 +99,7 @@ namespace Talratix.Forms
             if (grid.InvokeRequired)
             {
                 SetDataGridViewTextCellCallback d = new SetDataGridViewTextCellCallback(SetDataGridViewTextCell);
-                Invoke(d, new object[] { grid, row, column, text });
+                grid.Invoke(d, new object[] { grid, row, column, text });
             }
             else
             {
