@@ -6,7 +6,7 @@ source scripts/setup.sh
 dotnet build Talratix.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-xvfb-run -a mono "$runner" tests/Talratix.Tests/bin/Debug/Talratix.Tests.dll -noappdomain -xml /tmp/talratix-tests.xml "$@"
+xvfb-run -a mono "$runner" tests/Talratix.Tests/bin/Debug/Talratix.Tests.dll -noappdomain -parallel none -xml /tmp/talratix-tests.xml "$@"
 rc=$?
 set -e
 python3 - /tmp/talratix-tests.xml <<'PY'
