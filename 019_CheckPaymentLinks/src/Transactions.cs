@@ -427,6 +427,19 @@ namespace CheckPaymentLinks
             }
         }
 
+        /// <summary>
+        /// Mono's DataGridView raises no RowHeaderMouseClick, so there a click on a row header is
+        /// passed on from MouseClick.
+        /// </summary>
+        private void dataGridView1_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = dataGridView1.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && Type.GetType("Mono.Runtime") != null)
+            {
+                dataGridView1_RowHeaderMouseClick(sender, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+            }
+        }
+
         private void buttonRemoveLinked_Click(object sender, EventArgs e)
         {
             SetData(true);
