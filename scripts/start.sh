@@ -41,6 +41,55 @@ case "$1" in
     cp scripts/TalratixConfig.xml /tmp/talratix-run/TalratixConfig.xml
     xvfb-run -a mono 017_DalroVex/bin/Debug/DalroVex.exe -p /tmp/talratix-run/TalratixConfig.xml
     ;;
+  alverel)
+    # Reads <bin>/App_Data/TalratixConfig.xml (a copy of scripts/TalratixConfig.xml, kept once made) and on its VDX
+    # e-mail schedule turns the ILL request e-mails of mailbox vdxill into ILL requests, mailing alerts to vdxalert
+    # (scripts/mail.sh). Logs to 018_AlveRel/bin/Debug/AlveRel.log; stop it with kill $(cat /tmp/alverel.lock).
+    mkdir -p 018_AlveRel/bin/Debug/App_Data
+    [ -f 018_AlveRel/bin/Debug/App_Data/TalratixConfig.xml ] ||
+      cp scripts/TalratixConfig.xml 018_AlveRel/bin/Debug/App_Data/TalratixConfig.xml
+    mono-service -d:018_AlveRel/bin/Debug -l:/tmp/alverel.lock AlveRel.exe -l
+    ;;
+  smtptest)
+    # Logs on (e.g. operator ADMIN of system AM) through the "Talratix SMTP Email Test" configuration, a copy of
+    # scripts/TalratixConfig.xml in CommonApplicationData (/usr/share under Mono); the location's LIB_OPTIONS
+    # rows fill the SMTP settings, which point at the local SMTP server (scripts/mail.sh, port 25).
+    smtp_dir="/usr/share/VELTARIX/Talratix SMTP Email Test"
+    mkdir -p "$smtp_dir"
+    cp scripts/TalratixConfig.xml "$smtp_dir/TalratixConfig.xml"
+    MONO_IOMAP=all xvfb-run -a mono 020_SMTPEmailTest/bin/Debug/SMTPEmailTest.exe
+    ;;
+  sip2)
+    # The Windows service TalratixSIP2Service: serves SIP2 kiosks on the port of the "Talratix SIP2 Server"
+    # configuration (a copy of scripts/TalratixConfig.xml in CommonApplicationData, /usr/share under Mono: port 6001),
+    # as instance 1 of the SIP2 rows of db/settings.sql for a kiosk on 127.0.0.1. Errors are logged to talratix.log
+    # beside the configuration; stop it with kill $(cat /tmp/talratixsip2service.lock).
+    sip2_dir="/usr/share/VELTARIX/Talratix SIP2 Server"
+    mkdir -p "$sip2_dir"
+    cp scripts/TalratixConfig.xml "$sip2_dir/TalratixConfig.xml"
+    mono-service -d:036_TalratixSIP2Service/bin/Debug -l:/tmp/talratixsip2service.lock TalratixSIP2Service.exe
+    ;;
+  open)
+    # The Windows service TalratixOPENService: the OPEN LmsService (SOAP over BasicHttp) at the EndPointAddress of
+    # 037_TalratixOPENService/bin/App_Data/settings.config, http://127.0.0.1:55481/LmsService. It works as the
+    # OPENConfiguration user of <bin>/App_Data/TalratixConfig.xml (a copy of scripts/TalratixConfig.xml) and logs to
+    # 037_TalratixOPENService/bin/VeltarixLogFiles; stop it with kill $(cat /tmp/talratixopenservice.lock).
+    bash scripts/db.sh
+    open_bin=037_TalratixOPENService/bin
+    mkdir -p $open_bin/App_Data $open_bin/Debug/App_Data
+    cp scripts/TalratixConfig.xml $open_bin/Debug/App_Data/TalratixConfig.xml
+    echo '<?xml version="1.0" encoding="utf-8" ?><configuration><appSettings><add key="BindingType" value="Http" /><add key="EndPointAddress" value="http://127.0.0.1:55481/LmsService" /><add key="LoggerLevel" value="Info" /><add key="Currency" value="$" /></appSettings></configuration>' > $open_bin/App_Data/settings.config
+    mono-service -d:$open_bin/Debug -l:/tmp/talratixopenservice.lock TalratixOPENService.exe
+    ;;
+  paymentlinks)
+    # Logs on (operator ADMIN) to a system of scripts/TalratixConfig.xml, copied to where Config("Check Payment Links")
+    # reads it, and shows each borrower whose stored amount owing differs from the transactions; the balance changes
+    # are added to 019_CheckPaymentLinks/bin/Debug/BalanceChange.csv. "-r" runs it as a re-run.
+    config_dir="/usr/share/VELTARIX/Check Payment Links"
+    mkdir -p "$config_dir"
+    cp scripts/TalratixConfig.xml "$config_dir/TalratixConfig.xml"
+    xvfb-run -a mono 019_CheckPaymentLinks/bin/Debug/CheckPaymentLinks.exe "${@:2}"
+    ;;
   *)
     echo "usage: scripts/start.sh NAME" >&2
     exit 2

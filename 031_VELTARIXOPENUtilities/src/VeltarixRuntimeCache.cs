@@ -62,7 +62,7 @@ namespace VELTARIX.OPEN.Utilities
 
             if (cacheExpiration == RuntimeCacheExpiration.Absolute)
             {
-                policy.AbsoluteExpiration = new DateTimeOffset(DateTime.Now, expirationTime);
+                policy.AbsoluteExpiration = DateTimeOffset.Now.Add(expirationTime);
             }
             else
             {

@@ -31,7 +31,7 @@ namespace Talratix.Configuration
         {
             if (string.IsNullOrEmpty(applicationName))
             {
-                configPath = AppDomain.CurrentDomain.BaseDirectory + @"App_Data\" + DefaultConfigFileName;
+                configPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"App_Data\" + DefaultConfigFileName);
             }
             else
             {

@@ -28,8 +28,8 @@ namespace Talratix.OpenWebservices.LmsService
         {
             var resultList = new List<AllHistoryItemDto>();
             this.Clear();
-            Query.AddOrderBy(_BorrowerHistory.ColumnNames.BorrowerBarcode, Data.Core.WhereParameter.DirectionType.Ascending);
-            Query.AddOrderBy(_BorrowerHistory.ColumnNames.StockitemBarcode, Data.Core.WhereParameter.DirectionType.Ascending);
+            Query.AddOrderBy(_BorrowerHistory.ColumnNames.BorrowerBarcode, Data.Core.WhereParameter.DirectionType.ASC);
+            Query.AddOrderBy(_BorrowerHistory.ColumnNames.StockitemBarcode, Data.Core.WhereParameter.DirectionType.ASC);
             if (Query.Load())
             {
                 this.Rewind();

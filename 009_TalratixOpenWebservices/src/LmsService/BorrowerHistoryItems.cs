@@ -24,8 +24,8 @@ namespace Talratix.OpenWebservices.LmsService
             Clear();
             Where.BorrowerBarcode.Value = borrowerBarCode;
             Where.HistoryType.Value = "RETURN";
-            Query.AddOrderBy(_StkHistoryStockitemview.ColumnNames.HistoryDate, Data.Core.WhereParameter.DirectionType.Descending);
-            Query.AddOrderBy(_StkHistoryStockitemview.ColumnNames.Key1, Data.Core.WhereParameter.DirectionType.Ascending);
+            Query.AddOrderBy(_StkHistoryStockitemview.ColumnNames.HistoryDate, Data.Core.WhereParameter.DirectionType.DESC);
+            Query.AddOrderBy(_StkHistoryStockitemview.ColumnNames.Key1, Data.Core.WhereParameter.DirectionType.ASC);
             if (Query.Load())
             {
                 do

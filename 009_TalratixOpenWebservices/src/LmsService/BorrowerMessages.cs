@@ -26,7 +26,7 @@ namespace Talratix.OpenWebservices.LmsService
             // borrowers.
             this.Clear();
             this.Where.BorrowerId.Value = borrowerId;
-            this.Query.AddOrderBy(BorrowerMemos.ColumnNames.EffectiveDate, WhereParameter.DirectionType.Descending);
+            this.Query.AddOrderBy(BorrowerMemos.ColumnNames.EffectiveDate, WhereParameter.DirectionType.DESC);
 
             
                 if (this.Query.Load())

@@ -41,7 +41,7 @@ namespace Talratix.OpenWebservices.LmsService
             this.Clear();
             this.Where.ShowInOpac.Value = "Y";
             this.Where.BorrowerBarcode.Value = borrowerBarcode;
-            this.Query.AddOrderBy(_OpacUserComment.ColumnNames.Date, Talratix.Data.Core.WhereParameter.DirectionType.Descending);
+            this.Query.AddOrderBy(_OpacUserComment.ColumnNames.Date, Talratix.Data.Core.WhereParameter.DirectionType.DESC);
             if (this.Query.Load())
             {
                 this.Rewind();

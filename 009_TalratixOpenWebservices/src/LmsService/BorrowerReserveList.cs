@@ -122,15 +122,15 @@ namespace Talratix.OpenWebservices.LmsService
                     {
                         iitem.ReservationPickupStatus = ReservationPickupStatus.NotReady;
 
-                        if (reservationstockitemview.ReservationStatus.Equals(CircCommon.ReservationStatus.ReserveStatusOnLoan.ToString()))
+                        if (reservationstockitemview.ReservationStatus.Equals(CircCommon.ReservationStatus.ISSUE.ToString()))
                         {
                             iitem.Status = "On loan";
                         }
-                        else if (reservationstockitemview.ReservationStatus.Equals(CircCommon.ReservationStatus.ReserveStatusOnOrder.ToString()))
+                        else if (reservationstockitemview.ReservationStatus.Equals(CircCommon.ReservationStatus.ORDER.ToString()))
                         {
                             iitem.Status = "On order";
                         }
-                        else if (reservationstockitemview.ReservationStatus.Equals(CircCommon.ReservationStatus.ReserveStatusIll.ToString()))
+                        else if (reservationstockitemview.ReservationStatus.Equals(CircCommon.ReservationStatus.ILLS.ToString()))
                         {
                             iitem.Status = "InterLibrary loan";
                         }
@@ -161,7 +161,7 @@ namespace Talratix.OpenWebservices.LmsService
             int result = 0;
             bool found = false;
 
-            if (resStatus.Equals(CircCommon.ReservationStatus.ReserveStatusOnHold.ToString()) || resStatus.Equals(CircCommon.ReservationStatus.ReserveStatusOnCollect.ToString()))
+            if (resStatus.Equals(CircCommon.ReservationStatus.RETURN.ToString()) || resStatus.Equals(CircCommon.ReservationStatus.PRINTED.ToString()))
             {
                 found = true;
 
@@ -178,9 +178,9 @@ namespace Talratix.OpenWebservices.LmsService
                 resview.Clear();
                 resview.Where.StockitemBarcode.Value = itemBarcode;
                 resview.Where.ReserveExpiryDate.Value = System.DateTime.Today;
-                resview.Where.ReserveExpiryDate.Operator = Data.Core.WhereParameter.OperatorType.GreaterThanOrEqual;
+                resview.Where.ReserveExpiryDate.Operator = Data.Core.WhereParameter.OperatorType.GreaterThanOrEqualTo;
                 resview.Where.Booking.Value = "N";
-                resview.Query.AddOrderBy(Data._Reservation.ColumnNames.Priority, Data.Core.WhereParameter.DirectionType.Ascending);
+                resview.Query.AddOrderBy(Data._Reservation.ColumnNames.Priority, Data.Core.WhereParameter.DirectionType.ASC);
                 if (resview.Query.Load())
                 {
                     do

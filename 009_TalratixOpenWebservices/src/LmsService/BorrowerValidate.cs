@@ -14,11 +14,11 @@ namespace Talratix.OpenWebservices.LmsService
         public BorrowerValidateStatus HasBorrowerFullAccess(string patronBarcode, GroupSecurityPermissionType groupSecurityPermissionType, out string error)
         {
             BorrowerValidateStatus status = BorrowerValidateStatus.FullAccess;
-            if (this.ValidateBorrowerStatusType(patronBarcode, GroupSecurityPermissionType.TypeNotFound, out error))
+            if (this.ValidateBorrowerStatusType(patronBarcode, groupSecurityPermissionType, out error))
             {
                 status = BorrowerValidateStatus.FullAccess;
             }
-            else if (error.Equals(this.GetMessage(CircMessage.Type.BorrowerDisabled)))
+            else if (error.Equals(this.GetMessage(CircMessage.Type.BorrowerBanned)))
             {
                 status = BorrowerValidateStatus.ValidButBanned;
             }

@@ -59,9 +59,9 @@ namespace Talratix.OpenWebservices.LmsService
             {
                 do
                 {
-                    // Only entries whose library group grants Select permission are returned.
-                    if (_circParams.GroupSecurity.CheckPermissionGroup(GroupSecurityTableType.CatalogueLibraryGroup,
-                        GroupSecurityPermissionType.Select, catalogue.LibraryGroupCode))
+                    // Only entries whose library group grants View permission are returned.
+                    if (_circParams.GroupSecurity.CheckPermissionGroup(GroupSecurityTableType.Catalogue,
+                        GroupSecurityPermissionType.View, catalogue.LibraryGroupCode))
                     {
                         result.Add(catalogue.Id.GetValueOrDefault().ToString());
                     }
@@ -453,8 +453,8 @@ namespace Talratix.OpenWebservices.LmsService
                     {
                         // Permission is checked on the copy's permanent location, not its
                         // temporary one.
-                        if (_circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Stockitem,
-                            GroupSecurityPermissionType.Select, dataStockitem.PermanentLocationCode))
+                        if (_circParams.GroupSecurity.CheckPermission(GroupSecurityTableType.Item,
+                            GroupSecurityPermissionType.View, dataStockitem.PermanentLocationCode))
                         {
                             if (kvp.Value.StockItemDtos == null)
                                 kvp.Value.StockItemDtos =

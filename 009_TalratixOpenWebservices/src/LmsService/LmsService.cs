@@ -292,11 +292,11 @@ namespace Talratix.OpenWebservices.LmsService
             string borrowerValidateLockOutMessage;
             //validate borrower
             BorrowerValidate borrowerValidate = new BorrowerValidate(this.talratixSettingsManager.CircParams);
-            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.OpacChangePassword, out borrowerValidateLockOutMessage);
+            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.Update, out borrowerValidateLockOutMessage);
             switch (borrowerValidateStatus)
             {
                 //happy case, borrower is valid
-                case BorrowerValidateStatus.ValidAndAllowed:
+                case BorrowerValidateStatus.FullAccess:
 
                     if (!string.Equals(borrowerValidate.Borrower.PIN, oldPassword, StringComparison.Ordinal))
                     {
@@ -309,7 +309,7 @@ namespace Talratix.OpenWebservices.LmsService
                     borrowerValidate.Borrower.Save();
                     borrowerValidate.Borrower.Commit();
 
-                    if (WriteStatistic(StatisticsCodesInb.Pinchg, borrowerValidate.Borrower, out borrowerValidateLockOutMessage))
+                    if (WriteStatistic(Talratix.Business.StatisticsCodes.StatsType.OPENChangePIN, borrowerValidate.Borrower, out borrowerValidateLockOutMessage))
                     {
                         callResultDto.ServiceResult = true;
                     }
@@ -422,7 +422,7 @@ namespace Talratix.OpenWebservices.LmsService
                 borrower.Address1.Commit();
 
                 string historyWriteResult = string.Empty;
-                if (!WriteStatistic(StatisticsCodesInb.Ldatta, borrower, out historyWriteResult))
+                if (!WriteStatistic(Talratix.Business.StatisticsCodes.StatsType.OPENJoinOnline, borrower, out historyWriteResult))
                     callResultDto.AddException(new ServiceExceptionDto(historyWriteResult));
             }
             catch (Exception)
@@ -458,10 +458,10 @@ namespace Talratix.OpenWebservices.LmsService
             //validate borrower
             BorrowerValidate borrowerValidate = new BorrowerValidate(this.talratixSettingsManager.CircParams);
             string borrowerValidateLockOutMessage;
-            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.OpacChangePassword, out borrowerValidateLockOutMessage);
+            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.Update, out borrowerValidateLockOutMessage);
             switch (borrowerValidateStatus)
             {
-                case BorrowerValidateStatus.ValidAndAllowed:
+                case BorrowerValidateStatus.FullAccess:
                     //happy case, borrower is valid
                     BorrowerImport borrowerImport = new BorrowerImport();
                     borrowerImport.ConnectionString = talratixSettingsManager.ConnectionStringLib;
@@ -527,7 +527,7 @@ namespace Talratix.OpenWebservices.LmsService
 
                     //the rest are left untouched so we don't change the field in the database
                     string historyWriteResult = string.Empty;
-                    if (WriteStatistic(StatisticsCodesInb.Modif, borrowerValidate.Borrower, out historyWriteResult))
+                    if (WriteStatistic(Talratix.Business.StatisticsCodes.StatsType.OPENChangeDetails, borrowerValidate.Borrower, out historyWriteResult))
                     {
                         callResultDto.ServiceResult = true;
                     }
@@ -566,11 +566,11 @@ namespace Talratix.OpenWebservices.LmsService
             string borrowerValidateLockOutMessage;
 
             BorrowerValidate borrowerValidate = new BorrowerValidate(this.talratixSettingsManager.CircParams);
-            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.OpacViewPatron, out borrowerValidateLockOutMessage);            
+            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.View, out borrowerValidateLockOutMessage);            
             switch (borrowerValidateStatus)
             {
                 case BorrowerValidateStatus.ValidButBanned:
-                case BorrowerValidateStatus.ValidAndAllowed:
+                case BorrowerValidateStatus.FullAccess:
                     //happy case, borrower is valid
                     //create patron account data to send back
                     PatronAccountDto patronAccountDto = _domainObjectMapper.Map<Borrower, PatronAccountDto>(borrowerValidate.Borrower);
@@ -665,17 +665,17 @@ namespace Talratix.OpenWebservices.LmsService
             string borrowerValidateLockOutMessage;
 
             BorrowerValidate borrowerValidate = new BorrowerValidate(this.talratixSettingsManager.CircParams);
-            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.OpacViewPatron, out borrowerValidateLockOutMessage);
+            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(patronBarcode, GroupSecurityPermissionType.View, out borrowerValidateLockOutMessage);
             switch (borrowerValidateStatus)
             {
                 case BorrowerValidateStatus.ValidButBanned:
-                case BorrowerValidateStatus.ValidAndAllowed:
+                case BorrowerValidateStatus.FullAccess:
                     //happy case, borrower is valid
                     //create patron account credentials to send back
                     callResultDto.ServiceResult = _domainObjectMapper.Map<Borrower, PatronAccountCredentialsDto>(borrowerValidate.Borrower);
 
                     string historyWriteResult = string.Empty;
-                    if (!WriteStatistic(StatisticsCodesInb.Patron, borrowerValidate.Borrower, out historyWriteResult))
+                    if (!WriteStatistic(Talratix.Business.StatisticsCodes.StatsType.OPENBorrower, borrowerValidate.Borrower, out historyWriteResult))
                     {
                         callResultDto.AddException(new ServiceExceptionDto(historyWriteResult));
                     }
@@ -892,11 +892,11 @@ namespace Talratix.OpenWebservices.LmsService
             string borrowerValidateLockOutMessage;
 
             BorrowerValidate borrowerValidate = new BorrowerValidate(this.talratixSettingsManager.CircParams);
-            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(request.BorrowerBarcode, GroupSecurityPermissionType.OpacViewPatron, out borrowerValidateLockOutMessage);
+            BorrowerValidateStatus borrowerValidateStatus = borrowerValidate.HasBorrowerFullAccess(request.BorrowerBarcode, GroupSecurityPermissionType.View, out borrowerValidateLockOutMessage);
             switch (borrowerValidateStatus)
             {
                 case BorrowerValidateStatus.ValidButBanned:
-                case BorrowerValidateStatus.ValidAndAllowed:
+                case BorrowerValidateStatus.FullAccess:
                     //happy case, borrower is valid
 
                     //create a borrower requests object
@@ -915,13 +915,13 @@ namespace Talratix.OpenWebservices.LmsService
                         if (request.Type == "InterLibraryLoan")
                         {
                             //ILL
-                            if (!WriteStatistic(StatisticsCodesInb.Intront, borrowerValidate.Borrower, out borrowerValidateLockOutMessage))
+                            if (!WriteStatistic(Talratix.Business.StatisticsCodes.StatsType.OPENILL, borrowerValidate.Borrower, out borrowerValidateLockOutMessage))
                                 haveStatisticsFailed = true;
                         }
                         else
                         {
                             //material purchase
-                            if (!WriteStatistic(StatisticsCodesInb.Pposn, borrowerValidate.Borrower, out borrowerValidateLockOutMessage))
+                            if (!WriteStatistic(Talratix.Business.StatisticsCodes.StatsType.OPENRequest, borrowerValidate.Borrower, out borrowerValidateLockOutMessage))
                                 haveStatisticsFailed = true;
                         }
                         if (haveStatisticsFailed)
@@ -1010,19 +1010,19 @@ namespace Talratix.OpenWebservices.LmsService
                 switch (searchStatisticsType)
                 {
                     case SearchStatisticsType.History:                        
-                        statsType = StatisticsCodesInb.EacSrchtech;
+                        statsType = Talratix.Business.StatisticsCodes.StatsType.OPENSavedSearch;
                         break;
                     case SearchStatisticsType.AdvancedSearch:
                     case SearchStatisticsType.MaterialType:
                     case SearchStatisticsType.MaterialTypeIllustrated:
-                        statsType = StatisticsCodesInb.EacSrchadv;
+                        statsType = Talratix.Business.StatisticsCodes.StatsType.OPENNewItemsSearch;
                         break;
 
                     case SearchStatisticsType.IllPage:
-                        statsType = StatisticsCodesInb.Pposn;
+                        statsType = Talratix.Business.StatisticsCodes.StatsType.OPENRequest;
                         break;                    
                     default:
-                        statsType = StatisticsCodesInb.EacSrch;
+                        statsType = Talratix.Business.StatisticsCodes.StatsType.OPENSearch;
                         break;
                 }
 

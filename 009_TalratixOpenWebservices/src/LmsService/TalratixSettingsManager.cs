@@ -207,7 +207,7 @@ namespace Talratix.OpenWebservices.LmsService
             // _locationCode is still empty at this point, so catalogue parameters are built with
             // no login location here.
             CatalogueParameters = new CatalogueParameters(ConnectionStringLib, ConnectionStringLocal, _locationCode);
-            CircParams = new CircParams(CircParams.ParameterType.WebService, ConnectionStringLib, ConnectionStringLocal, ConnectionStringStats, ConnectionStringCat, DbConfig);
+            CircParams = new CircParams(CircParams.ParameterType.OPEN, ConnectionStringLib, ConnectionStringLocal, ConnectionStringStats, ConnectionStringCat, DbConfig);
             // User parameters are loaded before group security, and GetGroup later depends on that
             // group security.
             CircParams.LoadUserParams(_userLogin);
@@ -382,7 +382,7 @@ namespace Talratix.OpenWebservices.LmsService
         {
             try
             {
-                CircParams circParams = new CircParams(CircParams.ParameterType.WebService, ConnectionStringLib, ConnectionStringLocal, ConnectionStringStats, ConnectionStringCat, _dbConfig);
+                CircParams circParams = new CircParams(CircParams.ParameterType.OPEN, ConnectionStringLib, ConnectionStringLocal, ConnectionStringStats, ConnectionStringCat, _dbConfig);
                 circParams.Load(_userLogin);
 
                 return circParams;
