@@ -11,3 +11,5 @@ if [ ${#need[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 export MONO_IOMAP=all
+bash "$(dirname "${BASH_SOURCE[0]}")/db.sh"
+bash "$(dirname "${BASH_SOURCE[0]}")/mail.sh"

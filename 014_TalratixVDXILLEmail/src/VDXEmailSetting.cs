@@ -35,7 +35,7 @@ namespace Talratix.VDXILLEmail
             pop3Password = String.Empty;
             pop3AlertEmail = String.Empty;
             pop3AlertEmailCC = String.Empty;
-            pop3AlertLevel = LibraryOptions.POPEmailAlertLevel.NOTSET;
+            pop3AlertLevel = LibraryOptions.POPEmailAlertLevel.NoValue;
         }
 
         /// <summary>Gets / Sets the location description.</summary>
@@ -115,9 +115,9 @@ namespace Talratix.VDXILLEmail
             {
                 // Required for all settings
                 bool hasSmtpSettings = false;
-                if (Pop3AlertLevel != LibraryOptions.POPEmailAlertLevel.NOTSET)
+                if (Pop3AlertLevel != LibraryOptions.POPEmailAlertLevel.NoValue)
                 {
-                    if (Pop3AlertLevel == LibraryOptions.POPEmailAlertLevel.NONE)
+                    if (Pop3AlertLevel == LibraryOptions.POPEmailAlertLevel.None)
                     {
                         hasSmtpSettings = true;
                     }

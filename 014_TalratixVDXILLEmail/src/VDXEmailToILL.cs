@@ -152,7 +152,7 @@ namespace Talratix.VDXILLEmail
             }
 
             // Limit locations as required.
-            string allowedForCorrCallNos = groupSecurity.GetLocationList(GroupSecurityTableType.CallNumbers, GroupSecurityPermissionType.Corr);
+            string allowedForCorrCallNos = groupSecurity.GetLocationList(GroupSecurityTableType.Item, GroupSecurityPermissionType.Update);
             if (!groupSecurity.IsSuperGroup && !String.IsNullOrEmpty(allowedForCorrCallNos))
             {
                 locations.Where.Code.Value = allowedForCorrCallNos;
@@ -165,12 +165,12 @@ namespace Talratix.VDXILLEmail
                 do
                 {
                     // We must have GroupSecurity required previleges AND be an ILL member.
-                    // Main Location: LibraryCallNumberPrefixes >> Read and Save.
-                    // Members: LibraryLocations >> Read.
-                    if (groupSecurity.CheckPermission(GroupSecurityTableType.InterLibraryLoans, GroupSecurityPermissionType.Corr, locations.Code)
-                        && groupSecurity.CheckPermission(GroupSecurityTableType.LibraryCallNumberPrefixes, GroupSecurityPermissionType.Save, locations.Code)
-                        && groupSecurity.CheckPermission(GroupSecurityTableType.LibraryCallNumberPrefixes, GroupSecurityPermissionType.Read, locations.Code)
-                        && groupSecurity.CheckPermission(GroupSecurityTableType.LibraryLocations, GroupSecurityPermissionType.Read, locations.Code)
+                    // Main Location: Parameter >> View and Insert.
+                    // Members: Location >> View.
+                    if (groupSecurity.CheckPermission(GroupSecurityTableType.Item, GroupSecurityPermissionType.Update, locations.Code)
+                        && groupSecurity.CheckPermission(GroupSecurityTableType.Parameter, GroupSecurityPermissionType.Insert, locations.Code)
+                        && groupSecurity.CheckPermission(GroupSecurityTableType.Parameter, GroupSecurityPermissionType.View, locations.Code)
+                        && groupSecurity.CheckPermission(GroupSecurityTableType.Location, GroupSecurityPermissionType.View, locations.Code)
                         )
                     {
                         VDXEmailSetting emailSetting = new VDXEmailSetting();
@@ -179,31 +179,31 @@ namespace Talratix.VDXILLEmail
                         emailSetting.LocationCode = locations.Code;
                         emailSetting.LocationDescription = locations.Name;
                         //
-                        emailSetting.Pop3Server = options.GetStringParameter(LibraryOptions.OtherParameterType.Pop3Server);
-                        emailSetting.Pop3Login = options.GetStringParameter(LibraryOptions.OtherParameterType.Pop3Login);
-                        emailSetting.Pop3Password = options.GetStringParameter(LibraryOptions.OtherParameterType.Pop3Password);
+                        emailSetting.Pop3Server = options.GetStringParameter(LibraryOptions.OtherParameterType.POP_SERVER);
+                        emailSetting.Pop3Login = options.GetStringParameter(LibraryOptions.OtherParameterType.POP_LOGIN);
+                        emailSetting.Pop3Password = options.GetStringParameter(LibraryOptions.OtherParameterType.POP_PASSWORD);
                         emailSetting.Pop3AlertLevel = options.GetPOPEmailAlertLevel();
                         // Defaults in Library Options
-                        if (emailSetting.Pop3AlertLevel != LibraryOptions.POPEmailAlertLevel.NONE
-                            && emailSetting.Pop3AlertLevel != LibraryOptions.POPEmailAlertLevel.NOTSET)
+                        if (emailSetting.Pop3AlertLevel != LibraryOptions.POPEmailAlertLevel.None
+                            && emailSetting.Pop3AlertLevel != LibraryOptions.POPEmailAlertLevel.NoValue)
                         {
-                            emailSetting.Pop3AlertEmail = options.GetStringParameter(LibraryOptions.OtherParameterType.Pop3AlertEmail);
-                            emailSetting.Pop3AlertEmailCC = options.GetStringParameter(LibraryOptions.OtherParameterType.Pop3AlertEmailCC);
+                            emailSetting.Pop3AlertEmail = options.GetStringParameter(LibraryOptions.OtherParameterType.POP_ALERT_EMAIL);
+                            emailSetting.Pop3AlertEmailCC = options.GetStringParameter(LibraryOptions.OtherParameterType.POP_ALERT_EMAILCC);
                             // Smtp
                             SmtpSettings smtpSettings = null;
-                            string mailSever = options.GetStringParameter(LibraryOptions.OtherParameterType.MailServer);
+                            string mailSever = options.GetStringParameter(LibraryOptions.OtherParameterType.SMTP_SERVER);
                             if (!String.IsNullOrEmpty(mailSever))
                             {
-                                bool useAuthentication = options.GetBoolParameter(LibraryOptions.OtherParameterType.EmailUseSmtpAuthentication);
+                                bool useAuthentication = options.GetBoolParameter(LibraryOptions.OtherParameterType.SMTP_REQUIRE_LOGIN);
                                 if (useAuthentication)
                                 {
-                                    string emailLogin = options.GetStringParameter(LibraryOptions.OtherParameterType.EmailAuthenticationLogin);
-                                    string emailPassword = options.GetStringParameter(LibraryOptions.OtherParameterType.EmailAuthenticationPassword);
+                                    string emailLogin = options.GetStringParameter(LibraryOptions.OtherParameterType.SMTP_LOGIN);
+                                    string emailPassword = options.GetStringParameter(LibraryOptions.OtherParameterType.SMTP_PASSWORD);
                                     if (!String.IsNullOrEmpty(emailLogin) && !String.IsNullOrEmpty(emailPassword))
                                     {
                                         smtpSettings = new SmtpSettings(mailSever);
-                                        smtpSettings.Login = options.GetStringParameter(LibraryOptions.OtherParameterType.EmailAuthenticationLogin);
-                                        smtpSettings.Password = options.GetStringParameter(LibraryOptions.OtherParameterType.EmailAuthenticationPassword);
+                                        smtpSettings.Login = options.GetStringParameter(LibraryOptions.OtherParameterType.SMTP_LOGIN);
+                                        smtpSettings.Password = options.GetStringParameter(LibraryOptions.OtherParameterType.SMTP_PASSWORD);
                                     }
                                 }
                                 else
@@ -212,7 +212,7 @@ namespace Talratix.VDXILLEmail
                                 }
                             }
                             emailSetting.SmtpSettings = smtpSettings;
-                            emailSetting.SmtpSender = options.GetStringParameter(LibraryOptions.OtherParameterType.MailServerFrom);
+                            emailSetting.SmtpSender = options.GetStringParameter(LibraryOptions.OtherParameterType.SMTP_SENDER_ADDRESS);
                         }
 
                         // Must have all settings
@@ -265,7 +265,7 @@ namespace Talratix.VDXILLEmail
                     if (mailCount > 0 || emailDataCache.Count > 0)
                     {
                         process = "Emails to process ";
-                        AddToAlertEmail(processingLocation, emailsToProcess.ToString(), LibraryOptions.POPEmailAlertLevel.EMAILS);
+                        AddToAlertEmail(processingLocation, emailsToProcess.ToString(), LibraryOptions.POPEmailAlertLevel.Success);
                         hasEmails = true;
                     }
                     else
@@ -282,14 +282,14 @@ namespace Talratix.VDXILLEmail
                 catch (Exception ex)
                 {
                     // Email it out
-                    AddToAlertEmail(processingLocation, ex.Message, LibraryOptions.POPEmailAlertLevel.ERRORS);
+                    AddToAlertEmail(processingLocation, ex.Message, LibraryOptions.POPEmailAlertLevel.Error);
                     throw;
                 }
             }
             else
             {
                 string msg = "No parameters could be found for the current processing location.";
-                AddToAlertEmail(processingLocation, msg, LibraryOptions.POPEmailAlertLevel.ERRORS);
+                AddToAlertEmail(processingLocation, msg, LibraryOptions.POPEmailAlertLevel.Error);
             }
             return hasEmails;
         }
@@ -336,12 +336,12 @@ namespace Talratix.VDXILLEmail
                         }
                         else
                         {
-                            AddToAlertEmail(processingLocation, "No Attributes in message body - " + email.MessageBody, LibraryOptions.POPEmailAlertLevel.ERRORS);
+                            AddToAlertEmail(processingLocation, "No Attributes in message body - " + email.MessageBody, LibraryOptions.POPEmailAlertLevel.Error);
                         }
                     }
                     else
                     {
-                        AddToAlertEmail(processingLocation, "Invalid subject=" + message.Subject, LibraryOptions.POPEmailAlertLevel.ERRORS);
+                        AddToAlertEmail(processingLocation, "Invalid subject=" + message.Subject, LibraryOptions.POPEmailAlertLevel.Error);
                     }
                 }
 
@@ -398,7 +398,7 @@ namespace Talratix.VDXILLEmail
                                         processingLocation,
                                         String.Format("InterLibrary Loan created for Title={0} - Borrower={1}",
                                             iLoanRecord.Title, iLoanRecord.BorrowerBarcode),
-                                        LibraryOptions.POPEmailAlertLevel.EMAILS);
+                                        LibraryOptions.POPEmailAlertLevel.Success);
                                 }
                                 else
                                 {
@@ -406,7 +406,7 @@ namespace Talratix.VDXILLEmail
                                         processingLocation,
                                         String.Format("Error creating InterLibrary Loan for Title={0} and Borrower={1} - {2}",
                                             iLoanRecord.Title, iLoanRecord.BorrowerBarcode, loanError),
-                                        LibraryOptions.POPEmailAlertLevel.ERRORS);
+                                        LibraryOptions.POPEmailAlertLevel.Error);
                                 }
                             }
                             else
@@ -415,7 +415,7 @@ namespace Talratix.VDXILLEmail
                                     processingLocation,
                                     String.Format("Error creating InterLibrary Loan for Title={0} and Borrower={1} - {2}",
                                         iLoanRecord.Title, iLoanRecord.BorrowerBarcode, loanError),
-                                    LibraryOptions.POPEmailAlertLevel.ERRORS);
+                                    LibraryOptions.POPEmailAlertLevel.Error);
                             }
                         }
                         else
@@ -436,7 +436,7 @@ namespace Talratix.VDXILLEmail
                                     processingLocation,
                                     String.Format("InterLibrary Loan created for Title={0} - Borrower={1}",
                                         iLoanRecord.Title, iLoanRecord.BorrowerBarcode),
-                                    LibraryOptions.POPEmailAlertLevel.EMAILS);
+                                    LibraryOptions.POPEmailAlertLevel.Success);
                             }
                             else
                             {
@@ -444,7 +444,7 @@ namespace Talratix.VDXILLEmail
                                     processingLocation,
                                     String.Format("Error creating InterLibrary Loan for Title={0} and Borrower={1} - {2}",
                                         iLoanRecord.Title, iLoanRecord.BorrowerBarcode, loanError),
-                                    LibraryOptions.POPEmailAlertLevel.ERRORS);
+                                    LibraryOptions.POPEmailAlertLevel.Error);
                             }
                         }
 
@@ -527,8 +527,8 @@ namespace Talratix.VDXILLEmail
             VDXEmailSetting emailSetting = GetEmailSetting(processingLocation);
             if (emailSetting != null)
             {
-                if (!emailSetting.Pop3AlertLevel.Equals(LibraryOptions.POPEmailAlertLevel.NONE)
-                    && !emailSetting.Pop3AlertLevel.Equals(LibraryOptions.POPEmailAlertLevel.NOTSET)
+                if (!emailSetting.Pop3AlertLevel.Equals(LibraryOptions.POPEmailAlertLevel.None)
+                    && !emailSetting.Pop3AlertLevel.Equals(LibraryOptions.POPEmailAlertLevel.NoValue)
                     && alertEmailBody.Length > 0
                     && !String.IsNullOrEmpty(emailSetting.SmtpSettings.Server))
                 {
@@ -569,7 +569,7 @@ namespace Talratix.VDXILLEmail
             if (emailSetting != null)
             {
                 // eg. process=POP3 server process=Emails to process =29 len=10 
-                if (level.Equals(LibraryOptions.POPEmailAlertLevel.ERRORS))
+                if (level.Equals(LibraryOptions.POPEmailAlertLevel.Error))
                 {
                     // Will be written to a file and/or displayed to the user
                     error.AppendLine(process + " : " + message);
@@ -577,17 +577,17 @@ namespace Talratix.VDXILLEmail
                 // Switch on parameter for users alert level
                 switch (emailSetting.Pop3AlertLevel)
                 {
-                    case LibraryOptions.POPEmailAlertLevel.NONE:
+                    case LibraryOptions.POPEmailAlertLevel.None:
                         // Do nothing!
                         break;
-                    case LibraryOptions.POPEmailAlertLevel.ERRORS:
+                    case LibraryOptions.POPEmailAlertLevel.Error:
                         // Only of this level - emailed to user
                         if (level.Equals(emailSetting.Pop3AlertLevel))
                         {
                             AddToAlertEmailBody(message);
                         }
                         break;
-                    case LibraryOptions.POPEmailAlertLevel.EMAILS:
+                    case LibraryOptions.POPEmailAlertLevel.Success:
                         // Only of this level - emailed to user
                         if (level.Equals(emailSetting.Pop3AlertLevel))
                         {
@@ -595,7 +595,7 @@ namespace Talratix.VDXILLEmail
                         }
                         break;
                     // Everything - emailed to user
-                    case LibraryOptions.POPEmailAlertLevel.ALL:
+                    case LibraryOptions.POPEmailAlertLevel.Both:
                         AddToAlertEmailBody(message);
                         break;
                 }

@@ -255,7 +255,7 @@ namespace AlveRel
 
           // Decimal comparison against 5.3: a database reporting 5.25 is rejected, while 5.3 or
           // 5.4 is accepted.
-          if (options.GetDecimalParameter(LibraryOptions.OtherParameterType.VersionNumber).Value >= MIN_TALRATIX_VERSION)
+          if (options.GetDecimalParameter(LibraryOptions.OtherParameterType.TALRATIX_VERSION).Value >= MIN_TALRATIX_VERSION)
           {
             User user = new User();
             // The user is looked up in the Local database, whereas the version comes from
