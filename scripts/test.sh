@@ -2,7 +2,7 @@
 # Builds Talratix.sln and runs the xunit tests under Mono; the last line is "N passed, N failed".
 set -e
 cd "$(dirname "$0")/.."
-source scripts/setup.sh
+TALRATIX_DB_FRESH=1 source scripts/setup.sh
 dotnet build Talratix.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
