@@ -15,44 +15,6 @@ namespace Talratix.Tests.SMTPTest
 {
     public class Form1Tests
     {
-        /// <summary>
-        /// Accepts one SMTP session and returns the commands and message text it received.
-        /// </summary>
-        private static List<string> ServeOneMessage(TcpListener listener)
-        {
-            List<string> received = new List<string>();
-            using (TcpClient client = listener.AcceptTcpClient())
-            using (NetworkStream stream = client.GetStream())
-            using (StreamReader reader = new StreamReader(stream))
-            using (StreamWriter writer = new StreamWriter(stream))
-            {
-                writer.NewLine = "\r\n";
-                writer.AutoFlush = true;
-                writer.WriteLine("220 localhost ESMTP test");
-                string line;
-                while ((line = reader.ReadLine()) != null)
-                {
-                    received.Add(line);
-                    string command = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line.ToUpperInvariant();
-                    if (command == "DATA")
-                    {
-                        writer.WriteLine("354 end with .");
-                        while ((line = reader.ReadLine()) != null && line != ".")
-                            received.Add(line);
-                        writer.WriteLine("250 queued");
-                    }
-                    else if (command == "QUIT")
-                    {
-                        writer.WriteLine("221 bye");
-                        break;
-                    }
-                    else
-                        writer.WriteLine("250 ok");
-                }
-            }
-            return received;
-        }
-
         private static object Scalar(string sql, params object[] values)
         {
             using (var connection = new Oracle.ManagedDataAccess.Client.OracleConnection(TestDb.ConnectionString))
@@ -77,7 +39,7 @@ namespace Talratix.Tests.SMTPTest
             try
             {
                 File.WriteAllText(attachment, "T020 attached text");
-                Task<List<string>> server = Task.Run(() => ServeOneMessage(listener));
+                Task<List<string>> server = Task.Run(() => Utilities.EmailTests.ServeOneMessage(listener));
                 settings.Server = "127.0.0.1";
                 settings.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
                 settings.To = "ill@library.test";

@@ -14,7 +14,7 @@ namespace Talratix.Tests.Utilities
         /// <summary>
         /// Accepts one SMTP session and returns the commands and message text it received.
         /// </summary>
-        private static List<string> ServeOneMessage(TcpListener listener)
+        internal static List<string> ServeOneMessage(TcpListener listener)
         {
             List<string> received = new List<string>();
             using (TcpClient client = listener.AcceptTcpClient())
