@@ -157,6 +157,9 @@ INSERT INTO LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) VALUES ('MAIN', 'POP_SERVER
     ('MAIN', 'POP_PASSWORD', 'talratix'), ('MAIN', 'POP_ALERT_LEVEL', 'B'), ('MAIN', 'POP_ALERT_EMAIL', 'vdxalert@localhost'),
     ('MAIN', 'SMTP_SERVER', '127.0.0.1'), ('MAIN', 'SMTP_REQUIRE_LOGIN', 'N'), ('MAIN', 'SMTP_SENDER_ADDRESS', 'talratix@localhost');
 
+-- SMTP e-mail test (020): location MAIN sends its e-mail through SMTP (EMAIL_CLIENT S).
+INSERT INTO LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) VALUES ('MAIN', 'EMAIL_CLIENT', 'S');
+
 -- OPEN
 -- The OPEN web service (037 TalratixOPENService) works as operator ADMIN at location MAIN (scripts/TalratixConfig.xml);
 -- MAIN is a location where borrowers are valid, so GetAllLocations lists it. The catalogue export takes each field
