@@ -73,7 +73,7 @@ namespace Talratix.VDXILLEmail
             emailSettings = new List<VDXEmailSetting>();
             //
             emailDataCache = new List<EmailData>();
-            cacheFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase.Remove(0, 8))
+            cacheFilePath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath)
                 + Path.DirectorySeparatorChar + dbPrefix + "EmailDataCache.xml";
         }
 

@@ -270,6 +270,8 @@ namespace AlveRel
               locationCode = user.LocationCode;
 
               vdxEmailtoILL = new VDXEmailToILL(config, prefix, userName, logFile);
+              // Requests held over by a run before the last stop are processed on the next run.
+              vdxEmailtoILL.LoadCache();
 
               if (vdxEmailtoILL.LoadEmailSettings(locationCode))
               {
@@ -335,7 +337,15 @@ namespace AlveRel
           // An address whose POP connection fails is skipped without any log entry.
           if (vdxEmailtoILL.ConnectToPOPServer(emailAddress))
           {
-            vdxEmailtoILL.ProcessEmails(emailAddress);
+            try
+            {
+              vdxEmailtoILL.ProcessEmails(emailAddress);
+            }
+            finally
+            {
+              // Keeps the requests a broken run left unprocessed, so they survive a restart.
+              vdxEmailtoILL.SaveCache();
+            }
 
             if (vdxEmailtoILL.Error.Length.Equals(0))
             {

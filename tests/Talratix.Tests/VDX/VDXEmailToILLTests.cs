@@ -182,6 +182,34 @@ namespace Talratix.Tests.VDX
         }
 
         [Fact]
+        public void RequestHeldOverByABrokenRunIsCreatedByTheNextProcessor()
+        {
+            string reference = NewReference();
+            Deliver(Subject, RequestBody(reference, "VDB100 Smith"));
+            Deliver(Subject, "Title: Twice\r\nTitle: Twice\r\n");
+            VDXEmailToILL vdx = NewProcessor();
+            vdx.Clear();
+            Assert.True(vdx.ConnectToPOPServer("VDXA"));
+            Assert.Throws<ArgumentException>(() => vdx.ProcessEmails("VDXA"));
+            vdx.SaveCache();
+
+            // A restarted service's processor takes the request from the cache file.
+            vdx = NewProcessor();
+            vdx.LoadCache();
+            Run(vdx);
+            vdx.SaveCache();
+
+            Assert.Equal(string.Empty, vdx.Error);
+            Assert.Equal(1, vdx.EmailsProcessed);
+            Stockitem item = ItemsFor(reference);
+            Assert.Equal(1, item.RowCount);
+            string error;
+            StockitemILL ill = new StockitemILL { ConnectionString = TestDb.ConnectionString };
+            Assert.True(ill.LoadByItemBarcode(item.Barcode, out error), error);
+            Assert.Equal("VDB100", ill.BorrowerBarcode);
+        }
+
+        [Fact]
         public void EmailWithAnotherSubjectIsLeftAlone()
         {
             string reference = NewReference();
