@@ -9,7 +9,7 @@ using Talratix.Data.Core;
 namespace Talratix.Data
 {
 	/// <summary>
-	/// Data entity for the RESERVATION table, keyed by the reservation number RES_NUMBER.
+	/// Data entity for the RESERVATION table, keyed by the reservation number RES_NUMBER and the item RES_ITEM_NO.
 	/// </summary>
 	public abstract class _Reservation : DataEntity
 	{
@@ -467,6 +467,7 @@ namespace Talratix.Data
 			sqlBuilder.AppendLine("RES_OPER = ?");
 			sqlBuilder.AppendLine("Where");
 			sqlBuilder.AppendLine("RES_NUMBER = ?");
+			sqlBuilder.AppendLine("and RES_ITEM_NO = ?");
 			cmd.CommandText = sqlBuilder.ToString();
 			OleDbParameter param = null;
 			param = cmd.Parameters.Add(Parameters.Id);
@@ -511,6 +512,9 @@ namespace Talratix.Data
 			param = cmd.Parameters.Add(Parameters.Id);
 			param.SourceColumn = ColumnNames.Id;
 			param.SourceVersion = DataRowVersion.Original;
+			param = cmd.Parameters.Add(Parameters.StockitemBarcode);
+			param.SourceColumn = ColumnNames.StockitemBarcode;
+			param.SourceVersion = DataRowVersion.Original;
 			return cmd;
 		}
 		protected override OleDbCommand CreateDeleteCommand()
@@ -520,10 +524,14 @@ namespace Talratix.Data
 			sqlBuilder.AppendLine("Delete From " + this.Table);
 			sqlBuilder.AppendLine("Where");
 			sqlBuilder.AppendLine("RES_NUMBER = ?");
+			sqlBuilder.AppendLine("and RES_ITEM_NO = ?");
 			cmd.CommandText = sqlBuilder.ToString();
 			OleDbParameter param;
 			param = cmd.Parameters.Add(Parameters.Id);
 			param.SourceColumn = ColumnNames.Id;
+			param.SourceVersion = DataRowVersion.Original;
+			param = cmd.Parameters.Add(Parameters.StockitemBarcode);
+			param.SourceColumn = ColumnNames.StockitemBarcode;
 			param.SourceVersion = DataRowVersion.Original;
 			return cmd;
 		}
@@ -599,6 +607,7 @@ namespace Talratix.Data
 			sqlBuilder.AppendLine("RES_OPER = :13");
 			sqlBuilder.AppendLine("Where");
 			sqlBuilder.AppendLine("RES_NUMBER = :14");
+			sqlBuilder.AppendLine("and RES_ITEM_NO = :15");
 			cmd.CommandText = sqlBuilder.ToString();
 			OracleParameter param = null;
 			param = cmd.Parameters.Add(ParametersOracle.Id);
@@ -643,6 +652,9 @@ namespace Talratix.Data
 			param = cmd.Parameters.Add(ParametersOracle.Id);
 			param.SourceColumn = ColumnNames.Id;
 			param.SourceVersion = DataRowVersion.Original;
+			param = cmd.Parameters.Add(ParametersOracle.StockitemBarcode);
+			param.SourceColumn = ColumnNames.StockitemBarcode;
+			param.SourceVersion = DataRowVersion.Original;
 			return cmd;
 		}
 		protected override OracleCommand CreateDeleteCommandO()
@@ -652,10 +664,14 @@ namespace Talratix.Data
 			sqlBuilder.AppendLine("Delete From " + this.Table);
 			sqlBuilder.AppendLine("Where");
 			sqlBuilder.AppendLine("RES_NUMBER = :1");
+			sqlBuilder.AppendLine("and RES_ITEM_NO = :2");
 			cmd.CommandText = sqlBuilder.ToString();
 			OracleParameter param;
 			param = cmd.Parameters.Add(ParametersOracle.Id);
 			param.SourceColumn = ColumnNames.Id;
+			param.SourceVersion = DataRowVersion.Original;
+			param = cmd.Parameters.Add(ParametersOracle.StockitemBarcode);
+			param.SourceColumn = ColumnNames.StockitemBarcode;
 			param.SourceVersion = DataRowVersion.Original;
 			return cmd;
 		}
