@@ -2494,6 +2494,15 @@ CREATE TABLE TAGPARAMETERSVIEW (
     SUBFIELDADDSUBFIELD varchar(1),
     SUBFIELDADDTAG integer
 );
+-- _BorHistoryStockitemview: each borrower history row (BOR_HISTORY) with the item it is for (a view in Oracle); the
+-- history has no comments or due date and the items table no lines 3 and 4, so those columns are null.
+CREATE VIEW BORHISTORYSTOCKITEMVIEW AS
+    SELECT CAST(NULL AS varchar(50)) AS BH_COMMENTS, h.BH_DATE, CAST(NULL AS timestamp) AS BH_DUE_DATE, h.BH_TYPE,
+        h.BH_BOR_NO AS BOR_BAR_NO, s.STK_CAT_REF, s.STK_DATE_DUE, s.STK_EDITION, s.STK_FORM, s.STK_ITEM_NO, s.STK_KEY1,
+        s.STK_KEY2, s.STK_KEY3, s.STK_KEY4, s.STK_KEY5, s.STK_KEY6, s.STK_LINE1, s.STK_LINE2,
+        CAST(NULL AS varchar(250)) AS STK_LINE3, CAST(NULL AS varchar(250)) AS STK_LINE4, s.STK_LINE5, s.STK_LINE6,
+        s.STK_LOAN_TYPE, s.STK_LOC_PERM, s.STK_LOC_TEMP, s.STK_STATS_CODE, h.BH_TITLE AS STK_TITLE
+    FROM BOR_HISTORY h JOIN STK_ITEM s ON s.STK_ITEM_NO = h.BH_STK_ITEM_NO;
 -- _FinancialLinkView: each financial transaction with the payment links it is the debit or the credit of
 -- (FIN_PAYMENTS_LINK), one row per link; the name, title and invoice number are never null.
 CREATE VIEW FINANCIALLINKVIEW AS

@@ -207,7 +207,7 @@ namespace Talratix.OpenWebservices.LmsService
         public List<MarcRecord> GetCatalogues(List<string> catalogueIds, MarcFieldWithTagInfo marcFieldWithTagInfo)
         {
             Talratix.Logging.Logger.WriteDebugLog(_talratixConfig.ConfigPath,
-                "In - GetCatalogues - No. of ids - " + catalogueIds.Count);
+                "In - GetCatalogues - No. of ids - " + catalogueIds?.Count);
             var marcRecordList = new List<MarcRecord>();
             catalogueReferences.Clear();
 
@@ -348,7 +348,7 @@ namespace Talratix.OpenWebservices.LmsService
         List<CatalogueToBeIndexedDto> LoadData(List<string> catalogueIds, MarcFieldSettingsDto marcFieldSetting)
         {
             Talratix.Logging.Logger.WriteDebugLog(_talratixConfig.ConfigPath,
-                "In - LoadData - No. of ids - " + catalogueIds.Count);
+                "In - LoadData - No. of ids - " + catalogueIds?.Count);
             var marcFieldDtos = new MarcFieldWithTagInfo(marcFieldSetting);
             var marcRecordList = GetCatalogues(catalogueIds, marcFieldDtos);
             var catalogueInformationDtos =

@@ -264,6 +264,7 @@ namespace Talratix.OpenWebservices.LmsService
             marcFieldSettings.Contributors = string.Empty;
             marcFieldSettings.OtherLinks = string.Empty;
             marcFieldSettings.PublicationDate = string.Empty;
+            marcFieldSettings.Series = string.Empty;
 
             return marcFieldSettings;
         }
