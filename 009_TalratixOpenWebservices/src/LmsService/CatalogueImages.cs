@@ -34,7 +34,7 @@ namespace Talratix.OpenWebservices.LmsService
                 // below.
                 if (GetImageFiles(Convert.ToInt32(catalogueId), "C", string.Empty, out files, true))
                 {
-                    Bitmap MyImage = new Bitmap(circParams.ImagePath + "\\" + files[0]);
+                    Bitmap MyImage = new Bitmap(Path.Combine(circParams.ImagePath, files[0]));
                     double ImageHeight = MyImage.Height, ImageWidth = MyImage.Width;
                     // Scales to 80 pixels wide while keeping the aspect ratio: a 400x600 image
                     // becomes 80x120.
@@ -71,7 +71,7 @@ namespace Talratix.OpenWebservices.LmsService
                 {
                     foreach (string file in files)
                     {
-                        Bitmap MyImage = new Bitmap(circParams.ImagePath + "\\" + file);
+                        Bitmap MyImage = new Bitmap(Path.Combine(circParams.ImagePath, file));
                         MemoryStream memoryStream = new MemoryStream();
                         MyImage.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                         base64String = Convert.ToBase64String(memoryStream.ToArray());
