@@ -169,3 +169,21 @@ INSERT INTO OPEN_OPAC_PARAMS (OOP_KEY, OOP_VALUE) VALUES ('Title', '245a 245b'),
     ('Isbn', '020a'), ('Issn', '022a'), ('Languages', '041a'), ('Notes', '500a'), ('OtherLinks', '856u'),
     ('PhysicalDescription', '300a'), ('PublicationDate', '260c'), ('Publisher', '260b'), ('Subjects', '650a'),
     ('Summary', '520a'), ('Series', '490a');
+-- Borrowers who join through the OPEN web service (CreatePatron) take type WEB and status CUR. The service counts its
+-- searches (600-602), borrower look-ups (603), inter-library loan and other requests (606, 608), joins (607) and
+-- changes of details and PIN (609, 610) as these statistics types, by day and location.
+INSERT INTO BOR_TYPES (BT_TYPE, BT_NAME, BT_MAX_ITEMS, BT_MAX_RESERVES, BT_KEEP_HISTORY, BT_STATS) VALUES ('WEB', 'Joined online', 5, 5, 'Y', 'Y');
+INSERT INTO BOR_STATUS (BS_TYPE, BS_NAME, BS_BANNED) VALUES ('CUR', 'Current', 'N');
+INSERT INTO LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) VALUES ('DEFAULT', 'OPEN_DEFAULT_BOR_TYPE', 'WEB'),
+    ('DEFAULT', 'OPEN_DEFAULT_BOR_STATUS', 'CUR');
+INSERT INTO STATS_CODES (STATS_TYPE, STATS_DESCRIPTION, STATS_COUNT, STATS_MONEY, STATS_YEAR, STATS_MONTH, STATS_DAY, STATS_HOUR,
+    STATS_BORROWER, STATS_GROUP, STATS_CLASS, STATS_SUBURB, STATS_WARD, STATS_AREA, STATS_LOCATION, STATS_FORM, STATS_STOCK_CODE) VALUES
+    (600, 'OPEN search', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (601, 'OPEN saved search', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (602, 'OPEN new items search', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (603, 'OPEN borrower', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'Y', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (606, 'OPEN inter library loan', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'Y', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (607, 'OPEN join online', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'Y', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (608, 'OPEN request', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'Y', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (609, 'OPEN change details', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'Y', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N'),
+    (610, 'OPEN change PIN', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'Y', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N');
