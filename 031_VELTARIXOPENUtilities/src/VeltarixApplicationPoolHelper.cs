@@ -15,7 +15,8 @@ namespace VELTARIX.OPEN.Utilities
         /// </summary>
         public static void RecycleCurrentApplicationPool()
         {
-            HostingEnvironment.InitiateShutdown();
+            if (HostingEnvironment.IsHosted)
+                HostingEnvironment.InitiateShutdown();
         }
 
         public static void RestartService(string serviceName)
