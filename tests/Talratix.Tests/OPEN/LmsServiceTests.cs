@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using Talratix.Business;
 using Talratix.Cataloguing;
 using Talratix.Circulation;
@@ -194,8 +198,10 @@ namespace Talratix.Tests.OPEN
             Assert.Equal(1, item.NoOfRenewals);
         }
 
-        [Fact]
-        public void CatalogueIsExportedWithItsShownCopy()
+        /// <summary>
+        /// A catalogue record of MAIN made in the catalogue editor with its title (245a) and, if given, its ISBN (020a).
+        /// </summary>
+        private static int AddCatalogue(string title, string isbn)
         {
             Catalogue catalogue = new Catalogue { ConnectionString = TestDb.ConnectionString };
             int catalogueId = catalogue.GetUniqueId();
@@ -209,12 +215,42 @@ namespace Talratix.Tests.OPEN
             parameters.Load();
             CatalogueEditor editor = new CatalogueEditor(TestDb.ConnectionString, TestDb.ConnectionString, "ADMIN", "MAIN", parameters);
             editor.LoadCatalogueRecord(catalogueId);
-            DataField title = new DataField("245", "1", "0");
-            title.SubFields.Add(new SubField("a", "Opal fruits"));
+            List<DataField> fields = new List<DataField> { new DataField("245", "1", "0") };
+            fields[0].SubFields.Add(new SubField("a", title));
+            if (isbn != null)
+            {
+                fields.Add(new DataField("020", " ", " "));
+                fields[1].SubFields.Add(new SubField("a", isbn));
+            }
             int authorityId, tagId;
             string error;
-            Assert.True(editor.InsertTag(title, out authorityId, out tagId, out error), error);
+            foreach (DataField field in fields)
+            {
+                Assert.True(editor.InsertTag(field, out authorityId, out tagId, out error), error);
+            }
             Assert.True(editor.Save(out error), error);
+            return catalogueId;
+        }
+
+        private static Reservation LoadReservations(string borrowerBarcode)
+        {
+            Reservation reservation = new Reservation { ConnectionString = TestDb.ConnectionString };
+            reservation.Where.BorrowerBarcode.Value = borrowerBarcode;
+            reservation.Query.Load();
+            return reservation;
+        }
+
+        private static int StatisticsCount(int type)
+        {
+            StatsNormal statistics = new StatsNormal { ConnectionString = TestDb.ConnectionString };
+            statistics.Where.Type.Value = type;
+            return statistics.Query.Load() ? (int)statistics.Count : 0;
+        }
+
+        [Fact]
+        public void CatalogueIsExportedWithItsShownCopy()
+        {
+            int catalogueId = AddCatalogue("Opal fruits", null);
             AddItem("OPI105", 9406, null, Today, catalogueId);
 
             CallResultDto<CatalogueToBeIndexedDto> result = client.GetCatalogueAndStockItemsById(catalogueId.ToString());
@@ -225,6 +261,130 @@ namespace Talratix.Tests.OPEN
             Assert.True(copy.IsAvailable);
             Assert.Equal("OPAC test book", copy.Format);
             Assert.Equal(new List<string> { "Main library" }, result.ServiceResult.Locations);
+        }
+
+        [Fact]
+        public void ReservationByCatalogueIsModifiedAndCancelledOnEveryCopy()
+        {
+            AddBorrower("OPB106", 9407);
+            AddBorrower("OPB107", 9408);
+            AddItem("OPI106", 9407, "OPB107", Today.AddDays(5), 9407);
+            AddItem("OPI107", 9408, "OPB107", Today.AddDays(6), 9407);
+            CallResultDto<RequestResultDto> requested = client.RequestReservationByCatalogue("9407", "OPB106", "MAIN");
+            Assert.True(requested.ServiceResult.Result, requested.ServiceResult.Message);
+            string number = LoadReservations("OPB106").Id.ToString();
+
+            CallResultDto<RequestResultDto> modified = client.RequestModifyReservationByReservationNumber(number, "EAST");
+
+            Assert.True(modified.ServiceResult.Result, modified.ServiceResult.Message);
+            Reservation rows = LoadReservations("OPB106");
+            List<string> items = new List<string>();
+            do
+            {
+                Assert.Equal("EAST", rows.CollectionLocationCode);
+                items.Add(rows.StockitemBarcode);
+            } while (rows.MoveNext());
+            Assert.Equal(new[] { "OPI106", "OPI107" }, items.OrderBy(i => i));
+
+            CallResultDto<RequestResultDto> cancelled = client.RequestDeleteReservationByReservationNumber(number);
+
+            Assert.True(cancelled.ServiceResult.Result, cancelled.ServiceResult.Message);
+            Assert.Equal(0, LoadReservations("OPB106").RowCount);
+        }
+
+        [Fact]
+        public void AllCataloguesAreExportedWithTheirShownCopies()
+        {
+            int catalogueId = AddCatalogue("Opal seas", null);
+            AddItem("OPI108", 9409, null, Today, catalogueId);
+
+            CallResultDto<List<CatalogueToBeIndexedDto>> result = client.GetAllCataloguesAndStockItems();
+
+            Assert.Empty(result.ServiceExceptions);
+            CatalogueToBeIndexedDto catalogue = Assert.Single(result.ServiceResult, c => c.Id == catalogueId.ToString());
+            Assert.Equal("Opal seas", catalogue.Title);
+            Assert.Equal("OPI108", Assert.Single(catalogue.StockItemDtos).Barcode);
+        }
+
+        [Fact]
+        public void SimilarItemsAreTheOtherCataloguesTheirReadersBorrowed()
+        {
+            int first = AddCatalogue("Opal one", "0306406152");
+            int second = AddCatalogue("Opal two", "0131103628");
+            AddItem("OPI109", 9410, null, Today, first);
+            AddItem("OPI110", 9411, null, Today, second);
+            TestDb.Execute("delete from BOR_HISTORY where BH_BOR_NO = 'OPB109'");
+            TestDb.Execute("insert into BOR_HISTORY (BH_BOR_NO, BH_STK_ITEM_NO, BH_DATE, BH_TITLE, BH_TYPE) values " +
+                "('OPB109', 'OPI109', :1, 'OP TITLE', 'READING'), ('OPB109', 'OPI110', :2, 'OP TITLE', 'READING')", Today, Today);
+
+            CallResultDto<List<MoreLikeThisItemDto>> result = client.GetAllSimilarItems();
+
+            Assert.Empty(result.ServiceExceptions);
+            MoreLikeThisSubItemDto similar = Assert.Single(Assert.Single(result.ServiceResult, s => s.CatId == first).SubItems);
+            Assert.Equal(second, similar.CatId);
+            Assert.Equal("0131103628", similar.Isbn);
+            Assert.Equal("Op title", similar.Title);
+        }
+
+        [Fact]
+        public void CoverImageIsTheFirstPictureScaledTo80PixelsWide()
+        {
+            string pictures = Path.Combine(Path.GetTempPath(), "talratix-pictures");
+            Directory.CreateDirectory(pictures);
+            using (Bitmap picture = new Bitmap(400, 600))
+            {
+                picture.Save(Path.Combine(pictures, "opcover.png"), ImageFormat.Png);
+            }
+            TestDb.Execute("delete from LIB_OPTIONS where LO_CODE = 'PICTURES'");
+            TestDb.Execute("insert into LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) values ('DEFAULT', 'PICTURES', :1)", pictures);
+            TestDb.Execute("delete from TALRATIX_MEDIA where AS_ENTITY = 9412");
+            TestDb.Execute("insert into TALRATIX_MEDIA (AS_ENTITY, AS_TYPE, AS_FILENAME, AS_SEQUENCE) values (9412, 'C', 'opcover.png', 1)");
+
+            CallResultDto<string> cover = client.GetCoverImage("9412");
+            CallResultDto<List<string>> images = client.GetAllImages("9412");
+
+            Assert.Empty(cover.ServiceExceptions);
+            Assert.StartsWith("data:image/jpeg;base64,", cover.ServiceResult);
+            using (Bitmap image = new Bitmap(new MemoryStream(Convert.FromBase64String(cover.ServiceResult.Substring(23)))))
+            {
+                Assert.Equal(new Size(80, 120), image.Size);
+            }
+            Assert.Empty(images.ServiceExceptions);
+            Assert.StartsWith("data:imageOCLCSLjpeg;base64,", Assert.Single(images.ServiceResult));
+        }
+
+        [Fact]
+        public void PatronJoinsOnlineAndSearchesWithTheShippedSettings()
+        {
+            PatronAccountDto patron = new PatronAccountDto { FirstName = "Opal", LastName = "Joiner", Sex = "Female",
+                BirthDateYyyymmdd = "19900101", EMailAddress = "opal@localhost", Street = "1 Main Street", City = "Town",
+                Postcode = "1000", State = "ST", PhoneNumber = "5550100", MobileNumber = "5550101", Title = "Ms", Initials = "O" };
+            int joins = StatisticsCount(607), searches = StatisticsCount(600);
+
+            CallResultDto<PatronAccountCredentialsDto> joined = client.CreatePatron(patron);
+            CallResultDto<bool> searched = client.WriteSearchStatistic(SearchStatisticsType.SimpleSearch, "opal", true);
+
+            Assert.Empty(joined.ServiceExceptions);
+            Assert.StartsWith("TEMP", joined.ServiceResult.Barcode);
+            Borrower borrower = new Borrower { ConnectionString = TestDb.ConnectionString };
+            string error;
+            Assert.True(borrower.LoadByBarcode(joined.ServiceResult.Barcode, out error), error);
+            Assert.Equal("Joiner", borrower.Surname);
+            Assert.Equal("WEB", borrower.TypeCode);
+            Assert.Equal("CUR", borrower.StatusCode);
+            Assert.Equal(borrower.PIN, joined.ServiceResult.Password);
+            Assert.Equal(joins + 1, StatisticsCount(607));
+            Assert.True(searched.ServiceResult);
+            Assert.Equal(searches + 1, StatisticsCount(600));
+        }
+
+        [Fact]
+        public void ServiceStillAnswersAfterItsHostIsRecycled()
+        {
+            Assert.True(client.RecycleHost());
+            Thread.Sleep(1000);
+
+            Assert.True(client.IsAvailable());
         }
 
         [Fact]
