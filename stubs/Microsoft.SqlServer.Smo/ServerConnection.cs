@@ -1,10 +1,13 @@
 // Stands in for Microsoft.SqlServer.Management.Common.ServerConnection (SMO ConnectionInfo): a login to a
 // PostgreSQL server. The server name takes the SQL Server forms "host", "host,port", "host\instance[,port]"
 // (the instance names nothing on PostgreSQL) or "host:port"; without a port PostgreSQL's 5432 is used.
+// ExecuteWithResults hands its text to PostgreSQL, except SQL Server's recovery-model query on sys.databases,
+// which is answered from the server: FULL unless wal_level is minimal, SIMPLE then.
 using System;
 using System.Data;
 using System.Diagnostics;
 using System.Text;
+using System.Text.RegularExpressions;
 using Npgsql;
 
 namespace Microsoft.SqlServer.Management.Common
@@ -12,6 +15,10 @@ namespace Microsoft.SqlServer.Management.Common
     public class ServerConnection
     {
         private const string MaintenanceDatabase = "postgres";
+
+        // The query 015 CheckRecovery sends, the database name a literal with its quotes doubled.
+        private static readonly Regex RecoveryModelQuery = new Regex(
+            @"^SELECT recovery_model_desc FROM sys\.databases where name = N'((?:[^']|'')*)'$", RegexOptions.IgnoreCase);
 
         private NpgsqlConnection connection;
 
@@ -65,6 +72,15 @@ namespace Microsoft.SqlServer.Management.Common
         {
             Connect();
             DataSet dataSet = new DataSet();
+            Match recovery = RecoveryModelQuery.Match(sqlCommand);
+            if (recovery.Success)
+            {
+                // One row for the database matched without case, none when the server has no such database.
+                dataSet.Tables.Add(Query(null,
+                    "SELECT CASE WHEN current_setting('wal_level') = 'minimal' THEN 'SIMPLE' ELSE 'FULL' END AS recovery_model_desc " +
+                    "FROM pg_database WHERE lower(datname) = lower(@p0) LIMIT 1", recovery.Groups[1].Value.Replace("''", "'")));
+                return dataSet;
+            }
             using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(sqlCommand, connection))
             {
                 adapter.Fill(dataSet);

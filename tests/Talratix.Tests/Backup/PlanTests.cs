@@ -96,6 +96,26 @@ namespace Talratix.Tests.Backup
         }
 
         [Fact]
+        public void RecoveryCheckReadsTheServersModel()
+        {
+            string logPath = BackupPlan().LogPath;
+            string server, login, password, message;
+            BackupConfig().GetDatabaseDetails("BKLib", out server, out login, out password, out message);
+
+            Assert.True(SqlServerUtils.CheckRecovery(server, login, password, "BKLib", logPath, out message));
+            Assert.Equal(string.Empty, message);
+        }
+
+        [Fact]
+        public void ExecuteWithTruncateCompletes()
+        {
+            Plan plan = BackupPlan("BKLib");
+            plan.BackupLog = true;
+
+            Assert.True(plan.Execute(BackupConfig()));
+        }
+
+        [Fact]
         public void MissingDatabaseIsLoggedAndTheNextOneBackedUp()
         {
             Plan plan = BackupPlan("BKStats", "BKLib");
