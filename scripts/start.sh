@@ -90,6 +90,13 @@ case "$1" in
     cp scripts/TalratixConfig.xml "$config_dir/TalratixConfig.xml"
     xvfb-run -a mono 019_CheckPaymentLinks/bin/Debug/CheckPaymentLinks.exe "${@:2}"
     ;;
+  cataloguing)
+    # The example of the cataloguing library (examples/Cataloguing): "[catalogue id] TAG FIELD" edits a catalogue record,
+    # "-a TAG FIELD" an authority, on system AM of <bin>/App_Data/TalratixConfig.xml (a copy of scripts/TalratixConfig.xml).
+    mkdir -p examples/Cataloguing/bin/Debug/App_Data
+    cp scripts/TalratixConfig.xml examples/Cataloguing/bin/Debug/App_Data/TalratixConfig.xml
+    mono examples/Cataloguing/bin/Debug/Cataloguing.exe "${@:2}"
+    ;;
   *)
     echo "usage: scripts/start.sh NAME" >&2
     exit 2
