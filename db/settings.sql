@@ -60,7 +60,8 @@ INSERT INTO FIN_TYPES (FIN_TYPE, FIN_DESC, FIN_CR_DB) VALUES ('SUNDRY', 'Sundry 
 -- SIP2 of location MAIN. Each request the instance answers, and its reply, is a message of the instance; a reply's
 -- fields say where each value comes from (field TYPE: 0 database table and columns, 1 parameters, 2 the request's
 -- field, 3 a constant, 4 an action, 5 the server itself). ParametersToCheck lists the parameters a reply needs to
--- pass first: 1 the patron exists, 2 the item exists. Messages 01, 19, 25 and 65 are not configured: they get 96.
+-- pass first: 1 the patron exists, 2 the item exists. Block Patron (01) is answered with the patron status reply
+-- (24) and Renew All (65) with 66. Messages 19 and 25 are not configured: they get 96.
 INSERT INTO OPERATOR (OPER_NAME, OPER_LOCATION, OPER_FIXED_LOC) VALUES ('SIP2', 'MAIN', 'N');
 INSERT INTO SIP2LISTENER (CLIENTADDRESS, INSTANCEID, OPER, STATSLOCCODE, LISTENERID) VALUES ('127.0.0.1', 1, 'SIP2', 'MAIN', 1);
 INSERT INTO SIP2INSTANCES (INSTANCEID, DESCRIPTION) VALUES (1, 'Self-check kiosk');
@@ -73,11 +74,12 @@ INSERT INTO SIP2PARAMETERSOURCES (PARAMETERID, INSTANCEID, SEQUENCE, VALUE) VALU
     (2, 1, 1, 'ItemIdentifier');
 INSERT INTO SIP2INSTANCEMESSAGES (INSTANCEID, MESSAGENUMBER) VALUES
     (1, 99), (1, 98), (1, 93), (1, 94), (1, 23), (1, 24), (1, 63), (1, 64), (1, 11), (1, 12), (1, 29), (1, 30),
-    (1, 9), (1, 10), (1, 15), (1, 16), (1, 37), (1, 38), (1, 17), (1, 18), (1, 35), (1, 36);
+    (1, 9), (1, 10), (1, 15), (1, 16), (1, 37), (1, 38), (1, 17), (1, 18), (1, 35), (1, 36), (1, 1), (1, 65), (1, 66);
 INSERT INTO SIP2INSTANCEFIELDS (INSTANCEID, MESSAGENUMBER, NAME, TYPE) VALUES
     (1, 99, 'StatusCode', 5), (1, 93, 'LoginUserId', 5), (1, 23, 'PatronIdentifier', 5), (1, 63, 'PatronIdentifier', 5),
     (1, 11, 'ItemIdentifier', 5), (1, 29, 'ItemIdentifier', 5), (1, 9, 'ItemIdentifier', 5), (1, 15, 'ItemIdentifier', 5),
-    (1, 37, 'FeeAmount', 5), (1, 17, 'ItemIdentifier', 5), (1, 35, 'PatronIdentifier', 5),
+    (1, 37, 'FeeAmount', 5), (1, 17, 'ItemIdentifier', 5), (1, 35, 'PatronIdentifier', 5), (1, 1, 'PatronIdentifier', 5),
+    (1, 65, 'PatronIdentifier', 5),
     (1, 98, 'OnLineStatus', 5), (1, 98, 'CheckInOk', 5), (1, 98, 'CheckOutOk', 5), (1, 98, 'ACSRenewalPolicy', 5),
     (1, 98, 'StatusUpdateOk', 5), (1, 98, 'OffLineOk', 5), (1, 98, 'TimeoutPeriod', 3), (1, 98, 'RetriesAllowed', 3),
     (1, 98, 'DateTimeSync', 5), (1, 98, 'ProtocolVersion', 5), (1, 98, 'InstitutionId', 3), (1, 98, 'SupportedMessages', 5),
@@ -107,7 +109,10 @@ INSERT INTO SIP2INSTANCEFIELDS (INSTANCEID, MESSAGENUMBER, NAME, TYPE) VALUES
     (1, 18, 'TransactionDate', 5), (1, 18, 'DueDate', 5), (1, 18, 'ItemIdentifier', 2), (1, 18, 'TitleIdentifier', 0),
     (1, 18, 'PermanentLocation', 0), (1, 18, 'ScreenMessage', 5),
     (1, 36, 'ParametersToCheck', 1), (1, 36, 'EndSession', 5), (1, 36, 'TransactionDate', 5), (1, 36, 'InstitutionId', 2),
-    (1, 36, 'PatronIdentifier', 2), (1, 36, 'ScreenMessage', 5);
+    (1, 36, 'PatronIdentifier', 2), (1, 36, 'ScreenMessage', 5),
+    (1, 66, 'ParametersToCheck', 1), (1, 66, 'Ok', 5), (1, 66, 'RenewedCount', 5), (1, 66, 'UnrenewedCount', 5),
+    (1, 66, 'TransactionDate', 5), (1, 66, 'InstitutionId', 2), (1, 66, 'RenewedItems', 5), (1, 66, 'UnrenewedItems', 5),
+    (1, 66, 'ScreenMessage', 5);
 INSERT INTO SIP2INSTANCEVALUES (INSTANCEID, MESSAGENUMBER, FIELDNAME, SEQUENCE, VALUE, VALUETYPE) VALUES
     (1, 98, 'TimeoutPeriod', 1, '030', 0), (1, 98, 'RetriesAllowed', 1, '003', 0), (1, 98, 'InstitutionId', 1, 'MAIN', 0),
     (1, 24, 'ParametersToCheck', 1, '1', 0), (1, 24, 'Language', 1, '001', 0), (1, 24, 'InstitutionId', 1, 'InstitutionId', 0),
@@ -143,7 +148,8 @@ INSERT INTO SIP2INSTANCEVALUES (INSTANCEID, MESSAGENUMBER, FIELDNAME, SEQUENCE, 
     (1, 18, 'TitleIdentifier', 1, 'Stockitem', 0), (1, 18, 'TitleIdentifier', 2, 'Line1', 0),
     (1, 18, 'PermanentLocation', 1, 'Stockitem', 0), (1, 18, 'PermanentLocation', 2, 'PermanentLocationCode', 0),
     (1, 36, 'ParametersToCheck', 1, '1', 0), (1, 36, 'InstitutionId', 1, 'InstitutionId', 0),
-    (1, 36, 'PatronIdentifier', 1, 'PatronIdentifier', 0);
+    (1, 36, 'PatronIdentifier', 1, 'PatronIdentifier', 0),
+    (1, 66, 'ParametersToCheck', 1, '1', 0), (1, 66, 'InstitutionId', 1, 'InstitutionId', 0);
 -- SIP2 payment types (37 Fee Paid): 00 cash, 01 VISA, 02 credit card.
 INSERT INTO PAYMENT_TYPE (TYPE, DESCRIPTION) VALUES (0, 'Cash'), (1, 'VISA'), (2, 'Credit card');
 

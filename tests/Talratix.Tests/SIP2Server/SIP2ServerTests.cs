@@ -14,7 +14,7 @@ namespace Talratix.Tests.SIP2Server
     /// <summary>
     /// A kiosk talking to MTServer with the SIP2 plugin, served by the SIP2 instance of db/settings.sql (listener
     /// 127.0.0.1, user SIP2 at MAIN): patron S2T100 (owing 2.00 on one charge) and S2T101 of type S2B, item S2T100
-    /// on the shelf and S2T101 on loan to S2T100, both of form S2F lent for 14 days.
+    /// on the shelf, S2T101 on loan to S2T100 and S2T102 and S2T103 on loan to S2T101, all of form S2F lent for 14 days.
     /// </summary>
     public class SIP2ServerTests : IDisposable
     {
@@ -49,14 +49,18 @@ namespace Talratix.Tests.SIP2Server
             TestDb.Execute("delete from FIN_TRANSACTIONS where FIN_BOR in ('S2T100', 'S2T101')");
             TestDb.Execute("insert into FIN_TRANSACTIONS (FIN_TRAN_NO, FIN_BOR, FIN_CR, FIN_TYPE, FIN_VALUE, FIN_PAID, FIN_DATE, FIN_NAME, FIN_COMMENTS) " +
                 "values (9501, 'S2T100', 'DB', 'OVERDUE', 2.00, 0, now(), 'Reader, Cas', 'late')");
-            TestDb.Execute("delete from STK_ITEM where STK_ITEM_NO in ('S2T100', 'S2T101')");
+            TestDb.Execute("delete from BOR_MEMOS where BM_BOR_BAR_NO in ('S2T100', 'S2T101')");
+            TestDb.Execute("delete from STK_ITEM where STK_ITEM_NO in ('S2T100', 'S2T101', 'S2T102', 'S2T103')");
             TestDb.Execute("delete from RESERVATION where RES_ITEM_NO in ('S2T100', 'S2T101')");
             TestDb.Execute("insert into STK_ITEM (UNIQUE_ITEM_NO, STK_RELATED_NO, STK_ITEM_NO, STK_BOR_NO, STK_IS_ON_LOAN, STK_DATE_DUE, STK_ISS_DUE, " +
                 "STK_ISSUE_TYPE, STK_FOR_LOAN, STK_FORM, STK_STATS_CODE, STK_IS_ON_ORDER, STK_IS_RESERVED, STK_ITEM_TYPE, STK_KEY1, STK_LINE1, STK_LINE2, " +
                 "STK_LOC_PERM, STK_LOC_TEMP, STK_TIMES_BORROWED, STK_TIMES_RENEWED, STK_TIMES_RESERVED, STK_ISS_RENEWED) values " +
                 "(9501, 9501, 'S2T100', 'S2T100', 'N', :1, :2, 'D', 'Y', 'S2F', 'S2S', 'N', 0, 'N', 'SHELF TITLE', 'Shelf title', 'Author', 'MAIN', 'MAIN', 0, 0, 0, 0), " +
-                "(9502, 9502, 'S2T101', 'S2T100', 'Y', :3, :4, 'D', 'Y', 'S2F', 'S2S', 'N', 0, 'N', 'LOAN TITLE', 'Loan title', 'Author', 'MAIN', 'MAIN', 0, 0, 0, 0)",
-                DateTime.Today, DateTime.Today, DateTime.Today.AddDays(5), DateTime.Today.AddDays(5));
+                "(9502, 9502, 'S2T101', 'S2T100', 'Y', :3, :4, 'D', 'Y', 'S2F', 'S2S', 'N', 0, 'N', 'LOAN TITLE', 'Loan title', 'Author', 'MAIN', 'MAIN', 0, 0, 0, 0), " +
+                "(9503, 9503, 'S2T102', 'S2T101', 'Y', :5, :6, 'D', 'Y', 'S2F', 'S2S', 'N', 0, 'N', 'RIVER', 'River', 'Author', 'MAIN', 'MAIN', 0, 0, 0, 0), " +
+                "(9504, 9504, 'S2T103', 'S2T101', 'Y', :7, :8, 'D', 'Y', 'S2F', 'S2S', 'N', 0, 'N', 'HILLS', 'Hills', 'Author', 'MAIN', 'MAIN', 0, 0, 0, 0)",
+                DateTime.Today, DateTime.Today, DateTime.Today.AddDays(5), DateTime.Today.AddDays(5), DateTime.Today.AddDays(3),
+                DateTime.Today.AddDays(3), DateTime.Today.AddDays(6), DateTime.Today.AddDays(6));
 
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -123,9 +127,9 @@ namespace Talratix.Tests.SIP2Server
         {
             string reply = Exchange("9900302.00")[0];
 
-            // On-line, check-in, check-out, renewal policy, no status update, off-line; 30 s timeout, 3 retries.
-            Assert.Matches(@"^98YYYYNY030003\d{8} {4}\d{6}2\.00AOMAIN\|BX[YN]{16}\|$", reply);
-            Assert.StartsWith("YYYNYYYYYY", reply.Substring(reply.IndexOf("BX") + 2));
+            // On-line, check-in, check-out, renewal policy, status update (block patron), off-line; 30 s timeout,
+            // 3 retries; every message supported but item status update (19) and patron enable (25).
+            Assert.Matches(@"^98YYYYYY030003\d{8} {4}\d{6}2\.00AOMAIN\|BXYYYYYYYYYYYNNYYY\|$", reply);
         }
 
         [Fact]
@@ -179,6 +183,31 @@ namespace Talratix.Tests.SIP2Server
 
             Assert.Matches(@"^38Y\d{8} {4}\d{6}AOMAIN\|AAS2T100\|BK9501\|$", replies[0]);
             Assert.EndsWith("|BV0.50|", replies[1]);
+        }
+
+        [Fact]
+        public void BlockPatronWritesTheBlockTextAsAMemo()
+        {
+            string reply = Exchange("01N" + Now + "AOMAIN|ALcard lost|AAS2T100|AC|")[0];
+
+            Assert.Matches(@"^24 {14}001\d{8} {4}\d{6}AOMAIN\|AAS2T100\|AECas Reader\|BLY\|", reply);
+            BorrowerMemos memo = new BorrowerMemos { ConnectionString = TestDb.ConnectionString };
+            memo.Where.BorrowerBarcode.Value = "S2T100";
+            Assert.True(memo.Query.Load());
+            Assert.Equal(1, memo.RowCount);
+            Assert.Equal("card lost", memo.MemoData);
+        }
+
+        [Fact]
+        public void RenewAllRenewsEveryLoanOfThePatron()
+        {
+            string reply = Exchange("65" + Now + "AOMAIN|AAS2T101|")[0];
+
+            Assert.Matches(@"^66100020000\d{8} {4}\d{6}AOMAIN\|BMS2T10[23]\|BMS2T10[23]\|$", reply);
+            Assert.Contains("|BMS2T102|", reply);
+            Assert.Contains("|BMS2T103|", reply);
+            Assert.Equal(DateTime.Today.AddDays(14), LoadItem("S2T102").DateDue);
+            Assert.Equal(DateTime.Today.AddDays(14), LoadItem("S2T103").DateDue);
         }
 
         [Fact]
