@@ -243,7 +243,7 @@ namespace RensaVik
                 if (OblaVik.SqlServerUtils.CheckRecovery(server, login, password, databaseName, this.errorPath, out error))
                 {
                     this.checkBackupLogs.Enabled = true;
-                    this.checkBackupLogs.Checked = true;
+                    this.checkBackupLogs.Checked = appPlan.BackupLog;
                     this.labelBackupLogs.Visible = false;
                 }
                 else
@@ -293,9 +293,9 @@ namespace RensaVik
         {
             string result = String.Empty;
             
-            // If Execute throws, e.Result cannot be read and raises the error again instead of
-            // reaching the e.Error branch below.
-            if ((bool)e.Result)
+            // If Execute throws, e.Result cannot be read and would raise the error again, so
+            // e.Error is tested before it.
+            if (e.Error == null && (bool)e.Result)
             {
                 MessageBox.Show("Backup plan executed without errors", "Execution success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
