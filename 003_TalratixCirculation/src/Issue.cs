@@ -233,8 +233,9 @@ namespace Talratix.Circulation
             if (ValidateBorrower(borrowerBarcode, GroupSecurityPermissionType.Renew, out message))
             {
                 // Rewind and do/while visit the first row before MoveNext is called, so the body
-                // runs once even when the list has no rows.
+                // runs only when the list has rows.
                 itemsOnLoan.Rewind();
+                if (itemsOnLoan.RowCount > 0)
                 do
                 {
                     // ValidateItem reloads the shared item but not itemsOnLoan, so the cursor
@@ -634,7 +635,7 @@ namespace Talratix.Circulation
                     message = GetMessage(CircMessage.Type.ItemRenewOverdueFine, fine);
                 }
 
-                if (circParams.BorrowerTypeItem.RenewCharge > 0)
+                if (circParams.BorrowerTypeItem != null && circParams.BorrowerTypeItem.RenewCharge > 0)
                 {
                     InsertCharge("RENEW", circParams.BorrowerTypeItem.RenewCharge, "Renewal Charge");
                     charge = circParams.BorrowerTypeItem.RenewCharge;
@@ -745,6 +746,8 @@ namespace Talratix.Circulation
                     do
                     {
                         //re-use the object
+                        borrowerMemos.Save();
+                        borrowerMemos.Commit();
                         borrowerMemos.Clear();
 
                         borrowerMemos.Where.StockitemBarcode.Value = specialItem.Barcode;
