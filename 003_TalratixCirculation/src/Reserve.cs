@@ -407,6 +407,7 @@ namespace Talratix.Circulation
             // set up an item set: the item itself or the items sharing its related id
             Stockitem itemCopy = new Stockitem();
             itemCopy.ConnectionString = circParams.ConnectStringLIB;
+            List<string> copyBarcodes = new List<string>();
             try
             {
                 reservation.Clear();
@@ -437,6 +438,7 @@ namespace Talratix.Circulation
                     reservation.ReserveExpiryDate = expDate;
                     reservation.Status = resStatus.ToString();
                     reservation.StockitemBarcode = itemCopy.Barcode;
+                    copyBarcodes.Add(itemCopy.Barcode);
                     reservation.User = circParams.UserLogin;
                     if (passedExpiryDate != null)
                     {
@@ -475,9 +477,8 @@ namespace Talratix.Circulation
                 borrower.LastActiveDate = DateTime.Now;
                 borrower.Save();
                 borrower.Commit();
-                // Only the last copy in the set is recorded here, because itemCopy has been
-                // advanced to its final row by this point.
-                reservesPlaced.Add(itemCopy.Barcode); 
+                // Every copy in the set is recorded here.
+                reservesPlaced.AddRange(copyBarcodes); 
             }
             catch
             {
@@ -563,7 +564,6 @@ namespace Talratix.Circulation
                         if (InsertReserve(collectLocation, expiryDate, out reservedItems, out message))
                         {
                             retVal = true;
-                            reservesPlaced.Add(barcode); 
                             // Collects the reserved items across all copies, though the list is
                             // not returned.
                             foreach (Stockitem sitem in reservedItems)
