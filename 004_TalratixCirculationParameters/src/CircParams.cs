@@ -1202,7 +1202,7 @@ namespace Talratix.Circulation.Parameters
             // get the location calendar
             if (calendarByLocation && locationCalendar.LocationCode != loginLocation)
             {
-                locationCalendar = locationCalendars.Find(delegate(LocationCalendar b) { return b.LocationCode.Equals(loginLocation); });
+                locationCalendar = locationCalendars.Find(delegate(LocationCalendar b) { return b.LocationCode.Equals(loginLocation); }) ?? locationCalendar;
             }
 
             // With no loan type, the previously selected borrower-type item decides the period. If
@@ -1284,7 +1284,7 @@ namespace Talratix.Circulation.Parameters
             // get the location calendar
             if (calendarByLocation && locationCalendar.LocationCode != locationCode)
             {
-                locationCalendar = locationCalendars.Find(delegate(LocationCalendar b) { return b.LocationCode.Equals(locationCode); });
+                locationCalendar = locationCalendars.Find(delegate(LocationCalendar b) { return b.LocationCode.Equals(locationCode); }) ?? locationCalendar;
             }
 
             // With no borrower-type item selected, no fine is charged.
@@ -1580,7 +1580,7 @@ namespace Talratix.Circulation.Parameters
                 // built in the loop.
                 if (calendarByLocation)
                 {
-                    locationCalendar = locationCalendars.Find(delegate(LocationCalendar b) { return b.LocationCode.Equals(loginLocation); });
+                    locationCalendar = locationCalendars.Find(delegate(LocationCalendar b) { return b.LocationCode.Equals(loginLocation); }) ?? locationCalendar;
                 }
 
             }
