@@ -206,9 +206,9 @@ namespace Talratix.Circulation.Parameters
 			int foundIndex = -1;
             System.DateTime dueDate = inDate;
 
-            // Closed weekdays step forward one day; a holiday steps by the days argument, which
-            // may be negative. The loop repeats until a day is neither a closed weekday nor a
-            // holiday.
+            // Closed weekdays step one day in the direction of the days argument; a holiday steps
+            // by the days argument, which may be negative. The loop repeats until a day is neither
+            // a closed weekday nor a holiday.
             do
 			{
 				// Compared with the enum names stored by Load, so the two spellings must match
@@ -223,7 +223,7 @@ namespace Talratix.Circulation.Parameters
 					    dueDate = dueDate.AddDays(days);
 				}
                 else
-                    dueDate = dueDate.AddDays(1);
+                    dueDate = dueDate.AddDays(days < 0 ? -1 : 1);
 
                 // Past the location's last return date the loop stops and the result is capped
                 // there.
@@ -273,9 +273,8 @@ namespace Talratix.Circulation.Parameters
                 // Counts every day from dueDate up to, but not including, inDate.
                 while (mydueDate.Date < inDate)
                 {
-                    // Compared with the upper-cased weekday name, unlike CheckDaysOpen, which uses
-                    // the name as returned.
-                    if (closedDays.Exists(delegate(string b) { return b.Equals(mydueDate.DayOfWeek.ToString().ToUpper()); }))
+                    // Compared with the weekday name as returned, as in CheckDaysOpen.
+                    if (closedDays.Exists(delegate(string b) { return b.Equals(mydueDate.DayOfWeek.ToString()); }))
                     {
                         closedDayCount++;
                     }
@@ -302,6 +301,11 @@ namespace Talratix.Circulation.Parameters
 
             if (circParams.HourlyLoansOvernight)
 			{
+				// a time after closing on an open day moves on to the following day
+				int dayIndex = GetDayHoursIndex(resultDate);
+				if (dayIndex != -1 && ((resultDate.Hour * 60) + resultDate.Minute) > CloseTime[dayIndex])
+					resultDate = resultDate.AddDays(1);
+
 				// next day is due
 				resultDate = CheckDaysOpen(resultDate, 1);
 
