@@ -596,10 +596,10 @@ namespace Talratix.InterLibraryLoans
 			{
 				if (ValidateFields(out error))
 				{
-					// Form, stats, origin, alert and OPAC flags are reset from the ILL defaults,
-					// not from the values held in this object's fields.
-					stockitem.FormCode = illStockDefaults.FormCode;
-					stockitem.StatsCode = illStockDefaults.StatsCode;
+					// Form and stats codes are written from this object's fields; origin, alert and
+					// OPAC flags are reset from the ILL defaults.
+					stockitem.FormCode = formCode;
+					stockitem.StatsCode = statsCode;
 					stockitem.ItemOrigin = illStockDefaults.OriginCode;
 					stockitem.UserAlert = illStockDefaults.Alert;
 					stockitem.IsOnOrder = (onOrder) ? "Y" : "N";
@@ -613,33 +613,30 @@ namespace Talratix.InterLibraryLoans
 					interLibraryLoan.Supplier2Code = supplyingLibrary2;
 					interLibraryLoan.Supplier3Code = supplyingLibrary3;
 
-					// The save and the hold only happen while the stored ILL record has no
-					// borrower. Once a borrower is recorded, a successful validation returns true
-					// without writing the values set above.
-					if (string.IsNullOrEmpty(interLibraryLoan.BorrowerBarcode))
+					// The values set above are always saved. The hold is only attempted while the
+					// stored ILL record has no borrower and a borrower barcode has been entered.
+					try
 					{
-						try
-						{
-							// We have no borrower barcode.
-							interLibraryLoan.Save();
-							stockitem.Save();
+						interLibraryLoan.Save();
+						stockitem.Save();
 
-							//Commit everything to disc/storage/datastore/backend.
-							interLibraryLoan.Commit();
-							stockitem.Commit();
+						//Commit everything to disc/storage/datastore/backend.
+						interLibraryLoan.Commit();
+						stockitem.Commit();
 
-							if (!CreateReservation(out error))
-							{
-								error = "Error creating reservation :" + error + ".\r\n";
-								error += "Item and ILL records were created successfully.";
-							}
-						}
-						catch
+						if (string.IsNullOrEmpty(interLibraryLoan.BorrowerBarcode)
+							&& !string.IsNullOrEmpty(borrowerBarcode)
+							&& !CreateReservation(out error))
 						{
-							interLibraryLoan.Rollback();
-							stockitem.Rollback();
-							throw;
+							error = "Error creating reservation :" + error + ".\r\n";
+							error += "Item and ILL records were created successfully.";
 						}
+					}
+					catch
+					{
+						interLibraryLoan.Rollback();
+						stockitem.Rollback();
+						throw;
 					}
 				}
 			}
@@ -740,9 +737,9 @@ namespace Talratix.InterLibraryLoans
 				stockitem.Line6 = classmark;
 				stockitem.Key6 = StockitemUtilities.BuildItemKey(itemParameters.StopList, classmark, StockitemLineType.Line6);
 				// Form code
-				stockitem.FormCode = illStockDefaults.FormCode;
+				stockitem.FormCode = formCode;
 				// Stats code
-				stockitem.StatsCode = illStockDefaults.StatsCode;
+				stockitem.StatsCode = statsCode;
 				// Item type
 				stockitem.ItemType = "N";
 				// Item origin
@@ -949,11 +946,11 @@ namespace Talratix.InterLibraryLoans
 				circParams.StatsUnique,
 				circParams.ConnectStringSTATS);
 			// Records one new-ILL statistic at the login location, with zero cost, using the
-			// default form and stats codes.
+			// item's form and stats codes.
 			stats.WriteStatistic(
 				StatisticsCodes.StatsType.NewILL,
-				locationCode, illStockDefaults.FormCode,
-				illStockDefaults.StatsCode, 1, 0.00M);
+				locationCode, formCode,
+				statsCode, 1, 0.00M);
 
 		}
 
