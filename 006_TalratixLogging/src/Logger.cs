@@ -72,6 +72,8 @@ namespace Talratix.Logging
 				config = new Config(String.Empty);
                 if (config.LoadRemote(path))
                     configLoaded = true;
+                else if (!debug)
+                    WriteToEventLog(message, "Talratix.Logging", true);
 			}
 
 			if (configLoaded)
@@ -143,12 +145,18 @@ namespace Talratix.Logging
 				// Any failure, including loading the configuration or rolling over, ends up here
 				// instead of reaching the caller; errors are also copied to the event log so they
 				// are not lost.
+				try
+				{
 				WriteToEventLog(e, "Talratix.Logging", EventLogEntryType.Error);	
 				
 				if(!debug)
 				{
 					WriteToEventLog(message, "Talratix.Logging", true);
 				}	
+				}
+				catch(Exception)
+				{
+				}
 			}
 		}
 	}
