@@ -81,6 +81,7 @@ namespace Talratix.MTServer
 
         private Socket clientSocket;
         private IProtocol protocol;
+        private volatile bool stopping;
 
         public DispatchLoop(TcpListener listener, ILogger logger, IProtocolFactory protocolFactory)
         {
@@ -91,6 +92,7 @@ namespace Talratix.MTServer
 
         public void StopDispatcher()
         {
+            stopping = true;
             try
             {
                 if (protocol != null)
@@ -140,11 +142,11 @@ namespace Talratix.MTServer
         }
         public void RunDispatcher()
         {
-            try
+            while (!stopping)
             {
                 try
                 {
-                    while (true)
+                    try
                     {
                         // Calling Start on a listener that is already running has no effect, so
                         // every loop can call it on each pass.
@@ -157,19 +159,31 @@ namespace Talratix.MTServer
                         }
                         clientSocket.Close();
                     }
+                    catch (IOException ex)
+                    {
+                        logger.WriteError("Error in PoolDispatcher.DispatchLoop.RunDispatching: " + ex.Message);
+                        if (clientSocket != null)
+                        {
+                            clientSocket.Close();
+                        }
+                    }
                 }
-                catch (IOException ex)
+                catch (SocketException ex)
                 {
-                    logger.WriteError("Error in PoolDispatcher.DispatchLoop.RunDispatching: " + ex.Message);
-                }
-            }
-            catch (SocketException ex)
-            {
-                // 10004 is WSAEINTR, raised when the listener is stopped during a blocking
-                // AcceptSocket; it marks a normal shutdown and is not logged.
-                if (ex.ErrorCode != 10004)
-                {
-                    logger.WriteError("Socket Error in PoolDispatcher.DispatchLoop.RunDispatching: " + ex.ErrorCode + ": " + ex.Message);
+                    // 10004 is WSAEINTR, raised when the listener is stopped during a blocking
+                    // AcceptSocket; it marks a normal shutdown and is not logged.
+                    if (ex.ErrorCode != 10004)
+                    {
+                        logger.WriteError("Socket Error in PoolDispatcher.DispatchLoop.RunDispatching: " + ex.ErrorCode + ": " + ex.Message);
+                        if (clientSocket != null)
+                        {
+                            clientSocket.Close();
+                        }
+                    }
+                    else
+                    {
+                        break;
+                    }
                 }
             }
         }
