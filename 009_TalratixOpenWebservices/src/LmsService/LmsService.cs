@@ -426,10 +426,12 @@ namespace Talratix.OpenWebservices.LmsService
                 if (!WriteStatistic(Talratix.Business.StatisticsCodes.StatsType.OPENJoinOnline, borrower, out historyWriteResult))
                     callResultDto.AddException(new ServiceExceptionDto(historyWriteResult));
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                borrower.Rollback();
                 borrower.Address1.Rollback();
+                borrower.Rollback();
+                callResultDto.AddException(new ServiceExceptionDto(e.Message));
+                return callResultDto;
             }
 
             callResultDto = GetPatronAccountCredentialsByBarcode(borrower.Barcode);
