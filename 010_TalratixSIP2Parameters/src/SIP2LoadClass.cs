@@ -621,6 +621,7 @@ namespace Talratix.SIP2.Parameters
             stockitem = new Talratix.Business.Stockitem();
             stockitem.ConnectionString = circParams.ConnectStringLIB;
             renewal = false;
+            returnProcess = null;
 
             string retVal = string.Empty;
 
@@ -908,10 +909,9 @@ namespace Talratix.SIP2.Parameters
 
                 case 15: // Hold
                     // Only "+" creates a hold. Any other mode, including an empty one, cancels it.
-                    // The result of CreateReserve is not captured, so retVal stays true for
-                    // creates.
+                    // The result of CreateReserve becomes the result for creates.
                     if (GetFieldValueFromName(request, "HoldMode").Equals("+")) //Create
-                        reserve.CreateReserve(GetFieldValueFromName(request, "PatronIdentifier").ToUpper(),
+                        retVal = reserve.CreateReserve(GetFieldValueFromName(request, "PatronIdentifier").ToUpper(),
                                     GetFieldValueFromName(request, "ItemIdentifier"),
                                     GetFieldValueFromName(request, "PickupLocation"), out message);
                     else
@@ -2106,7 +2106,7 @@ namespace Talratix.SIP2.Parameters
                             // In a checkin reply, the patron identifier comes from the borrower of
                             // the returned item, not the issue borrower.
                             if (requestNumber.Equals(9) && fieldName.Equals("PatronIdentifier")) //ResponseCheckin
-                                borrower = returnProcess.Borrower;
+                                borrower = returnProcess != null ? returnProcess.Borrower : null;
                             else
                                 borrower = issue.Borrower;
 
