@@ -116,6 +116,7 @@ namespace Talratix.SIP2.Parameters
                 // Stored ints are cast straight to the enums with no range check.
                 sip2Param.Type = (SIP2Parameter.ParameterType)sip2Parameters.Type.Value;
                 sip2Param.SourceType = (SIP2Parameter.ParamSourceType)sip2Parameters.SourceType.Value;
+                sip2Param.SourceValueFlag = (SIP2Parameter.ParamSourceValueEmptyOrNull)sip2Parameters.SourceValueFlag.Value;
                 if (sip2Param.SourceType.Equals(global::Talratix.SIP2.Parameters.SIP2Parameter.ParamSourceType.Message))
                 {
                     return true;
@@ -482,7 +483,7 @@ namespace Talratix.SIP2.Parameters
             set { targetValues = value; }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("SIP2ParameterValues", typeof(SIP2ParameterValue))]
+        [System.Xml.Serialization.XmlElementAttribute("SIP2ParameterSourceValues", typeof(SIP2ParameterValue))]
         public List<SIP2ParameterValue> SourceValues
         {
             get { return sourceValues; }
