@@ -72,20 +72,23 @@ namespace Talratix.SIP2Plugin
                 try
                 {
                     // Receive SIP2 Request messages
-                    while (clientSocket.Receive(buffer, 0, buffer.Length, SocketFlags.None) > 0)
+                    StringBuilder pending = new StringBuilder();
+                    int received = 0;
+                    int end;
+                    while ((end = pending.ToString().IndexOf('\r')) >= 0
+                           || (received = clientSocket.Receive(buffer, 0, buffer.Length, SocketFlags.None)) > 0)
                     {
-                        StringBuilder sb = new StringBuilder();
-
-                        // The copy stops at the first carriage return, or one byte short of the
-                        // buffer end when none is found. Bytes left from an earlier, longer read
-                        // remain in the buffer after a shorter one.
-                        for (int i = 0; i < buffer.Length - 1; i++)
+                        // Received bytes are gathered until a carriage return ends a request;
+                        // any bytes after it are kept for the next request.
+                        if (end < 0)
                         {
-                            if (Convert.ToChar(buffer[i]).Equals('\r'))
-                                break;
-
-                            sb = sb.Append(Convert.ToChar(buffer[i]));
+                            for (int i = 0; i < received; i++)
+                                pending.Append(Convert.ToChar(buffer[i]));
+                            continue;
                         }
+
+                        StringBuilder sb = new StringBuilder(pending.ToString(0, end).TrimStart('\n'));
+                        pending.Remove(0, end + 1);
 
                         // Passwords are masked before the line is logged; the reply below is
                         // logged exactly as sent.
