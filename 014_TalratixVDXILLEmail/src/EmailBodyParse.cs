@@ -62,10 +62,10 @@ namespace Talratix.VDXILLEmail
                 if (n > 0)
                 {
                     // Split the line into field and value
-                    string field = line.Substring(0, n).TrimStart(trimChar);
+                    string field = line.Substring(0, n).Trim(trimChar);
                     string attribute = line.Substring(n + 1).Trim();
                     // Store the field and value
-                    messageBodyAttributes.Add(field, attribute);
+                    messageBodyAttributes[field] = attribute;
                 }
             }
         }

@@ -106,6 +106,22 @@ namespace Talratix.Tests.VDX
             vdx.ProcessEmails("VDXA");
         }
 
+        /// <summary>A run for VDXA that breaks after reading the mailbox: the ILL defaults can't be read while it processes.</summary>
+        private static void BrokenRun(VDXEmailToILL vdx)
+        {
+            vdx.Clear();
+            Assert.True(vdx.ConnectToPOPServer("VDXA"));
+            TestDb.Execute("alter table ILL_DEFAULTS rename to ILL_DEFAULTS_AWAY");
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => vdx.ProcessEmails("VDXA"));
+            }
+            finally
+            {
+                TestDb.Execute("alter table ILL_DEFAULTS_AWAY rename to ILL_DEFAULTS");
+            }
+        }
+
         private static Stockitem ItemsFor(string reference)
         {
             Stockitem item = new Stockitem { ConnectionString = TestDb.ConnectionString };
@@ -161,12 +177,9 @@ namespace Talratix.Tests.VDX
             Run(vdx);
             Assert.Equal(string.Empty, vdx.Error);
 
-            // The second e-mail names the client; the run breaks on the e-mail after it, which repeats a field.
+            // The second e-mail names the client; the run that reads it breaks.
             Deliver(Subject, RequestBody(reference, "VDB100 Smith"));
-            Deliver(Subject, "Title: Twice\r\nTitle: Twice\r\n");
-            vdx.Clear();
-            Assert.True(vdx.ConnectToPOPServer("VDXA"));
-            Assert.Throws<ArgumentException>(() => vdx.ProcessEmails("VDXA"));
+            BrokenRun(vdx);
             Run(vdx);
 
             Assert.Equal(string.Empty, vdx.Error);
@@ -186,11 +199,8 @@ namespace Talratix.Tests.VDX
         {
             string reference = NewReference();
             Deliver(Subject, RequestBody(reference, "VDB100 Smith"));
-            Deliver(Subject, "Title: Twice\r\nTitle: Twice\r\n");
             VDXEmailToILL vdx = NewProcessor();
-            vdx.Clear();
-            Assert.True(vdx.ConnectToPOPServer("VDXA"));
-            Assert.Throws<ArgumentException>(() => vdx.ProcessEmails("VDXA"));
+            BrokenRun(vdx);
             vdx.SaveCache();
 
             // A restarted service's processor takes the request from the cache file.
