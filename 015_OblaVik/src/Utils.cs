@@ -201,16 +201,17 @@ namespace OblaVik
                 // logged as failed.
                 var mdfPath = (string)rst.ReadFileList(server).Rows[0][1];
                 relocateMDF.LogicalFileName = (string)rst.ReadFileList(server).Rows[0][0];
-                // The new physical name keeps the original folder and extension but takes the
-                // target database name, so restoring a backup as a new name does not collide with
-                // the files of the database it came from. Example: a source path ending in
-                // Books.mdf restored as BooksTest becomes BooksTest.mdf in the same folder.
-                relocateMDF.PhysicalFileName = Path.Combine(Path.GetDirectoryName(mdfPath), database + Path.GetExtension(mdfPath));
+                // The new physical name takes the destination instance's data or log folder, keeps
+                // the original extension and takes the target database name, so restoring a backup
+                // as a new name does not collide with the files of the database it came from.
+                // Example: a source path ending in Books.mdf restored as BooksTest becomes
+                // BooksTest.mdf in the destination data folder.
+                relocateMDF.PhysicalFileName = Path.Combine(server.Information.MasterDBPath, database + Path.GetExtension(mdfPath));
 
                 RelocateFile relocateLDF = new RelocateFile();
                 var ldfPath = (string)rst.ReadFileList(server).Rows[1][1];
                 relocateLDF.LogicalFileName = (string)rst.ReadFileList(server).Rows[1][0];
-                relocateLDF.PhysicalFileName = Path.Combine(Path.GetDirectoryName(ldfPath), database + Path.GetExtension(ldfPath));
+                relocateLDF.PhysicalFileName = Path.Combine(server.Information.MasterDBLogPath, database + Path.GetExtension(ldfPath));
 
                 // Relocate on destination server
                 rst.RelocateFiles.Add(relocateMDF);
@@ -248,7 +249,7 @@ namespace OblaVik
                 var DB = server.Databases[database];
 
                 // Shrink the database        
-                DB.Shrink(20, ShrinkMethod.NoTruncate);
+                DB.Shrink(20, ShrinkMethod.Default);
                 
                 return true;
             }
@@ -391,7 +392,7 @@ namespace OblaVik
                 // The names returned are compared against dbcreator and sysadmin, so the method
                 // returns true on the first match; an empty list or an exception both return
                 // false, and message stays empty unless an exception occurred.
-                StringCollection roles = server.EnumMembers(RoleTypes.SecurityAdmin);
+                StringCollection roles = server.Logins[userName].ListMembers();
                 foreach (string roleName in roles)
                 {
                     // This writes to the debug log, not the error log, once per name returned.

@@ -12,7 +12,7 @@ namespace Microsoft.SqlServer.Management.Smo
 {
     public enum ShrinkMethod
     {
-        NoTruncate
+        Default
     }
 
     public class DatabaseCollection : IEnumerable<Database>

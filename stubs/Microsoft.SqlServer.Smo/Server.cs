@@ -1,4 +1,4 @@
-// Stands in for Microsoft.SqlServer.Management.Smo.Server, SmoApplication and RoleTypes: a PostgreSQL server
+// Stands in for Microsoft.SqlServer.Management.Smo.Server, Login, Information and SmoApplication: a PostgreSQL server
 // reached through a ServerConnection.
 using System;
 using System.Collections.Specialized;
@@ -8,11 +8,6 @@ using Microsoft.SqlServer.Management.Common;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public enum RoleTypes
-    {
-        SecurityAdmin
-    }
-
     public class Server
     {
         public Server(ServerConnection serverConnection)
@@ -45,13 +40,53 @@ namespace Microsoft.SqlServer.Management.Smo
             return table.Rows.Count > 0 ? (string)table.Rows[0][0] : name;
         }
 
+        // The logins of the server, one per PostgreSQL role that may log in.
+        public LoginCollection Logins
+        {
+            get { return new LoginCollection(this); }
+        }
+
+        // The server's settings; the data and log folders are both the PostgreSQL data folder, empty for a
+        // login that may not read it (restores leave file placement to PostgreSQL).
+        public Information Information
+        {
+            get { return new Information(this); }
+        }
+    }
+
+    public class LoginCollection
+    {
+        private readonly Server server;
+
+        internal LoginCollection(Server server)
+        {
+            this.server = server;
+        }
+
+        public Login this[string name]
+        {
+            get { return new Login(server, name); }
+        }
+    }
+
+    public class Login
+    {
+        private readonly Server server;
+        private readonly string name;
+
+        internal Login(Server server, string name)
+        {
+            this.server = server;
+            this.name = name;
+        }
+
         // The server roles the login holds, under their SQL Server names: superuser is sysadmin, CREATEDB is
         // dbcreator, CREATEROLE is securityadmin.
-        public StringCollection EnumMembers(RoleTypes roleType)
+        public StringCollection ListMembers()
         {
             StringCollection roles = new StringCollection();
-            DataTable table = ConnectionContext.Query(null,
-                "SELECT rolsuper, rolcreatedb, rolcreaterole FROM pg_roles WHERE rolname = current_user");
+            DataTable table = server.ConnectionContext.Query(null,
+                "SELECT rolsuper, rolcreatedb, rolcreaterole FROM pg_roles WHERE rolname = @p0", name);
             foreach (DataRow row in table.Rows)
             {
                 if ((bool)row[0]) roles.Add("sysadmin");
@@ -59,6 +94,30 @@ namespace Microsoft.SqlServer.Management.Smo
                 if ((bool)row[2]) roles.Add("securityadmin");
             }
             return roles;
+        }
+    }
+
+    public class Information
+    {
+        private readonly Server server;
+
+        internal Information(Server server)
+        {
+            this.server = server;
+        }
+
+        public string MasterDBPath
+        {
+            get
+            {
+                DataTable table = server.ConnectionContext.Query(null, "SELECT setting FROM pg_settings WHERE name = 'data_directory'");
+                return table.Rows.Count > 0 ? (string)table.Rows[0][0] : string.Empty;
+            }
+        }
+
+        public string MasterDBLogPath
+        {
+            get { return MasterDBPath; }
         }
     }
 
