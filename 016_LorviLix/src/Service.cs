@@ -119,10 +119,10 @@ namespace LorviLix
         private double GetInterval()
         {
             DateTime next = plan.CalculateRunDate();
-            // Example: next run at 14:00:00 and now 13:59:30 gives 30000. A past run time gives
-            // zero or less, and System.Timers.Timer rejects values that are zero or less or above
-            // Int32.MaxValue, about 24.8 days.
-            return (next - DateTime.Now).TotalMilliseconds;
+            // Example: next run at 14:00:00 and now 13:59:30 gives 30000. A run time passed while
+            // this was worked out gives zero or less, which System.Timers.Timer rejects, so at
+            // least 1 is returned; a run is at most 7 days ahead, below the timer's 24.8-day limit.
+            return Math.Max((next - DateTime.Now).TotalMilliseconds, 1);
         }
 
         /// <summary>
@@ -178,12 +178,19 @@ namespace LorviLix
             // The timer repeats by default, so it is stopped first to keep it from firing again
             // while the backup runs.
             timer.Stop();
-            Utils.WriteToDebugLog(errorPath, "Backup plan Executing");
-            plan.Execute(config);
-            Utils.WriteToDebugLog(errorPath, "Backup plan Completed");
-            // Saved after running so the plan's updated state is kept across restarts.
-            Plan.WriteXml(plan, planPath);
-            Utils.WriteToDebugLog(errorPath, "Next Run date/time = " + plan.CalculateRunDate().ToString());
+            try
+            {
+                Utils.WriteToDebugLog(errorPath, "Backup plan Executing");
+                plan.Execute(config);
+                Utils.WriteToDebugLog(errorPath, "Backup plan Completed");
+                // Saved after running so the plan's updated state is kept across restarts.
+                Plan.WriteXml(plan, planPath);
+                Utils.WriteToDebugLog(errorPath, "Next Run date/time = " + plan.CalculateRunDate().ToString());
+            }
+            catch (Exception ex)
+            {
+                Utils.WriteToErrorLog(errorPath, ex.ToString());
+            }
             StartTimer();
         }
 
