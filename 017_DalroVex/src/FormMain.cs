@@ -580,6 +580,7 @@ namespace DalroVex
 			else if (prefix.Equals(config.SruPusherConfiguration.Prefix) ||
 				prefix.Equals(config.VDXEmailConfiguration.Prefix) ||
 				prefix.Equals(config.DebtCollectionServiceConfiguration.Prefix) ||
+				prefix.Equals(config.Sip2ServerConfig.Prefix) ||
 				prefix.Equals(config.OPENConfiguration.Prefix))
 			{
 				MessageBox.Show("The prefix is being used for one of the services and cannot be deleted.", "DalroVex");
