@@ -23,10 +23,13 @@ namespace Talratix.Encryption
 			byte[] cypherTextBytes = Convert.FromBase64String(cypherText);
 
 			//Providerに秘密鍵と公開鍵を設定。
-			provider.Key = Convert.FromBase64String(privateKey);
-			provider.IV = Convert.FromBase64String(publicKey);
-			plainText = Encoding.Unicode.GetString(provider.CreateDecryptor().TransformFinalBlock(cypherTextBytes, 0,
-				cypherTextBytes.Length));
+			lock (provider)
+			{
+				provider.Key = Convert.FromBase64String(privateKey);
+				provider.IV = Convert.FromBase64String(publicKey);
+				plainText = Encoding.Unicode.GetString(provider.CreateDecryptor().TransformFinalBlock(cypherTextBytes, 0,
+					cypherTextBytes.Length));
+			}
 			return plainText;
 		}
 
@@ -42,10 +45,13 @@ namespace Talratix.Encryption
 			byte[] plainTextBytes = Encoding.Unicode.GetBytes(plainText);
 
 			//Providerに秘密鍵と公開鍵を設定。
-			provider.Key = Convert.FromBase64String(privateKey);
-			provider.IV = Convert.FromBase64String(publicKey);
-			cypherText = Convert.ToBase64String(provider.CreateEncryptor().TransformFinalBlock(plainTextBytes, 0,
-				plainTextBytes.Length));
+			lock (provider)
+			{
+				provider.Key = Convert.FromBase64String(privateKey);
+				provider.IV = Convert.FromBase64String(publicKey);
+				cypherText = Convert.ToBase64String(provider.CreateEncryptor().TransformFinalBlock(plainTextBytes, 0,
+					plainTextBytes.Length));
+			}
 			return cypherText;
 		}
 
@@ -67,14 +73,17 @@ namespace Talratix.Encryption
 			try
 			{
 				//Providerに秘密鍵と公開鍵を設定。
-				provider.Key = Convert.FromBase64String(privateKey);
-				provider.IV = Convert.FromBase64String(publicKey);
+				lock (provider)
+				{
+					provider.Key = Convert.FromBase64String(privateKey);
+					provider.IV = Convert.FromBase64String(publicKey);
+					decrypt = provider.CreateDecryptor();
+				}
 
 				cypherTextStream = new FileStream(cypherTextPath, FileMode.Open,
 					FileAccess.Read);
 				binaryReader = new BinaryReader(cypherTextStream);
 
-				decrypt = provider.CreateDecryptor();
 				cryptoStream = new CryptoStream(cypherTextStream, decrypt, CryptoStreamMode.Read);
 				srStream = new StreamReader(cryptoStream, new System.Text.UnicodeEncoding());
 				swStream = new StreamWriter(plainTextPath, false);
@@ -115,7 +124,10 @@ namespace Talratix.Encryption
 				}
 				if (provider != null)
 				{
-					provider.Clear();
+					lock (provider)
+					{
+						provider.Clear();
+					}
 				}
 				if (srStream != null)
 				{
@@ -143,13 +155,16 @@ namespace Talratix.Encryption
 			try
 			{
 				//Providerに秘密鍵と公開鍵を設定。
-				provider.Key = Convert.FromBase64String(privateKey);
-				provider.IV = Convert.FromBase64String(publicKey);
+				lock (provider)
+				{
+					provider.Key = Convert.FromBase64String(privateKey);
+					provider.IV = Convert.FromBase64String(publicKey);
+					encrypt = provider.CreateEncryptor();
+				}
 
 				byte[] buffer = LoadSourceText(plainTextPath);
 
 				fileStreamWrite = new FileStream(cypherTextPath, FileMode.Create, FileAccess.Write);
-				encrypt = provider.CreateEncryptor();
 				cryptoStream = new CryptoStream(fileStreamWrite, encrypt, CryptoStreamMode.Write);
 				cryptoStream.Write(buffer, 0, buffer.Length);
 				cryptoStream.FlushFinalBlock();
@@ -174,7 +189,10 @@ namespace Talratix.Encryption
 				}
 				if (provider != null)
 				{
-					provider.Clear();
+					lock (provider)
+					{
+						provider.Clear();
+					}
 				}
 			}
 		}
