@@ -600,9 +600,9 @@ namespace Talratix.Data.Core
         {
             if (data != null)
             {
-                // Calling Delete on an added row removes it from Rows while this loop is running.
-                // With such rows present, the enumeration can fail.
-                foreach (DataRow row in data.Rows)
+                // Calling Delete on an added row removes it from Rows, so the loop runs over a
+                // copy of the current rows.
+                foreach (DataRow row in data.Select())
                 {
                     row.Delete();
                 }
@@ -1147,9 +1147,12 @@ namespace Talratix.Data.Core
 
                     OleDbCommand cmdSyslast = new OleDbCommand(sbSyslast.ToString(), db, transaction);
 
-                    // The reader from the count query is still assigned here and is not closed
-                    // before this one is opened. Only the last reader is closed in the finally
-                    // block.
+                    // The reader from the count query is closed before this one is opened. Only
+                    // the last reader is closed in the finally block.
+                    if (reader != null)
+                    {
+                        reader.Close();
+                    }
                     reader = cmdSyslast.ExecuteReader();
 
                     if (reader != null && reader.HasRows && reader.Read())
@@ -1487,9 +1490,9 @@ namespace Talratix.Data.Core
                     case LookupDisplayMode.KeyAndValue:
                         {
                             value = GetColumnData(valueColumn);
-                            // A null value column makes this throw, because GetColumnData returns
-                            // null for DBNull.
-                            value = key.ToString() + " - " + value.ToString();
+                            // GetColumnData returns null for DBNull, which is shown as an empty
+                            // string.
+                            value = key.ToString() + " - " + Convert.ToString(value);
                             break;
                         }
                 }
@@ -1596,9 +1599,13 @@ namespace Talratix.Data.Core
             if (data != null && RowCount > 0)
             {
                 object compareValue = null;
-                // A null value throws here. Integer arguments are compared through GetInt, which
-                // gives an Int32, so Int16 and Int64 arguments never compare as equal.
+                // A null value throws here. Integer arguments and column values are both compared
+                // as Int64.
                 Type t = value.GetType();
+                if (t.Equals(typeof(Int16)) || t.Equals(typeof(Int32)) || t.Equals(typeof(Int64)))
+                {
+                    value = Convert.ToInt64(value);
+                }
 
                 Rewind();
 
@@ -1608,7 +1615,8 @@ namespace Talratix.Data.Core
                     {
                         if (t.Equals(typeof(Int16)) || t.Equals(typeof(Int32)) || t.Equals(typeof(Int64)))
                         {
-                            compareValue = GetInt(columnName);
+                            int? intValue = GetInt(columnName);
+                            compareValue = intValue.HasValue ? (object)Convert.ToInt64(intValue.Value) : null;
                         }
                         else
                         {
