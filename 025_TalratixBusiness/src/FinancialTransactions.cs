@@ -438,6 +438,7 @@ namespace Talratix.Business
                                 else
                                 {
                                     receiptNo = GetUniqueId("FIN_SYSTAB", "FIN_RECEIPT_NO");
+                                    this.receiptNo = receiptNo;
                                 }
                             }
                             else
@@ -661,6 +662,7 @@ namespace Talratix.Business
         //-----------------------------------------------------------------
         public bool CheckItemCharge(Borrower borrower, string itemBarcode, string currentUser, string locationCode)
         {
+            bool credited = false;
             decimal outstandingAmount = 0.00M;            
 
             Clear();
@@ -695,14 +697,13 @@ namespace Talratix.Business
                 if (outstandingAmount > 0.00M)
                 {
                     int creditId = 0;
-                    CreditTransaction(borrower, (int)this.Id, outstandingAmount, locationCode, currentUser, false,
+                    credited = CreditTransaction(borrower, (int)this.Id, outstandingAmount, locationCode, currentUser, false,
                                       out creditId, "** Was subsequently returned ** ", "RETURN");
                 }
             }
 
-            // The result counts the transactions list, which this method does not load, so it
-            // reflects whatever an earlier call left there.
-            return (this.transactions.Count > 0);
+            // The result tells whether a matching charge was found and credited.
+            return credited;
         }
         //-----------------------------------------------------------------
         private string GetBorrowerName(Borrower borrower)
