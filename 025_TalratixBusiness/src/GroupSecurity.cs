@@ -421,13 +421,13 @@ namespace Talratix.Business
 
                                 if (!giveFromGroup.Equals(fromGroup))
                                 {
-                                    permitLocations = this.GetLocationsForGroup(fromGroup) + ", " + this.GetLocationsForGroup(libGroup);
-                                    permitGroups = permitGroups + ", " + fromGroup;
+                                    permitLocations = this.GetLocationsForGroup(fromGroup);
+                                    permitGroups = fromGroup;
                                     
                                     giveFromGroup = fromGroup;
                                 }
 
-                                this.AddToMask(table, permission, permitLocations, permitGroups);
+                                this.AddToMask(table, permission, this.GetLocationList(table, permission) + ", " + permitLocations, this.GetGroupList(table, permission) + ", " + permitGroups);
                                 
                             } while (group.MoveNext());
                         }
@@ -557,7 +557,7 @@ namespace Talratix.Business
             LibraryLocations location = new LibraryLocations();
             location.ConnectionString = this.localConnectString;
             location.Where.Group.Value = libGroup;
-            location.Query.Load();
+            if (location.Query.Load())
             do
             {
                 if (sb.Length > 0)
