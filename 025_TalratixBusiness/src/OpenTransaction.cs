@@ -54,7 +54,7 @@ namespace Talratix.Business
                 if (!RecordExists(false, catID, eventId))
                 {
                     // An itemId of 0 marks a catalogue-level transaction, checked by catalogue Id
-                    // and event only.
+                    // and event among rows that carry no item.
                     addRecord = true;
                 }
             }
@@ -111,6 +111,7 @@ namespace Talratix.Business
             else
             {
                 Where.CatalogueID.Value = ID;
+                Where.StockItemID.Operator = WhereParameter.OperatorType.IsNull;
             }
 
             // Duplicates are judged only by Id and event; the target Id is not part of the check.
