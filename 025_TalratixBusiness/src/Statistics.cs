@@ -211,11 +211,10 @@ namespace Talratix.Business
                     this.borType = BuildField(Data._StatisticsCodes.ColumnNames.Borrower, String.Empty);
                     this.borGroup = BuildField(Data._StatisticsCodes.ColumnNames.Group, String.Empty);
                     this.borClass = BuildField(Data._StatisticsCodes.ColumnNames.BorrowerClass, String.Empty);
-                    // Suburb, ward and area are whatever the last borrower write on this instance
-                    // left, or blank if none.
-                    this.borSuburb = BuildField(Data._StatisticsCodes.ColumnNames.Suburb, suburb);
-                    this.borWard = BuildField(Data._StatisticsCodes.ColumnNames.Ward, ward);
-                    this.borArea = BuildField(Data._StatisticsCodes.ColumnNames.AreaCode, area);
+                    // Suburb, ward and area have no borrower to come from, so they are left blank.
+                    this.borSuburb = BuildField(Data._StatisticsCodes.ColumnNames.Suburb, String.Empty);
+                    this.borWard = BuildField(Data._StatisticsCodes.ColumnNames.Ward, String.Empty);
+                    this.borArea = BuildField(Data._StatisticsCodes.ColumnNames.AreaCode, String.Empty);
                     this.locationCode = BuildField(Data._StatisticsCodes.ColumnNames.Location, locationCode);
                     this.itemForm = BuildField(Data._StatisticsCodes.ColumnNames.Form, itemFormCode);
                     this.itemStatsCode = BuildField(Data._StatisticsCodes.ColumnNames.StockCode, itemStatsCode);
