@@ -12,7 +12,7 @@ namespace Talratix.SIP2 {
 		/// </summary>
 		public DecimalValueType(string value) {
 			try {
-				this.value = System.Convert.ToDecimal (value);
+				this.value = System.Convert.ToDecimal (value, System.Globalization.CultureInfo.InvariantCulture);
 				this.valueSet = true;
 			}
 			catch {
@@ -36,7 +36,7 @@ namespace Talratix.SIP2 {
 		/// </summary>
 		public override string ToString() {
 			if (this.valueSet)
-				return this.value.ToString();
+				return this.value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return string.Empty;
 		}
 	}
