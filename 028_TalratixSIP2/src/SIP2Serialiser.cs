@@ -373,12 +373,13 @@ namespace Talratix.SIP2
         }
 
         /// <summary>
-        /// Collects every delimiter-terminated occurrence without checking what precedes it, so
-        /// matches inside other values are also collected.
+        /// Collects every delimiter-terminated occurrence that is preceded by a delimiter or
+        /// starts straight after the fixed part; matches inside other values are skipped.
         /// </summary>
         public static object[] GetIdValues(string message, string id)
         {
             List<object> values = new List<object>();
+            int minFieldLength = GetFixedLength(message);
             int index = message.IndexOf(id);
             while (index >= 0)
             {
@@ -386,9 +387,16 @@ namespace Talratix.SIP2
                 if (nextDelimiterPosition > index)
                 {
                     string value = message.Substring(index + 2, nextDelimiterPosition - index - 2);
-                    // The next search starts at the delimiter so values are never overlapped.
-                    index = message.IndexOf(id, nextDelimiterPosition);
-                    values.Add(value);
+                    if (index.Equals(minFieldLength) || (index > 0 && message.Substring(index - 1, 1).Equals(fieldDelimiter)))
+                    {
+                        // The next search starts at the delimiter so values are never overlapped.
+                        index = message.IndexOf(id, nextDelimiterPosition);
+                        values.Add(value);
+                    }
+                    else
+                    {
+                        index = message.IndexOf(id, index + 1);
+                    }
                 }
                 else
                 {
@@ -519,10 +527,9 @@ namespace Talratix.SIP2
                 checkSumInt += c;
             }
             checkSumInt = checkSumInt & 0xFFFF;
-            checkSumInt = 0x10000 - checkSumInt;
-            // The hex is not zero-padded, so a small result gives fewer than four digits, and a
-            // low-16-bit sum of zero gives "10000".
-            checkSum = String.Format("{0:X}", checkSumInt);
+            checkSumInt = (0x10000 - checkSumInt) & 0xFFFF;
+            // The hex is zero-padded to four digits, and a low-16-bit sum of zero gives "0000".
+            checkSum = String.Format("{0:X4}", checkSumInt);
             return checkSum;
         }
 
