@@ -3527,7 +3527,7 @@ namespace Talratix.Data
 
 		/// <summary>
 		/// Describes, for each code column, the lookup table and columns that hold its
-		/// descriptions. Only the keys shown here exist in these maps.
+		/// descriptions.
 		/// </summary>
 		public class _LoanParametersByFormCodes
 		{
@@ -3535,21 +3535,21 @@ namespace Talratix.Data
             {
                 get
                 {
-                    return new Dictionary<string, string>{{ "Db", "LOCAL" }, { "Table", "BorrowerTypes" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "BOR_TYPES" }};
+                    return new Dictionary<string, string>{{ "Db", "LOCAL" }, { "Table", "BorrowerTypes" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "BOR_TYPES" }, { "ColumnDb", "BT_TYPE" }, { "ColumnDescDb", "BT_NAME" }};
                 }
             }
             public static Dictionary<string, string> LocationCode
             {
                 get
                 {
-                    return new Dictionary<string, string>{{ "Db", "LOCAL" }, { "Table", "LibraryLocations" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "LIB_LOCATIONS" }};
+                    return new Dictionary<string, string>{{ "Db", "LOCAL" }, { "Table", "LibraryLocations" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "LIB_LOCATIONS" }, { "ColumnDb", "LL_CODE" }, { "ColumnDescDb", "LL_NAME" }};
                 }
             }
             public static Dictionary<string, string> FormCode
             {
                 get
                 {
-                    return new Dictionary<string, string>{{ "Db", "LOCAL" }, { "Table", "StockitemForms" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "STK_FORMS" }};
+                    return new Dictionary<string, string>{{ "Db", "LOCAL" }, { "Table", "StockitemForms" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "STK_FORMS" }, { "ColumnDb", "STK_FORM" }, { "ColumnDescDb", "STK_FORM_DESC" }};
                 }
             }
 		}
