@@ -21,7 +21,12 @@ namespace Talratix.Data
 			base.ConnectionString = connectionString;
 			
 			// Query text is built by concatenating the table and key column names, so both must be
-			// plain identifiers; the rows come back ordered by the key column.
+			// plain identifiers; otherwise the empty lookup comes back without a query. The rows
+			// come back ordered by the key column.
+			if(!IsIdentifier(base.Table) || !IsIdentifier(keyColumn))
+			{
+				return lookup;
+			}
 			if(base.Query.LoadFromSql("Select * from " + base.Table + " order by " + keyColumn))
 			{
 				// Equal columns mean the key alone is displayed.
@@ -36,6 +41,11 @@ namespace Talratix.Data
             }			
 			
 			return lookup;
+		}
+
+		private static bool IsIdentifier(string name)
+		{
+			return !String.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
 		}
 	}
 }
