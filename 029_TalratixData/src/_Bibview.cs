@@ -1432,17 +1432,16 @@ namespace Talratix.Data
 										// loop.
 										colName = colDesc.Remove(colDesc.Length - 4);
 										// Any failure here falls back to copying the raw value.
-										// That covers a non-string source column, where the cast
-										// throws, and a code that has no entry in the dictionary,
+										// That covers a code that has no entry in the dictionary,
 										// where the indexer throws KeyNotFoundException.
 										try
 										{
-											colCode = (System.String)row[colName];
+											colCode = row[colName].ToString();
 											row[colDesc] = col.Codes[colCode];
 										}
 										catch
 										{
-											// Most likely this is because the column is a number not a string
+											// Most likely this is because the code has no entry in the dictionary
 											row[colDesc] = row[colName];
 										}
 										
