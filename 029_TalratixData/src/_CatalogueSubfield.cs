@@ -1187,13 +1187,13 @@ namespace Talratix.Data
                                         // the renaming loop above has already applied.
                                         colName = colDesc.Remove(colDesc.Length - 4);
 
-                                        // A null or DBNull value, a non-string value, or a code
-                                        // missing from the lookup all throw here. In each case the
+                                        // A null or DBNull value, or a code missing from the
+                                        // lookup, throws here. In each case the
                                         // description falls back to the raw value, so one bad row
                                         // does not stop the rest.
                                         try
                                         {
-                                            colValue = (string)row[colName];
+                                            colValue = Convert.ToString(row[colName]);
                                             row[colDesc] = cv.Codes[colValue];
                                         }
                                         catch
