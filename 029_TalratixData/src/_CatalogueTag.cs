@@ -510,13 +510,13 @@ namespace Talratix.Data
 											// the last 4 characters leaves "TagNumber", which is
 											// the source code column.
 											name = colDesc.Remove(colDesc.Length - 4);
-											// If the code is not a string or is missing from the
-											// lookup, the description falls back to the raw code
+											// If the code is missing from the lookup, the
+											// description falls back to the raw code
 											// value, so the row is never left blank because of a
 											// failed lookup.
 											try
 											{
-												dbCode = (string)row[name];
+												dbCode = Convert.ToString(row[name]);
 												row[colDesc] = vals.Codes[dbCode];
 											}
 											catch (Exception ex)
