@@ -46,8 +46,7 @@ namespace Talratix.Data
         }
 
         /// <summary>
-        /// Accepts only non-empty names made of letters, digits, and the characters _ . $ # [ ] "
-        /// or space.
+        /// Accepts only non-empty names made of letters, digits, and the characters _ . $ # [ ] ".
         /// </summary>
         private static bool IsSafeIdentifier(string name)
         {
@@ -58,7 +57,7 @@ namespace Talratix.Data
             foreach (char c in name)
             {
                 if (!char.IsLetterOrDigit(c) && c != '_' && c != '.' && c != '$' && c != '#'
-                    && c != '[' && c != ']' && c != '"' && c != ' ')
+                    && c != '[' && c != ']' && c != '"')
                 {
                     return false;
                 }
