@@ -17,7 +17,12 @@ namespace Talratix.Data
             Dictionary<object, object> lookup = new Dictionary<object, object>();
             base.ConnectionString = connectionString;
             // Table and keyColumn are joined straight into the SQL text, so both must be plain
-            // identifiers; keyColumn also fixes the row order of the lookup.
+            // identifiers, else the empty lookup is returned; keyColumn also fixes the row order
+            // of the lookup.
+            if (!IsIdentifier(base.Table) || !IsIdentifier(keyColumn))
+            {
+                return lookup;
+            }
             if (base.Query.LoadFromSql("Select * from " + base.Table + " order by " + keyColumn, new object[0]))
             {
                 // Case-sensitive comparison; "Code" and "CODE" take the key-and-value branch.
@@ -31,6 +36,11 @@ namespace Talratix.Data
                 }
             }
             return lookup;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }
