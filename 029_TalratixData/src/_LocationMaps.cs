@@ -989,6 +989,8 @@ namespace Talratix.Data
                     codeColumn.Add("Column", "Code");
                     codeColumn.Add("ColumnDesc", "Name");
                     codeColumn.Add("TableDb", "LIB_LOCATIONS");
+                    codeColumn.Add("ColumnDb", "LL_CODE");
+                    codeColumn.Add("ColumnDescDb", "LL_NAME");
 
                     return codeColumn;
                 }
