@@ -1158,7 +1158,9 @@ namespace Talratix.Data
 											{"Table","LibraryLocations"},
 											{"Column","Code"}, 
 											{"ColumnDesc","Name"}, 
-											{"TableDb","LIB_LOCATIONS"}
+											{"TableDb","LIB_LOCATIONS"},
+											{"ColumnDb","LL_CODE"},
+											{"ColumnDescDb","LL_NAME"}
 										};
 
                 }
