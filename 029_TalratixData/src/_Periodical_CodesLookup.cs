@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Oracle.ManagedDataAccess.Client;
 using Talratix.Data.Core;
 
@@ -22,8 +23,12 @@ namespace Talratix.Data
 
             this.ConnectionString = connectionString;
             
-            // The table and key column are joined into the SQL text as given, so both must be
-            // valid identifiers; a failed load skips the lookup and returns the empty dictionary.
+            // The table and key column are joined into the SQL text as given, so both are checked
+            // to be valid identifiers; a rejected name or a failed load skips the lookup and returns the empty dictionary.
+            if (!IsPlainIdentifier(this.Table) || !IsPlainIdentifier(keyColumn))
+            {
+                return Result;
+            }
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn + ""))
             {
                 // Equal columns show the key alongside the value, since value alone would just
@@ -37,6 +42,11 @@ namespace Talratix.Data
             }
 
             return Result;
+        }
+
+        private static bool IsPlainIdentifier(string name)
+        {
+            return name != null && Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }
