@@ -496,12 +496,12 @@ namespace Talratix.Data
 										codeColumn = colDesc.Remove(colDesc.Length - 4);
 										try
 										{
-											// The code is read as a string. If the cast throws
-											// (for example on a non-string or DBNull value) or the
-											// key is missing from the codes, the catch copies the
+											// The code is converted to its string form. If the key
+											// is missing from the codes (for example for a DBNull
+											// value), the catch copies the
 											// raw code into the description column instead, so the
 											// row keeps a value.
-											codeKey = (string)dr[codeColumn];
+											codeKey = Convert.ToString(dr[codeColumn]);
 											dr[colDesc] = code.Codes[codeKey];
 										}
 										catch
