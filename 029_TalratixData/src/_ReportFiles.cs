@@ -384,11 +384,11 @@ namespace Talratix.Data
                                         string val = string.Empty;
                                         try
                                         {
-                                            // The cell is cast to string and used as the lookup
-                                            // key. A null or DBNull cell, a non-string value or a
-                                            // code missing from the map throws, and the catch
-                                            // below handles all of these.
-                                            val = (string)row[colBase];
+                                            // The cell is converted to its text and used as the
+                                            // lookup key. A code missing from the map, such as the
+                                            // empty text of a DBNull cell, throws, and the catch
+                                            // below handles it.
+                                            val = row[colBase].ToString();
                                             row[colDesc] = valCol.Codes[val];
                                         }
                                         catch
