@@ -1208,11 +1208,11 @@ namespace Talratix.Data
 										keyCode = colDesc.Remove(colDesc.Length - 4);
 										try
 										{
-											// When the value is not a string, or the code is
-											// missing from the lookup, the exception is caught and
+											// When the code is missing from the lookup, the
+											// exception is caught and
 											// the raw code is copied into the description column,
 											// so the cell is never left empty.
-											code = (string)row[keyCode];
+											code = row[keyCode].ToString();
 											row[colDesc] = codeValues.Codes[code];
 										}
 										catch
