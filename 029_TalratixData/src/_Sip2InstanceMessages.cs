@@ -632,16 +632,16 @@ namespace Talratix.Data
                                         // gives back "MESSAGENUMBER".
                                         colName = colDesc.Remove(colDesc.Length - 4);
 
-                                        // A cast failure happens when the value is not a string,
-                                        // such as an integer or DBNull. A missing key throws
-                                        // KeyNotFoundException. Both cases fall back to copying
+                                        // The source value is read as text, so integers match
+                                        // their code keys. A missing key, including DBNull,
+                                        // throws KeyNotFoundException and falls back to copying
                                         // the raw source value into the description column.
                                         try
                                         {
-                                            colValue = (String)dr[colName];
+                                            colValue = Convert.ToString(dr[colName]);
                                             dr[colDesc] = cv.Codes[colValue];
                                         }
-                                        catch 
+                                        catch (KeyNotFoundException)
                                         {
                                             dr[colDesc] = dr[colName];
                                         }
