@@ -403,11 +403,10 @@ namespace Talratix.Data
                                         getCol = colDesc.Remove(colDesc.Length - 4);
                                         try
                                         {
-                                            // The cast assumes a string code. A non-string or
-                                            // DBNull value, or a code with no description, throws,
-                                            // and the catch copies the raw code into the
-                                            // description instead.
-                                            value = (string)r[getCol];
+                                            // The code is read as text, whatever its column type.
+                                            // A code with no description throws, and the catch
+                                            // copies the raw code into the description instead.
+                                            value = Convert.ToString(r[getCol]);
                                             r[colDesc] = cvs.Codes[value];
                                         }
                                         catch
