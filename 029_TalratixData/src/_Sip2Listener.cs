@@ -894,10 +894,10 @@ namespace Talratix.Data
 									string codeColumn = colDesc.Remove(colDesc.Length - 4);
 									try
 									{
-										// The cast and the dictionary lookup both throw when the
-										// value is not a string, is DBNull, or is missing from the
-										// code table.
-										string code = (string)row[codeColumn];
+										// The code is read as text; the dictionary lookup throws
+										// when it is missing from the code table (a DBNull value
+										// reads as an empty string).
+										string code = row[codeColumn].ToString();
 										row[colDesc] = values.Codes[code];
 									}
 									catch
