@@ -1244,7 +1244,7 @@ namespace Talratix.Data
                 {
 					// Describes where StatsLocCode codes come from: the LibraryLocations table in
 					// the LOCAL database, with Code as the key and Name as the description.
-					return new Dictionary<string, string>() { {"Db", "LOCAL"}, {"Table", "LibraryLocations"}, {"Column", "Code"}, {"ColumnDesc", "Name"}, {"TableDb", "LIB_LOCATIONS"} }; 
+					return new Dictionary<string, string>() { {"Db", "LOCAL"}, {"Table", "LibraryLocations"}, {"Column", "Code"}, {"ColumnDesc", "Name"}, {"TableDb", "LIB_LOCATIONS"}, {"ColumnDb", "LL_CODE"}, {"ColumnDescDb", "LL_NAME"} }; 
 				}
 			}
 		}
