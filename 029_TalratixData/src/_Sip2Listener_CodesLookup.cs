@@ -20,8 +20,9 @@ namespace Talratix.Data
             Dictionary<Object, Object> result = new Dictionary<Object, Object>();
             ConnectionString = connectionString;
             // Rows come back ordered by the key column, so the lookup is built in key order; if
-            // loading fails, the empty dictionary is returned.
-            if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn))
+            // a name is not a plain identifier or loading fails, the empty dictionary is returned.
+            if (IsPlainIdentifier(Table) && IsPlainIdentifier(keyColumn) &&
+                Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn))
             {
             // Equal key and value columns would show the same text twice, so only the value is
             // displayed.
@@ -31,6 +32,12 @@ namespace Talratix.Data
                 result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
             }
             return result;
+        }
+
+        private static bool IsPlainIdentifier(String name)
+        {
+            return !String.IsNullOrEmpty(name) &&
+                name.All(c => Char.IsLetterOrDigit(c) || c == '_' || c == '.' || c == '[' || c == ']' || c == '$' || c == '#');
         }
 
         #endregion
