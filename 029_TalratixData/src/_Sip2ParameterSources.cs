@@ -358,12 +358,12 @@ namespace Talratix.Data
                                         // the source column, e.g. "InstanceIDDesc" becomes
                                         // "InstanceID".
                                         compareCol = colDesc.Remove(colDesc.Length - 4);
-                                        // A row whose code has no entry in the lookup, or whose
-                                        // value is not a string, falls into the catch and shows
-                                        // its raw value in the description column instead.
+                                        // A row whose code has no entry in the lookup falls into
+                                        // the catch and shows its raw value in the description
+                                        // column instead.
                                         try
                                         {
-                                            oldVal = (string)row[compareCol];
+                                            oldVal = Convert.ToString(row[compareCol]);
                                             row[colDesc] = tempCodeVals.Codes[oldVal];
                                         }
                                         catch
