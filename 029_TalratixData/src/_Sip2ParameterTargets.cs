@@ -377,13 +377,12 @@ namespace Talratix.Data
                                         // source column, e.g. "InstanceIDDesc" becomes
                                         // "InstanceID".
                                         name = colDesc.Remove((colDesc.Length - 4));
-                                        // If the string cast fails (for example on DBNull or a
-                                        // non-string value) or the code is not in the lookup, the
-                                        // catch copies the raw value into the description column,
-                                        // so a row always gets some value.
+                                        // If the code is not in the lookup (for example on
+                                        // DBNull), the catch copies the raw value into the
+                                        // description column, so a row always gets some value.
                                         try
                                         {
-                                            codeVal = (string)r[name];
+                                            codeVal = Convert.ToString(r[name]);
                                             r[colDesc] = cod.Codes[codeVal];
                                         }
                                         catch
