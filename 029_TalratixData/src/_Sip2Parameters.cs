@@ -1519,11 +1519,11 @@ namespace Talratix.Data
                                         value = colDesc.Remove(colDesc.Length - 4);
                                         try
                                         {
-                                            // The value is cast to string before the lookup. If
-                                            // the cast fails, or the key is not in the codes, the
-                                            // catch below copies the raw value into the
-                                            // description column instead.
-                                            colKey = (string)row[value];
+                                            // The value is converted to string before the lookup.
+                                            // If the key is not in the codes, the catch below
+                                            // copies the raw value into the description column
+                                            // instead.
+                                            colKey = Convert.ToString(row[value]);
                                             row[colDesc] = found.Codes[colKey];
                                         }
                                         catch
