@@ -1173,6 +1173,8 @@ namespace Talratix.Data
                         {"Column", "Code"},
                         {"ColumnDesc", "Name"},
                         {"TableDb", "STK_FORMS"},
+                        {"ColumnDb", "STK_FORM"},
+                        {"ColumnDescDb", "STK_FORM_DESC"},
                     };
                 
                 }
