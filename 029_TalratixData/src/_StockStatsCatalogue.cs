@@ -1541,9 +1541,9 @@ namespace Talratix.Data
                 get
                 {
                     // The keys describe where the descriptions live: the database, the friendly
-                    // table, the code and description columns, and "TableDb" for the physical
-                    // table name.
-                    return new System.Collections.Generic.Dictionary<string, string> { { "Db", TalratixDatabase.LOCAL.ToString() }, { "Table", "StockitemStatsCodes" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "STK_CODES" } };
+                    // table, the code and description columns, and "TableDb", "ColumnDb" and
+                    // "ColumnDescDb" for the physical names.
+                    return new System.Collections.Generic.Dictionary<string, string> { { "Db", TalratixDatabase.LOCAL.ToString() }, { "Table", "StockitemStatsCodes" }, { "Column", "Code" }, { "ColumnDesc", "Name" }, { "TableDb", "STK_CODES" }, { "ColumnDb", "STK_CODE" }, { "ColumnDescDb", "STK_CODE_DESC" } };
                 }
             }         
             
