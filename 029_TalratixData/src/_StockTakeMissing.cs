@@ -926,9 +926,9 @@ namespace Talratix.Data
             
             public static OracleParameter StockitemBarcode
             {
-                // The barcode is bound as Oracle Raw, size 25, while the OLE DB side uses VarWChar
-                // of the same size.
-                get { return new OracleParameter("@STK_ITEM_NO", OracleDbType.Raw, 25); } 
+                // The barcode is bound as Oracle NVarchar2, size 25, as the OLE DB side uses
+                // VarWChar of the same size.
+                get { return new OracleParameter("@STK_ITEM_NO", OracleDbType.NVarchar2, 25); } 
             }
         }
         #endregion
