@@ -131,8 +131,8 @@ namespace VELTARIX.OPEN.Utilities
                     }
                 }
 
-                //Enable BackendService Exceptions
-                Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+                //Keep BackendService exception details out of faults
+                Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = false;
 
             }
             catch (Exception e)
