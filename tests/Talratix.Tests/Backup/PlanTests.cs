@@ -129,6 +129,20 @@ namespace Talratix.Tests.Backup
             Assert.Contains("\"BKStats\"", log);
         }
 
+        [Fact]
+        public void PlanFormSavesLogBackupsOffAsStored()
+        {
+            Plan plan = BackupPlan("BKLib");
+            plan.FreeDiskSpace = 5;
+            using (RensaVik.FormPlan form = new RensaVik.FormPlan(plan, BackupConfig(), plan.LogPath))
+            {
+                form.Show();
+                ((System.Windows.Forms.Button)form.Controls.Find("buttonOK", true)[0]).PerformClick();
+
+                Assert.False(form.AppPlan.BackupLog);
+            }
+        }
+
         // A plan backing up into the test folder and logging beside a config file there (the path
         // holds a backslash, as the programs' config paths do).
         private Plan BackupPlan(params string[] databases)
