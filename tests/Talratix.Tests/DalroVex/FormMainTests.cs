@@ -127,6 +127,45 @@ namespace Talratix.Tests.DalroVex
         }
 
         [Fact]
+        public void DeletingTheSystemOfTheSip2ServerIsRefused()
+        {
+            string path = CopyRunConfig(config =>
+            {
+                config.AddSystem(new TalratixSystem { Prefix = "XX", Description = "Used by SIP2" });
+                config.Sip2ServerConfig.Prefix = "XX";
+            });
+            try
+            {
+                using (FormMain form = StartedOn(path))
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer())
+                {
+                    // The refusal is a message box; it is closed as a user would.
+                    closer.Interval = 100;
+                    closer.Tick += (sender, e) =>
+                    {
+                        foreach (Form other in new ArrayList(Application.OpenForms))
+                        {
+                            if (other != form)
+                                other.Close();
+                        }
+                    };
+                    closer.Start();
+                    DataGridView grid = Find<DataGridView>(form, "gridSystems");
+                    grid.CurrentCell = grid.Rows[2].Cells[0];
+                    Find<Button>(form, "buttonDeleteSystem").PerformClick();
+                }
+
+                Config saved = new Config();
+                Assert.True(saved.LoadRemote(path));
+                Assert.NotNull(saved.GetSystem("XX"));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void EditingAnOracleSystemKeepsItOracle()
         {
             Config config = new Config();
