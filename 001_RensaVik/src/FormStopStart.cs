@@ -50,7 +50,7 @@ namespace RensaVik
 
 			// A false result with no e.Error means Execute caught the exception and logged it
 			// itself, so only a general message is shown.
-			if (!(bool)e.Result)
+			if (e.Error != null || !(bool)e.Result)
 			{
 				if (e.Error != null)
 				{
