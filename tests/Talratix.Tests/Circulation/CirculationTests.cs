@@ -110,6 +110,25 @@ namespace Talratix.Tests.Circulation
         }
 
         [Fact]
+        public void LoanOfALinkedItemClearsTheItemMemosOfEveryItemInTheSet()
+        {
+            AddBorrower("CTB118", 9319, "CTOK");
+            AddItem("CTI118", 9319, "Y", null, Today);
+            AddItem("CTI119", 9320, "Y", null, Today);
+            TestDb.Execute("update STK_ITEM set STK_RELATED_NO = 9319 where STK_ITEM_NO = 'CTI119'");
+            TestDb.Execute("delete from BOR_MEMOS where BM_STK_ITEM_NO in ('CTI118', 'CTI119')");
+            TestDb.Execute("insert into BOR_MEMOS (BM_UNIQUE_NO, BM_BOR_BAR_NO, BM_STK_ITEM_NO, BM_TYPE, BM_DATA) values " +
+                "('CTM118', 'CTB118', 'CTI118', 'NOTE', 'a'), ('CTM119', 'CTB118', 'CTI119', 'NOTE', 'b')");
+
+            string message;
+            bool renewal;
+            Assert.True(new Issue(LoadParams()).CreateIssue("CTB118", "CTI119", null, out message, out renewal), message);
+
+            Assert.Equal("Y", LoadItem("CTI118").IsOnLoan);
+            Assert.Equal(0, LoadMemos("CTB118").RowCount);
+        }
+
+        [Fact]
         public void LoanToABarredBorrowerIsRefused()
         {
             AddBorrower("CTB101", 9302, "CTBAN");
