@@ -186,6 +186,35 @@ namespace Talratix.Tests.Circulation
         }
 
         [Fact]
+        public void RenewalOfAnItemWithALoanTypeRunsItsLoanPeriod()
+        {
+            TestDb.Execute("delete from STK_LOAN_TYPES where STL_LOAN_TYPE = 'CTW'");
+            TestDb.Execute("insert into STK_LOAN_TYPES (STL_LOAN_TYPE, STL_LOAN_DESC, STL_DEFAULT_DAYS, STL_ALLOW_RENEW, STL_TIMES_RENEW, " +
+                "STL_NEVER_FOR_LOAN, STL_OVERNIGHT_ONLY) values ('CTW', 'Week loan', 7, 'Y', 2, 'N', 'N')");
+            AddBorrower("CTB119", 9321, "CTOK");
+            AddItem("CTI120", 9321, "Y", "CTB119", Today.AddDays(3));
+            TestDb.Execute("update STK_ITEM set STK_LOAN_TYPE = 'CTW' where STK_ITEM_NO = 'CTI120'");
+
+            string message;
+            Assert.True(new Issue(LoadParams()).Renew("CTB119", "CTI120", out message), message);
+
+            Assert.Equal(Today.AddDays(7), LoadItem("CTI120").DateDue);
+        }
+
+        [Fact]
+        public void RenewAllOfABorrowerWithoutLoansRenewsNothing()
+        {
+            AddBorrower("CTB120", 9322, "CTOK");
+            Issue issue = new Issue(LoadParams());
+
+            string message;
+            Assert.True(issue.RenewAll("CTB120", out message), message);
+
+            Assert.Empty(issue.RenewedItems);
+            Assert.Empty(issue.UnRenewedItems);
+        }
+
+        [Fact]
         public void RenewalPastTheRenewLimitIsRefused()
         {
             AddBorrower("CTB107", 9308, "CTOK");
