@@ -34,6 +34,7 @@ namespace Talratix.Tests.Circulation
             TestDb.Execute("insert into LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) values ('CTL', 'INST_MEMO_RESERVE', 'Y'), ('CTL', 'INST_MEMO_RETURN', 'Y')");
             TestDb.Execute("delete from CALENDAR where LL_CODE = 'CTL'");
             TestDb.Execute("insert into CALENDAR (LL_CODE, CA_DESC, CA_INVALID_DATE) values ('CTL', 'Closed', :1)", Today.AddDays(14));
+            TestDb.Execute("delete from LOC_HOURS where LH_LOCATION = 'CTL'");
         }
 
         private static CircParams LoadParams()
@@ -327,6 +328,22 @@ namespace Talratix.Tests.Circulation
             Assert.Equal("CTI113", item.BorrowerBarcode);
             FinancialTransactions fines = new FinancialTransactions(false, TestDb.ConnectionString);
             Assert.Equal(1.50M, fines.GetOutstandingBalance("CTB113"));
+        }
+
+        [Fact]
+        public void ReturnOfAnOverdueItemIsNotFinedForAClosedWeekday()
+        {
+            AddBorrower("CTB121", 9323, "CTOK");
+            AddItem("CTI121", 9323, "Y", "CTB121", Today.AddDays(-3));
+            TestDb.Execute("insert into LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) values ('CTL', 'CLDR_CLOSED_DAYS', :1), ('CTL', 'FINE_CLOSED_DAYS', 'N')",
+                ((int)Today.AddDays(-1).DayOfWeek).ToString());
+            TestDb.Execute("insert into LOC_HOURS (LH_LOCATION, LH_DAY, LH_OPEN_HOUR, LH_OPEN_MINUTE, LH_CLOSE_HOUR, LH_CLOSE_MINUTE) values ('CTL', 'MONDAY', 9, 0, 17, 0)");
+
+            bool onLoan, onReserve;
+            string message;
+            Assert.True(new Return(LoadParams()).ProcessReturn("CTI121", false, null, out onLoan, out onReserve, out message));
+
+            Assert.Equal(1.00M, new FinancialTransactions(false, TestDb.ConnectionString).GetOutstandingBalance("CTB121"));
         }
 
         [Fact]
