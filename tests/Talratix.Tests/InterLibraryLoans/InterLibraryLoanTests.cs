@@ -81,6 +81,62 @@ namespace Talratix.Tests.InterLibraryLoans
             Assert.Equal("ILB100", reservation.BorrowerBarcode);
         }
 
+        private static InterLibraryLoanRecord NewRequest(string borrowerBarcode)
+        {
+            string reference = Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            InterLibraryLoanRecord request = NewRecord();
+            request.Title = "Orlando " + reference;
+            request.ExternalReference = reference;
+            request.BorrowerBarcode = borrowerBarcode;
+            request.SupplyingLibrary1 = "NLA";
+            request.RequestingLibrary = "ILLA";
+            request.CollectionLocation = "ILLB";
+            return request;
+        }
+
+        [Fact]
+        public void RequestKeepsItsChosenFormCodeThroughAnUpdate()
+        {
+            TestDb.Execute("delete from STK_FORMS where STK_FORM = 'ILF'");
+            TestDb.Execute("insert into STK_FORMS (STK_FORM, STK_FORM_DESC, STK_FLOATING, STK_ALLOW_LOAN) values ('ILF', 'Ill film', 'N', 'Y')");
+            InterLibraryLoanRecord request = NewRequest("");
+            request.FormCode = "ILF";
+            string error;
+            Assert.True(request.CreateRecords(out error), error);
+            Stockitem item = new Stockitem { ConnectionString = TestDb.ConnectionString };
+            Assert.True(item.LoadByBarcode(request.ItemBarcode, out error), error);
+            Assert.Equal("ILF", item.FormCode);
+
+            InterLibraryLoanRecord update = NewRecord();
+            Assert.True(update.LoadRecords(request.ItemBarcode, out error), error);
+            update.SupplyingLibrary2 = "SLA";
+            Assert.True(update.UpdateRecords(out error), error);
+
+            Assert.True(item.LoadByBarcode(request.ItemBarcode, out error), error);
+            Assert.Equal("ILF", item.FormCode);
+            StockitemILL ill = new StockitemILL { ConnectionString = TestDb.ConnectionString };
+            Assert.True(ill.LoadByItemBarcode(request.ItemBarcode, out error), error);
+            Assert.Equal("SLA", ill.Supplier2Code);
+        }
+
+        [Fact]
+        public void UpdateOfARequestWithItsBorrowerSavesTheNewSupplier()
+        {
+            InterLibraryLoanRecord request = NewRequest("ILB100");
+            string error;
+            Assert.True(request.CreateRecords(out error), error);
+
+            InterLibraryLoanRecord update = NewRecord();
+            Assert.True(update.LoadRecords(request.ItemBarcode, out error), error);
+            update.SupplyingLibrary2 = "SLA";
+            Assert.True(update.UpdateRecords(out error), error);
+
+            StockitemILL ill = new StockitemILL { ConnectionString = TestDb.ConnectionString };
+            Assert.True(ill.LoadByItemBarcode(request.ItemBarcode, out error), error);
+            Assert.Equal("ILB100", ill.BorrowerBarcode);
+            Assert.Equal("SLA", ill.Supplier2Code);
+        }
+
         [Fact]
         public void RequestWithoutATitleIsRefused()
         {
