@@ -96,6 +96,22 @@ namespace Talratix.Tests.Business
         }
 
         [Fact]
+        public void CreditsOfOneReceiptedPaymentShareItsReceiptNumber()
+        {
+            Borrower borrower = AddBorrower(FinBarcode);
+            TestDb.Execute("delete from FIN_TRANSACTIONS where FIN_BOR = :1", FinBarcode);
+            FinancialTransactions fin = new FinancialTransactions(false, TestDb.ConnectionString);
+            fin.InsertTransaction("OVERDUE", "T025A", "late", "tester", 3.00M, borrower, "T025ITEM", "A title");
+            fin.InsertTransaction("OVERDUE", "T025A", "late", "tester", 2.00M, borrower, "T025ITEM", "A title");
+
+            Assert.True(fin.CreditTransactions(borrower, 5.00M, "T025A", "tester", true));
+
+            Assert.True(fin.ReceiptNo > 0);
+            Assert.True(fin.GetAllTransactions(FinBarcode));
+            Assert.All(fin.Transactions, t => Assert.Equal(fin.ReceiptNo, t.ReceiptNo));
+        }
+
+        [Fact]
         public void CodeCacheNamesComeFromTheCodeTable()
         {
             TestDb.Execute("delete from BOR_TYPES where BT_TYPE = 'T25'");
