@@ -147,5 +147,24 @@ namespace Talratix.Tests.Business
             Assert.True(super.IsSuperGroup);
             Assert.True(super.CheckPermission(GroupSecurityTableType.Item, GroupSecurityPermissionType.Renew, "T025L3"));
         }
+
+        [Fact]
+        public void GroupSecurityJoinsEachGivingGroupToItsOwn()
+        {
+            TestDb.Execute("delete from LIB_LOCATIONS where LL_CODE like 'T025M%'");
+            TestDb.Execute("insert into LIB_LOCATIONS (LL_CODE, LL_GROUP) values ('T025M1', 'G025D'), ('T025M2', 'G025E'), ('T025M3', 'G025F')");
+            TestDb.Execute("delete from LIB_GROUP_PERMITS where LGP_GIVETO_GROUP = 'G025D'");
+            TestDb.Execute("insert into LIB_GROUP_PERMITS (LGP_GIVEFROM_GROUP, LGP_GIVETO_GROUP, LGP_TABLE, LGP_ACTION) values " +
+                "('G025E', 'G025D', 'I', 'L'), ('G025F', 'G025D', 'I', 'L'), ('G025E', 'G025D', 'I', 'R')");
+            TestDb.Execute("delete from LIB_OPTIONS where LO_CODE in ('LIB_GROUP_RESTRICT', 'LIB_GROUP_SUPER')");
+            TestDb.Execute("insert into LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) values ('DEFAULT', 'LIB_GROUP_RESTRICT', 'Y')");
+            GroupSecurity security = new GroupSecurity(TestDb.ConnectionString, TestDb.ConnectionString);
+
+            Assert.True(security.Load("T025M1"));
+            Assert.True(security.CheckPermission(GroupSecurityTableType.Item, GroupSecurityPermissionType.Loan, "T025M2"));
+            Assert.True(security.CheckPermission(GroupSecurityTableType.Item, GroupSecurityPermissionType.Loan, "T025M3"));
+            Assert.True(security.CheckPermissionGroup(GroupSecurityTableType.Item, GroupSecurityPermissionType.Loan, "G025D"));
+            Assert.False(security.CheckPermissionGroup(GroupSecurityTableType.Item, GroupSecurityPermissionType.Renew, "G025F"));
+        }
     }
 }
