@@ -166,5 +166,21 @@ namespace Talratix.Tests.Business
             Assert.True(security.CheckPermissionGroup(GroupSecurityTableType.Item, GroupSecurityPermissionType.Loan, "G025D"));
             Assert.False(security.CheckPermissionGroup(GroupSecurityTableType.Item, GroupSecurityPermissionType.Renew, "G025F"));
         }
+
+        [Fact]
+        public void OpenTransactionRecordsTheCatalogueBesideItsItem()
+        {
+            TestDb.Execute("delete from OPEN_TRANSACTION where CATALOGUEID = 9025");
+            OpenTransaction open = new OpenTransaction(TestDb.ConnectionString);
+
+            open.WriteTransaction(1, 9025, 9026, 2);
+            open.WriteTransaction(1, 9025, 0, 2);
+            open.WriteTransaction(1, 9025, 0, 2);
+
+            open.Clear();
+            open.Where.CatalogueID.Value = 9025;
+            Assert.True(open.Query.Load());
+            Assert.Equal(2, open.RowCount);
+        }
     }
 }
