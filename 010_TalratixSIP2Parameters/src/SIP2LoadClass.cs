@@ -942,7 +942,7 @@ namespace Talratix.SIP2.Parameters
                     {
                         // Empty or non-numeric amounts become 0, and a zero amount makes the
                         // payment fail below.
-                        feeAmt = Convert.ToDecimal(GetFieldValueFromName(request, "FeeAmount"));
+                        feeAmt = Convert.ToDecimal(GetFieldValueFromName(request, "FeeAmount"), System.Globalization.CultureInfo.InvariantCulture);
                     }
                     catch (Exception x)
                     {
@@ -1609,7 +1609,7 @@ namespace Talratix.SIP2.Parameters
                                         {
                                          //Checkout/Renew response
                                             if (result)
-                                                retVal = issue.Charge.ToString();
+                                                retVal = issue.Charge.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                         }
 
                                         else
@@ -2235,27 +2235,27 @@ namespace Talratix.SIP2.Parameters
                                         {
                                             case DatabaseTable.Borrower:
                                                 amtDec = (decimal)borrower.GetColumnData(dbColName);
-                                                value = amtDec.ToString();
+                                                value = amtDec.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                                 break;
 
                                             case DatabaseTable.Stockitem:
                                                 amtDec = (decimal)stockitem.GetColumnData(dbColName);
-                                                value = amtDec.ToString();
+                                                value = amtDec.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                                 break;
 
                                             case DatabaseTable.ItemsOnLoan:
                                                 amtDec = (decimal)issue.ItemsOnLoan.GetColumnData(dbColName);
-                                                value = amtDec.ToString();
+                                                value = amtDec.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                                 break;
 
                                             case DatabaseTable.Reservation:
                                                 amtDec = (decimal)reserve.ItemsOnReserve.GetColumnData(dbColName);
-                                                value = amtDec.ToString();
+                                                value = amtDec.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                                 break;
 
                                             case DatabaseTable.FinancialTransactions:
                                                 amtDec = (decimal)property.GetValue(sourceObject, null);
-                                                value = amtDec.ToString();
+                                                value = amtDec.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                                 break;
                                         }
                                     }
