@@ -73,5 +73,42 @@ namespace Talratix.Tests.MTServer
             Assert.Contains("Created and Started 2 thread(s)", logger.Lines.ToString());
             Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
         }
+
+        [Fact]
+        public void AClientThatResetsItsConnectionLeavesTheWorkerServingTheNext()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            Talratix.MTServer.MTServer server = new Talratix.MTServer.MTServer(
+                "Talratix.Tests", "Talratix.Tests.MTServer.Upper", "Pool", new ListLogger(), port, 1);
+            server.Start();
+            try
+            {
+                using (TcpClient failing = new TcpClient("127.0.0.1", port))
+                {
+                    StreamWriter writer = new StreamWriter(failing.GetStream()) { AutoFlush = true };
+                    writer.WriteLine("first");
+                    Assert.Equal("FIRST", new StreamReader(failing.GetStream()).ReadLine());
+                    // Closing the socket with a zero linger resets the connection, so the worker's read fails.
+                    failing.LingerState = new LingerOption(true, 0);
+                    failing.Client.Close();
+                }
+                using (TcpClient client = new TcpClient("127.0.0.1", port))
+                using (StreamReader reader = new StreamReader(client.GetStream()))
+                using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true })
+                {
+                    client.GetStream().ReadTimeout = 10000;
+                    writer.WriteLine("next");
+                    Assert.Equal("NEXT", reader.ReadLine());
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
     }
 }
