@@ -177,6 +177,44 @@ namespace Talratix.Tests.SIP2Server
         }
 
         [Fact]
+        public void HoldOnAnItemThePatronHoldsAlreadyIsRefused()
+        {
+            string hold = "15+" + Now + "BSMAIN|AOMAIN|AAS2T101|ABS2T101|";
+            List<string> replies = Exchange(hold, hold);
+
+            Assert.StartsWith("161N", replies[0]);
+            Assert.StartsWith("160N", replies[1]);
+            Assert.Equal(1, CountReservations("S2T101"));
+        }
+
+        [Fact]
+        public void RequestsSplitOrJoinedInTheirWritesAreEachAnswered()
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", port))
+            {
+                NetworkStream stream = client.GetStream();
+                stream.ReadTimeout = 20000;
+                Action<string> send = text => { byte[] data = Encoding.ASCII.GetBytes(text); stream.Write(data, 0, data.Length); };
+                Func<string> read = () =>
+                {
+                    StringBuilder reply = new StringBuilder();
+                    int c;
+                    while ((c = stream.ReadByte()) != -1 && c != '\r')
+                        reply.Append((char)c);
+                    return reply.ToString();
+                };
+
+                send("99003");
+                System.Threading.Thread.Sleep(500);
+                send("02.00\r");
+                Assert.StartsWith("98", read());
+                send("9900302.00\r9300CNkiosk|COsecret|CPMAIN|\r");
+                Assert.StartsWith("98", read());
+                Assert.Equal("941", read());
+            }
+        }
+
+        [Fact]
         public void FeePaidIsCreditedToTheCharge()
         {
             List<string> replies = Exchange("37" + Now + "0100USDBV1.50|AOMAIN|AAS2T100|", "23001" + Now + "AOMAIN|AAS2T100|AC|AD|");
