@@ -1399,7 +1399,7 @@ namespace Talratix.Data
 				{
 					//code type objects
 					System.Collections.Generic.Dictionary<string, string> dict;
-					dict = new Dictionary<string, string> {{"Db", "LOCAL"}, {"Table", "LibraryLocations"}, {"Column", "Code"}, {"ColumnDesc", "Name"}, {"TableDb", "LIB_LOCATIONS"}};
+					dict = new Dictionary<string, string> {{"Db", "LOCAL"}, {"Table", "LibraryLocations"}, {"Column", "Code"}, {"ColumnDesc", "Name"}, {"TableDb", "LIB_LOCATIONS"}, {"ColumnDb", "LL_CODE"}, {"ColumnDescDb", "LL_NAME"}};
 					return dict;
 				}
 			}

@@ -1356,6 +1356,8 @@ namespace Talratix.Data
 					
 					// DB Names
 					dic.Add("TableDb", "LIB_LOCATIONS");
+					dic.Add("ColumnDb", "LL_CODE");
+					dic.Add("ColumnDescDb", "LL_NAME");
 					
 					return dic;
 				}
