@@ -835,12 +835,11 @@ namespace Talratix.Data
 										colNameFriendly = colDesc.Remove(colDesc.Length - 4);
 										try
 										{
-											// A value that is not a string, such as an int year or
-											// DBNull, fails the cast. A code missing from the
-											// lookup fails the dictionary read. Either way, the
-											// catch copies the raw code into the description
-											// instead.
-											key = (string)row[colNameFriendly];
+											// The value, such as an int year, is read as text. A
+											// code missing from the lookup (or DBNull) fails the
+											// dictionary read, and the catch copies the raw code
+											// into the description instead.
+											key = Convert.ToString(row[colNameFriendly]);
 											row[colDesc] = codeValues.Codes[key];
 										}
 										catch (Exception)

@@ -1665,11 +1665,11 @@ namespace Talratix.Data
                                         //Set colDesc
                                         try
                                         {
-                                            // The cast fails for a DBNull or a non-string value,
-                                            // and the indexer throws for a code that is not in the
-                                            // lookup. In every such case the catch copies the raw
-                                            // value instead of a description.
-                                            tempStr = (string)(row[aloneColName]);
+                                            // The value is read as text, so an int year matches its
+                                            // key; the indexer throws for a code that is not in the
+                                            // lookup (or DBNull). In every such case the catch
+                                            // copies the raw value instead of a description.
+                                            tempStr = Convert.ToString(row[aloneColName]);
                                             row[colDesc] = aCol.Codes[tempStr];
                                         }
                                         catch
