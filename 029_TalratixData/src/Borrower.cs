@@ -147,6 +147,10 @@ namespace Talratix.Data
             this.ConnectionString = connectionString;
             // Rows are read in key-column order, so the lookup is built in code order. The table
             // name comes from the constructor.
+            if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+            {
+                return tmpHashTable;
+            }
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn, new object[0]))
             {
                 // When the key and description columns are the same, the lookup uses key-only
@@ -161,6 +165,11 @@ namespace Talratix.Data
                 }
             }
             return tmpHashTable;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

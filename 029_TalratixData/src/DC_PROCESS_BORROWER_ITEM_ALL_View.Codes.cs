@@ -26,6 +26,10 @@ namespace Talratix.Data {
             ConnectionString = connectionString;
             // Table and keyColumn are joined into the statement without quoting or parameters, so
             // both must be plain identifiers. Rows come back ordered by key.
+            if (!IsIdentifier(Table) || !IsIdentifier(keyColumn))
+            {
+                return lookup;
+            }
             if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn))
             {           
                 // When key and description are the same column, each code is displayed by its key
@@ -40,6 +44,11 @@ namespace Talratix.Data {
                 }
             }
             return lookup;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }     

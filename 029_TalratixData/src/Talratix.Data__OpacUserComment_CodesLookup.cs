@@ -38,6 +38,10 @@ namespace Talratix.Data
             base.ConnectionString = connectionString;
             // The table and key column are joined straight into the SQL text, so both must be
             // plain identifiers; if the load fails the empty dictionary is returned.
+            if (!IsIdentifier(base.Table) || !IsIdentifier(keyColumn))
+            {
+                return output;
+            }
             if (base.Query.LoadFromSql("Select * from " + base.Table + " order by " + keyColumn))
             {
                 // When key and value name the same column, the key alone is shown; otherwise the
@@ -53,6 +57,11 @@ namespace Talratix.Data
             }
             return output;
 
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
 
         #endregion

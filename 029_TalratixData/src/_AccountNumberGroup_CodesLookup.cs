@@ -17,6 +17,9 @@ namespace Talratix.Data {
             this.ConnectionString = connectionString;
             // The table and key column are inserted into the SQL text as given, not as parameters.
             // If the load fails, an empty dictionary is returned.
+            if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn)) {
+                return entity;
+            }
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn, new object[0])) {
                 // The comparison is ordinal and case-sensitive, so "Code" and "CODE" take the
                 // key-and-value display.
@@ -27,6 +30,10 @@ namespace Talratix.Data {
                 }
             }
             return entity;
+        }
+
+        private static bool IsIdentifier(string name) {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

@@ -21,6 +21,10 @@ namespace Talratix.Data
             Dictionary<Object, Object> d = new Dictionary<Object, Object>();
             // Must be set before LoadFromSql runs the query.
             this.ConnectionString = connectionString;
+            if (!IsIdentifier(base.Table) || !IsIdentifier(keyColumn))
+            {
+                return d;
+            }
             if (this.Query.LoadFromSql("Select * from " + base.Table + " order by " + keyColumn))
             {
 
@@ -36,6 +40,11 @@ namespace Talratix.Data
                 }
             }
             return d;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
 		
         

@@ -31,6 +31,10 @@ namespace Talratix.Data
 
             // Table and key column are joined into the SQL text as given, so both must be plain
             // identifiers; rows come back ordered by the key column.
+            if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+            {
+                return lookup;
+            }
             if(this.Query.LoadFromSql("Select * from " + this.Table + (" order by " + keyColumn)))
             {
                 // When key and description are the same column, the key alone is shown; otherwise
@@ -45,6 +49,11 @@ namespace Talratix.Data
                 }
             }
             return lookup;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

@@ -26,6 +26,10 @@ namespace Talratix.Data
 
             this.ConnectionString = connectionString;
 
+            if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+            {
+                return lookup;
+            }
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
             {
                 if (keyColumn.Equals(valueColumn))
@@ -45,6 +49,11 @@ namespace Talratix.Data
             }
 
             return lookup;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

@@ -24,6 +24,10 @@ namespace Talratix.Data
             ConnectionString = connectionString;
             // Table and keyColumn are joined straight into the SQL text, so both must be plain
             // column and table names.
+            if (!IsIdentifier(Table) || !IsIdentifier(keyColumn))
+            {
+                return codes;
+            }
             if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn))
             {
                 // When key and value name the same column, entries are built in key-only display
@@ -39,6 +43,11 @@ namespace Talratix.Data
             }
 
             return codes;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

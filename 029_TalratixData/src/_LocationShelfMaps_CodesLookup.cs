@@ -33,6 +33,10 @@ namespace Talratix.Data
             ConnectionString = connectionString;
             // Rows come back sorted by the key column, so the lookup is filled in key order. An
             // empty result or a failed load leaves the lookup empty.
+            if (!IsIdentifier(Table) || !IsIdentifier(keyColumn))
+            {
+                return lookup;
+            }
             if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn, new object[0]))
             {
                 // When both columns are the same, KeyValue mode is used instead of KeyPipeValue,
@@ -47,6 +51,11 @@ namespace Talratix.Data
                 }
             }
             return lookup;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

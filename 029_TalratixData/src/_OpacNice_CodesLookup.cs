@@ -26,6 +26,10 @@ namespace Talratix.Data
         {
             Dictionary<object, object> lookup = new Dictionary<object, object>();
             base.ConnectionString = connectionString;
+            if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+            {
+                return lookup;
+            }
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
             {
                 // When key and value are the same column, the key itself is what the UI shows.
@@ -39,6 +43,11 @@ namespace Talratix.Data
                 }
             }
             return lookup;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

@@ -23,6 +23,10 @@ namespace Talratix.Data
 		{
 			Dictionary<object, object> values = new Dictionary<object, object>();
 			ConnectionString = connectionString;
+			if (!IsIdentifier(Table) || !IsIdentifier(keyColumn))
+			{
+				return values;
+			}
 			if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn))
 			{
 				// When both names point to one column, the same-column display mode is used so the
@@ -38,6 +42,11 @@ namespace Talratix.Data
 			}
 			// If the query fails, an empty dictionary is returned rather than null.
 			return values;
+		}
+
+		private static bool IsIdentifier(string name)
+		{
+			return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
 		}
 	}
 }

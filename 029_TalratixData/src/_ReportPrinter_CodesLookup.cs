@@ -20,6 +20,10 @@ namespace Talratix.Data
         {
             Dictionary<Object, Object> lookup = new Dictionary<Object, Object>();
             ConnectionString = connectionString;
+            if (!IsIdentifier(Table) || !IsIdentifier(keyColumn))
+            {
+                return lookup;
+            }
             if (Query.LoadFromSql("Select * from " + Table
                                   + " order by " + keyColumn))
             {
@@ -33,6 +37,11 @@ namespace Talratix.Data
                 }
             }
             return lookup;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

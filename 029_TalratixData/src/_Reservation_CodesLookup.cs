@@ -20,6 +20,10 @@ namespace Talratix.Data
             Dictionary<object, object> dicLookValue = new Dictionary<object, object>();
             this.ConnectionString = connectionString;
             // Rows come back ordered by the key column.
+            if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+            {
+                return dicLookValue;
+            }
             if (this.Query.LoadFromSql("Select * from "+this.Table+" order by "+keyColumn, new object[0]))
             {
                 // Same column for key and value shows the value alone; otherwise entries show key
@@ -34,6 +38,11 @@ namespace Talratix.Data
                 }
             }
             return dicLookValue;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

@@ -24,6 +24,9 @@ namespace Talratix.Data {
             this.ConnectionString = connectionString;
             // The table and key column are concatenated straight into the SQL text, so both must
             // be valid identifiers for the database; the value column is not part of the query.
+            if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn)) {
+                return dict;
+            }
             if (Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn, new object[0])) {
                 // Equals is case-sensitive, so "CODE" and "code" are treated as different columns
                 // and produce key-then-value output.
@@ -37,6 +40,10 @@ namespace Talratix.Data {
             }
 
             return dict;
+        }
+
+        private static bool IsIdentifier(string name) {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
     }
 }

@@ -25,6 +25,10 @@ namespace Talratix.Data
 
            // Rows are ordered by the key column; the column name is placed into the SQL text as it
            // is.
+           if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+           {
+               return lookups;
+           }
            if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn, new object[0]))
             {
                 // The comparison is exact and case-sensitive: when the key and value are the same
@@ -40,6 +44,11 @@ namespace Talratix.Data
             }
 			// The result is empty when the load returns false.
 			return lookups;
+		}
+
+		private static bool IsIdentifier(string name)
+		{
+			return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
 		}
 	}
 }

@@ -22,6 +22,10 @@ namespace Talratix.Data
             base.ConnectionString = connectionString;
             // Table and key column are concatenated into the SQL text, so both must be valid
             // identifiers. If the load fails, an empty dictionary is returned.
+            if (!IsIdentifier(base.Table) || !IsIdentifier(keyColumn))
+            {
+                return Retval;
+            }
             if (base.Query.LoadFromSql("Select * from " + base.Table + " order by " + keyColumn))
             {
                 // if the columns are the same, just need the key column, or will get an error,
@@ -36,6 +40,11 @@ namespace Talratix.Data
                 }
             }
             return Retval;
+        }
+
+        private static bool IsIdentifier(string name)
+        {
+            return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
         }
 
 	}

@@ -27,12 +27,21 @@ namespace Talratix.Data
 			this.ConnectionString = connectionString;
 			// Returns an empty dictionary when the query does not load. When key and value name
 			// the same column, the lookup is built in KeyOnly mode instead of KeyValue.
+			if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+			{
+				return idValue;
+			}
 			if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
 				if (keyColumn.Equals(valueColumn))
 					idValue = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				else
 					idValue = base.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
 			return idValue;
+		}
+
+		private static bool IsIdentifier(string name)
+		{
+			return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
 		}
 
 	}

@@ -19,6 +19,10 @@ namespace Talratix.Data
 
 			// Table and keyColumn are concatenated into the SQL text; a false return leaves the
 			// result empty, so callers get an empty dictionary, never null.
+			if (!IsIdentifier(this.Table) || !IsIdentifier(keyColumn))
+			{
+				return result;
+			}
 			if(this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
 			{
 				// check if key column and value column are both the same
@@ -34,6 +38,11 @@ namespace Talratix.Data
 			}
 
 			return result;
+		}
+
+		private static bool IsIdentifier(string name)
+		{
+			return !string.IsNullOrEmpty(name) && System.Text.RegularExpressions.Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)*$");
 		}
 	}
 }
