@@ -1645,7 +1645,7 @@ CREATE TABLE STK_STATS_COST (
 -- _StockTakeMissing
 CREATE TABLE STK_CHECK_MISS (
     STK_DATE timestamp,
-    STK_ITEM_NO bytea
+    STK_ITEM_NO varchar(25)
 );
 -- _StockTakes
 CREATE TABLE STOCK_TAKES (
