@@ -162,5 +162,39 @@ namespace Talratix.Tests.Data
             check.Where.SruTargetId.Value = target;
             Assert.False(check.Query.Load());
         }
+
+        [Fact]
+        public void DeleteAll_drops_rows_added_before_a_save()
+        {
+            SruHistory h = Entity();
+            h.AddNew();
+            h.SruTargetId = target;
+            h.AddNew();
+            h.SruTargetId = target;
+            h.DeleteAll();
+            Assert.Equal(0, h.RowCount);
+        }
+
+        [Fact]
+        public void Key_and_value_lookup_takes_a_null_value()
+        {
+            Add(target, "Banana", new DateTime(2024, 2, 1), null);
+            SruHistory h = Entity();
+            h.Where.SruTargetId.Value = target;
+            h.Query.Load();
+            Dictionary<object, object> lookup = h.GetLookup(_SruHistory.ColumnNames.CatalogueLine1, _SruHistory.ColumnNames.EventId, LookupDisplayMode.KeyAndValue);
+            Assert.Equal("Banana - ", lookup["Banana"]);
+        }
+
+        [Fact]
+        public void FindRow_matches_a_long_value()
+        {
+            Seed();
+            SruHistory h = Entity();
+            h.Where.SruTargetId.Value = target;
+            h.Query.Load();
+            Assert.True(h.FindRow(_SruHistory.ColumnNames.EventId, 3L));
+            Assert.Equal("Cherry", h.CatalogueLine1);
+        }
     }
 }
