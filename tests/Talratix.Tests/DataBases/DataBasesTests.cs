@@ -152,5 +152,29 @@ namespace Talratix.Tests.DataBases
             Assert.Equal(0, loaded.Month);
             Assert.Equal("*", loaded.StockFormCode);
         }
+
+        [Fact]
+        public void Missing_stock_take_item_saves_and_loads_back_by_its_barcode()
+        {
+            StockTakeMissing missing = new StockTakeMissing { ConnectionString = TestDb.ConnectionString };
+            missing.AddNew();
+            missing.Date = new DateTime(2025, 6, 1);
+            missing.StockitemBarcode = tag;
+            missing.Save();
+            missing.Commit();
+
+            StockTakeMissing loaded = new StockTakeMissing { ConnectionString = TestDb.ConnectionString };
+            loaded.Where.StockitemBarcode.Value = tag;
+            Assert.True(loaded.Query.Load());
+            Assert.Equal(new DateTime(2025, 6, 1), loaded.Date);
+        }
+
+        [Fact]
+        public void Location_code_values_hold_the_location_names()
+        {
+            string cs = TestDb.ConnectionString;
+            _LocationHours._LocationHoursCodeValues values = new _LocationHours._LocationHoursCodeValues(cs, cs, cs, cs);
+            Assert.Equal("MAIN - Main library", values.LocationCode["MAIN"]);
+        }
     }
 }
