@@ -379,6 +379,18 @@ namespace Talratix.Tests.OPEN
         }
 
         [Fact]
+        public void JoiningWithoutABirthDateIsAnsweredWithTheError()
+        {
+            PatronAccountDto patron = new PatronAccountDto { FirstName = "Opal", LastName = "Nodate", Sex = "Female",
+                EMailAddress = "opal@localhost", Street = "1 Main Street", City = "Town", Postcode = "1000", State = "ST" };
+
+            CallResultDto<PatronAccountCredentialsDto> joined = client.CreatePatron(patron);
+
+            Assert.Null(joined.ServiceResult);
+            Assert.Equal(new ArgumentNullException("inputDate", "Date must be specified").Message, Assert.Single(joined.ServiceExceptions).Message);
+        }
+
+        [Fact]
         public void ServiceStillAnswersAfterItsHostIsRecycled()
         {
             Assert.True(client.RecycleHost());
