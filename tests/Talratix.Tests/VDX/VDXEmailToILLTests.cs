@@ -220,6 +220,36 @@ namespace Talratix.Tests.VDX
         }
 
         [Fact]
+        public void EmailThatRepeatsAFieldAndTheOneAfterItAreCreated()
+        {
+            string first = NewReference(), second = NewReference();
+            Deliver(Subject, RequestBody(first, "VDB100 Smith") + "Notes: and by Monday\r\n");
+            Deliver(Subject, RequestBody(second, "VDB100 Smith"));
+
+            VDXEmailToILL vdx = NewProcessor();
+            Run(vdx);
+
+            Assert.Equal(string.Empty, vdx.Error);
+            Assert.Equal(1, ItemsFor(first).RowCount);
+            Assert.Equal(1, ItemsFor(second).RowCount);
+        }
+
+        [Fact]
+        public void RequestWrittenFieldSpaceColonValueIsCreated()
+        {
+            string reference = NewReference();
+            Deliver(Subject, RequestBody(reference, "VDB100 Smith").Replace(": ", " : "));
+
+            VDXEmailToILL vdx = NewProcessor();
+            Run(vdx);
+
+            Assert.Equal(string.Empty, vdx.Error);
+            Stockitem item = ItemsFor(reference);
+            Assert.Equal(1, item.RowCount);
+            Assert.Equal("THE WAVES " + reference, item.Line1);
+        }
+
+        [Fact]
         public void EmailWithAnotherSubjectIsLeftAlone()
         {
             string reference = NewReference();
