@@ -257,7 +257,7 @@ namespace Talratix.Cataloguing
 
                 // init text block
                 if (catalogueLongId > 0 && catalogueLong.FindRow(_CatalogueLong.ColumnNames.Id, catalogueLongId))
-                    data.Append((string)catalogueLong.Data);
+                    data.Append(catalogueLong.Data);
 
                 // convert to unicode
                 if (catalogueSubfields.Diacritic.ToUpper().Equals("Y"))

@@ -546,7 +546,7 @@ namespace Talratix.Cataloguing
     /// </summary>
     public System.Collections.IEnumerator GetEnumerator()
     {
-      return (IEnumerator)subfields.GetEnumerator();
+      return subfields.GetEnumerator();
     }
 
     #endregion

@@ -67,7 +67,7 @@ namespace Talratix.Circulation
             this.borHistory.ConnectionString = this.circParams.ConnectStringLIB;
             // All business objects share the library connection string except statistics, which
             // use their own store.
-            this.stats = new Statistics((StatisticsCodes)this.circParams.StatisticsCodes,
+            this.stats = new Statistics(this.circParams.StatisticsCodes,
                 this.circParams.StatsUnique, this.circParams.ConnectStringSTATS);
             this.circMessageType = new CircMessage();
             // note: objects borType,borTypeItem,borTypeLOAN,itemLoanTypes,borStatus

@@ -107,7 +107,7 @@ namespace Talratix.Marc
             Dictionary<string, string> namespaces = new Dictionary<string, string>();
             namespaces.Add(NamespacePrefix, Namespace);
 
-            return Serializer<MarcRecord>.ToXml((MarcRecord)this, namespaces);
+            return Serializer<MarcRecord>.ToXml(this, namespaces);
         }
         /// <summary>
         /// Replaces all four parts, so nothing from the earlier state of this instance is kept.
@@ -180,7 +180,7 @@ namespace Talratix.Marc
             string indicator2 = tempIndicatorChar.ToString();
             fieldData = fieldData.Remove(0, 2); // Remove indicators
 
-            DataField dataField = new DataField((string) tag, indicator1, indicator2);
+            DataField dataField = new DataField(tag, indicator1, indicator2);
 
             foreach (string subFieldData in fieldData.Split((char) 31))
             {
@@ -222,7 +222,7 @@ namespace Talratix.Marc
             }
 
             // The ControlField constructor throws if the tag is outside 000-009.
-            ControlField controlField = new ControlField((string) tag, (string) value);
+            ControlField controlField = new ControlField(tag, value);
             this.controlFields.Add(controlField);
         }
         #endregion

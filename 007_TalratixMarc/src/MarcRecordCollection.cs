@@ -88,7 +88,7 @@ namespace Talratix.Marc
             XmlRootAttribute xmlRootInformation = (XmlRootAttribute)(this.GetType()).GetCustomAttributes(typeof(XmlRootAttribute), false)[0];
             Dictionary<string, string> namespaces = new Dictionary<string, string>();
             namespaces.Add(NamespacePrefix, xmlRootInformation.Namespace);
-            return Serializer<MarcRecordCollection>.ToXml((MarcRecordCollection)this, namespaces);
+            return Serializer<MarcRecordCollection>.ToXml(this, namespaces);
         }
 
         public void FromXml(string xml)
