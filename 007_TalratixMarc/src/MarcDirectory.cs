@@ -31,7 +31,7 @@ namespace Talratix.Marc
             Int32 directoryItemLength = 12;
 
             // Find end of directory, isolate additional fields from directory for later processing.
-            endPosition = marcRecord.IndexOf((char)30, skip);
+            endPosition = marcRecord.IndexOf((char)MarcControlCharacters.FieldTerminator, skip);
             directoryValue = marcRecord.Substring(skip, endPosition - skip);
 
             // Parse through directory items

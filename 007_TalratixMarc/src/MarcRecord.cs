@@ -182,7 +182,7 @@ namespace Talratix.Marc
 
             DataField dataField = new DataField(tag, indicator1, indicator2);
 
-            foreach (string subFieldData in fieldData.Split((char) 31))
+            foreach (string subFieldData in fieldData.Split((char)MarcControlCharacters.StartOfSubfield))
             {
                 // Skips the empty piece before the first delimiter.
                 if (!string.IsNullOrEmpty(subFieldData))
@@ -192,7 +192,7 @@ namespace Talratix.Marc
                     string subFieldValue = subFieldData.Substring(1);
                     // Only the last subfield keeps the field terminator (30), so it is removed
                     // there.
-                    if (subFieldValue.EndsWith(((char) 30).ToString()))
+                    if (subFieldValue.EndsWith(((char)MarcControlCharacters.FieldTerminator).ToString()))
                     {
                         subFieldValue = subFieldValue.Remove(subFieldValue.Length - 1);
                     }
@@ -213,7 +213,7 @@ namespace Talratix.Marc
             foreach (char token in fieldData)
             {
                 // Stop at End of field, excluded from value
-                if (token == 30)
+                if (token == (char)MarcControlCharacters.FieldTerminator)
                 {
                     break;
                 }
