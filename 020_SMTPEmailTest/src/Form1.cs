@@ -1025,9 +1025,7 @@ namespace SMTPEmailTest
 				Invoke(d, new object[] { checkBox });
 			}
 
-			bool retVal;
-			retVal = checkBox.Checked;
-			return retVal;
+			return checkBox.Checked;
 		}
 
 		#endregion private methods
