@@ -1850,7 +1850,7 @@ namespace Talratix.SIP2.Parameters
                                 retVal = ((int)CirculationStatuses.Charged).ToString();
                                 // Loading the borrower here lets later patron fields describe the
                                 // person holding the item.
-                                issue.Borrower.LoadByBarcode(stockitem.BorrowerBarcode, (Talratix.Business.CheckDigits)circParams.CheckDigits, out errStr);
+                                issue.Borrower.LoadByBarcode(stockitem.BorrowerBarcode, circParams.CheckDigits, out errStr);
                             }
                             else
                                 if (stockitem.IsReserved > 0)
@@ -1872,7 +1872,7 @@ namespace Talratix.SIP2.Parameters
                                     }
 
                                     issue.Borrower.LoadByBarcode(reserve.ItemsOnReserve.BorrowerBarcode,
-                                                                  (Talratix.Business.CheckDigits)circParams.CheckDigits, out errStr);
+                                                                  circParams.CheckDigits, out errStr);
                                 }
 
                             }
@@ -2040,7 +2040,7 @@ namespace Talratix.SIP2.Parameters
                             alertType = AlertTypes.HoldForOtherBranch;
                         }
 
-                        issue.Borrower.LoadByBarcode(reserve.ItemsOnReserve.BorrowerBarcode, (Talratix.Business.CheckDigits)circParams.CheckDigits, out message);
+                        issue.Borrower.LoadByBarcode(reserve.ItemsOnReserve.BorrowerBarcode, circParams.CheckDigits, out message);
                         location = reserve.ItemsOnReserve.CollectLocation;
                     }
 

@@ -356,11 +356,11 @@ namespace Talratix.OpenWebservices.LmsService
             {
                 
                 borrower.AddNew();
-                borrower.StatusCode = (string)talratixSettingsManager.CircParams.OPENDefaultBorrowerStatus;
-                borrower.TypeCode = (string)talratixSettingsManager.CircParams.OPENDefaultBorrowerType;
-                borrower.User = (string)talratixSettingsManager.CircParams.UserLogin;
-                borrower.StartLocationCode = (string)talratixSettingsManager.CircParams.LoginLocation;
-                borrower.LocationCode = (string)talratixSettingsManager.CircParams.LoginLocation;
+                borrower.StatusCode = talratixSettingsManager.CircParams.OPENDefaultBorrowerStatus;
+                borrower.TypeCode = talratixSettingsManager.CircParams.OPENDefaultBorrowerType;
+                borrower.User = talratixSettingsManager.CircParams.UserLogin;
+                borrower.StartLocationCode = talratixSettingsManager.CircParams.LoginLocation;
+                borrower.LocationCode = talratixSettingsManager.CircParams.LoginLocation;
 
                 borrower.Address1.AddNew();
                 borrower.Address1.Telephone = patronAccountDto.PhoneNumber;
@@ -372,7 +372,7 @@ namespace Talratix.OpenWebservices.LmsService
                 borrower.Address1Id = borrower.Address1.GetUniqueId();
                 borrower.Address1.Id = borrower.Address1Id;
                 borrower.Address1.Date = DateTime.Now;
-                borrower.Address1.User = (string)talratixSettingsManager.CircParams.UserLogin;
+                borrower.Address1.User = talratixSettingsManager.CircParams.UserLogin;
                 borrower.Address1Text = borrower.Address1.GetAddressText();
                 borrower.Barcode = borrower.GetTemporaryBarcode();
                 borrower.PIN = borrower.GetRandomPin();
