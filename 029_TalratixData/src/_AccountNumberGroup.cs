@@ -211,8 +211,8 @@ namespace Talratix.Data
             {
                 for (int i = 0; i < codeProps.Length; i++)
                 {
-                    string ec = codeProps[i].Name;
-                    string name = GetColumnDBName(ec);
+                    string friendlyName = codeProps[i].Name;
+                    string name = GetColumnDBName(friendlyName);
                     // Reading the static property builds a new OLE DB parameter, and its type,
                     // size, precision and scale become the column's metadata.
                     OleDbParameter oleDbParameters = ((OleDbParameter)codeProps[i].GetValue(null, null));
@@ -220,10 +220,10 @@ namespace Talratix.Data
                     int size = oleDbParameters.Size;
                     int precision = oleDbParameters.Precision;
                     int scale = oleDbParameters.Scale;
-                    Dictionary<string, string> codeColumn = GetCodeColumn(ec);
+                    Dictionary<string, string> codeColumn = GetCodeColumn(friendlyName);
 
                     CodeValues emptyValues = new CodeValues();
-                    Column col = new Column(name, ec, dbType, size, precision, scale, codeColumn, emptyValues);
+                    Column col = new Column(name, friendlyName, dbType, size, precision, scale, codeColumn, emptyValues);
 
                     cols.Add(col);
                 }
@@ -246,16 +246,16 @@ namespace Talratix.Data
             {
                 for (int i = 0; i < codeProps.Length; i++)
                 {
-                    string ec = codeProps[i].Name;
-                    string name = GetColumnDBName(ec);
+                    string friendlyName = codeProps[i].Name;
+                    string name = GetColumnDBName(friendlyName);
                     OleDbParameter oleDbParameters = ((OleDbParameter)codeProps[i].GetValue(null, null));
                     string dbType = oleDbParameters.DbType.ToString();
                     int size = oleDbParameters.Size;
                     int precision = oleDbParameters.Precision;
                     int scale = oleDbParameters.Scale;
-                    Dictionary<string, string> codeColumn = GetCodeColumn(ec);
-                    CodeValues codeValues = GetCodeColumnData(ec, codeColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Column col = new Column(name, ec, dbType, size, precision, scale, codeColumn, codeValues);
+                    Dictionary<string, string> codeColumn = GetCodeColumn(friendlyName);
+                    CodeValues codeValues = GetCodeColumnData(friendlyName, codeColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
+                    Column col = new Column(name, friendlyName, dbType, size, precision, scale, codeColumn, codeValues);
 
                     cols.Add(col);
                 }
@@ -280,8 +280,8 @@ namespace Talratix.Data
                 Type dataEntity = typeof(_AccountNumberGroup);
                 Type codeEntity = dataEntity.GetNestedType("_AccountNumberGroupCodeValues");
                 object[] codeArgs = new object[] { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
-                Type[] arrcono = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string) };
-                ConstructorInfo conInfo = codeEntity.GetConstructor(arrcono);
+                Type[] types = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string) };
+                ConstructorInfo conInfo = codeEntity.GetConstructor(types);
                 object obj = conInfo.Invoke(codeArgs);
 
                 // Only reached when codes is non-empty. colName must then name a property of the

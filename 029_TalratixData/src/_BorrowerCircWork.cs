@@ -367,9 +367,9 @@ namespace Talratix.Data
 									// any casing still finds its code map. Only columns added
 									// above are in codeValuesList; other columns whose names end
 									// in "Desc" are skipped.
-									CodeValues clboCodes = codeValuesList.Find(c => c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
+									CodeValues cv = codeValuesList.Find(c => c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
 
-									if (clboCodes != null)
+									if (cv != null)
 									{
 										// Strips the four-character "Desc" suffix to get the code
 										// column, e.g. "BorrowerBarcodeDesc" becomes
@@ -385,7 +385,7 @@ namespace Talratix.Data
 										try
 										{
 											key = (string)dataRow[colValue];
-											dataRow[colDesc] = clboCodes.Codes[key];
+											dataRow[colDesc] = cv.Codes[key];
 										}
 										catch
 										{

@@ -590,9 +590,9 @@ namespace Talratix.Data
                 Type innerClass = t.GetNestedType("_BorrowerSubjectsCodeValues");
                 object[] args = new object[] { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
                 Type[] paramTypes = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string) };
-                object uou = innerClass.GetConstructor(paramTypes).Invoke(args);
+                object instance = innerClass.GetConstructor(paramTypes).Invoke(args);
                 PropertyInfo pi = typeof(_BorrowerSubjectsCodeValues).GetProperty(colName);
-                Dictionary<object, object> c = (Dictionary<object, object>)pi.GetValue(uou, null);
+                Dictionary<object, object> c = (Dictionary<object, object>)pi.GetValue(instance, null);
                 // Only columns that have at least one looked-up value are added, so an empty
                 // result leaves codes2 with no entries.
                 if(c.Count > 0)

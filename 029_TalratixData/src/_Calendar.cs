@@ -1162,8 +1162,8 @@ namespace Talratix.Data
                     // field.
                     if (locationCodeValues == null)
                     {
-                        _Calendar_CodesLookup component = new _Calendar_CodesLookup(_CalendarCodes.LocationCode["TableDb"]);
-                        locationCodeValues = component.GetLookup(
+                        _Calendar_CodesLookup lookup = new _Calendar_CodesLookup(_CalendarCodes.LocationCode["TableDb"]);
+                        locationCodeValues = lookup.GetLookup(
                             this.GetConnectString(_CalendarCodes.LocationCode["Db"]),
                             _CalendarCodes.LocationCode["ColumnDb"],
                             _CalendarCodes.LocationCode["ColumnDescDb"]);

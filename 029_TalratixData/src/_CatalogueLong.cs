@@ -470,7 +470,7 @@ namespace Talratix.Data
 
 		protected override Oracle.ManagedDataAccess.Client.OracleCommand CreateInsertCommandO()
 		{
-			Oracle.ManagedDataAccess.Client.OracleCommand oleCommand = new Oracle.ManagedDataAccess.Client.OracleCommand();
+			Oracle.ManagedDataAccess.Client.OracleCommand oracleCommand = new Oracle.ManagedDataAccess.Client.OracleCommand();
 
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("Insert Into " + this.Table);
@@ -480,28 +480,28 @@ namespace Talratix.Data
 			// ParametersOracle do not appear in the SQL.
 			stringBuilder.AppendLine("(:1, :2, :3)");
 			
-			oleCommand.CommandText = stringBuilder.ToString();
+			oracleCommand.CommandText = stringBuilder.ToString();
 		
 			Oracle.ManagedDataAccess.Client.OracleParameter [] parameter = new Oracle.ManagedDataAccess.Client.OracleParameter[3];
 
-			parameter[0] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Data);
+			parameter[0] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Data);
 			parameter[0].SourceColumn = _CatalogueLong.ColumnNames.Data;
 			parameter[0].SourceVersion = DataRowVersion.Current;
 
-			parameter[1] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Type);
+			parameter[1] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Type);
 			parameter[1].SourceColumn = _CatalogueLong.ColumnNames.Type;
 			parameter[1].SourceVersion = DataRowVersion.Current;
 
-			parameter[2] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
+			parameter[2] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
 			parameter[2].SourceColumn = _CatalogueLong.ColumnNames.Id;
 			parameter[2].SourceVersion = DataRowVersion.Current;
 
-			return oleCommand;
+			return oracleCommand;
 		}
 
 		protected override Oracle.ManagedDataAccess.Client.OracleCommand CreateUpdateCommandO()
 		{
-			Oracle.ManagedDataAccess.Client.OracleCommand oleCommand = new Oracle.ManagedDataAccess.Client.OracleCommand();
+			Oracle.ManagedDataAccess.Client.OracleCommand oracleCommand = new Oracle.ManagedDataAccess.Client.OracleCommand();
 
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("Update " + this.Table);
@@ -512,49 +512,49 @@ namespace Talratix.Data
 			stringBuilder.AppendLine("Where");
 			stringBuilder.AppendLine("CL_UNIQUE_NO = :4");
 			
-			oleCommand.CommandText = stringBuilder.ToString();
+			oracleCommand.CommandText = stringBuilder.ToString();
 
 			Oracle.ManagedDataAccess.Client.OracleParameter [] parameter = new Oracle.ManagedDataAccess.Client.OracleParameter[4];
 
-			parameter[0] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Data);
+			parameter[0] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Data);
 			parameter[0].SourceColumn = _CatalogueLong.ColumnNames.Data;
 			parameter[0].SourceVersion = DataRowVersion.Current;
 
-			parameter[1] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Type);
+			parameter[1] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Type);
 			parameter[1].SourceColumn = _CatalogueLong.ColumnNames.Type;
 			parameter[1].SourceVersion = DataRowVersion.Current;
 
-			parameter[2] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
+			parameter[2] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
 			parameter[2].SourceColumn = _CatalogueLong.ColumnNames.Id;
 			parameter[2].SourceVersion = DataRowVersion.Current;
 
 			// The fourth binding repeats Id with the Original version to match the key in the
 			// Where clause.
-			parameter[3] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
+			parameter[3] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
 			parameter[3].SourceColumn = _CatalogueLong.ColumnNames.Id;
 			parameter[3].SourceVersion = DataRowVersion.Original;
 
-			return oleCommand;		
+			return oracleCommand;		
 		}
 
 		protected override Oracle.ManagedDataAccess.Client.OracleCommand CreateDeleteCommandO()
 		{
-			Oracle.ManagedDataAccess.Client.OracleCommand oleCommand = new Oracle.ManagedDataAccess.Client.OracleCommand();
+			Oracle.ManagedDataAccess.Client.OracleCommand oracleCommand = new Oracle.ManagedDataAccess.Client.OracleCommand();
 
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("Delete From " + this.Table);
 			stringBuilder.AppendLine("Where");
 			stringBuilder.AppendLine("CL_UNIQUE_NO = :1");
 			
-			oleCommand.CommandText = stringBuilder.ToString();
+			oracleCommand.CommandText = stringBuilder.ToString();
 		
 			Oracle.ManagedDataAccess.Client.OracleParameter [] parameter = new Oracle.ManagedDataAccess.Client.OracleParameter[1];
 
-			parameter[0] = oleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
+			parameter[0] = oracleCommand.Parameters.Add(_CatalogueLong.ParametersOracle.Id);
 			parameter[0].SourceColumn = _CatalogueLong.ColumnNames.Id;
 			parameter[0].SourceVersion = DataRowVersion.Original;
 
-			return oleCommand;
+			return oracleCommand;
 		}
 
 		#endregion

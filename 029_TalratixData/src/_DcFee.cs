@@ -411,8 +411,8 @@ namespace Talratix.Data
 								// check.
 								if(colDesc.EndsWith("Desc"))
 								{
-									var kist = codeList.Find(c => c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
-									if(kist != null)
+									var cv = codeList.Find(c => c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
+									if(cv != null)
 									{
 										// Removes the four-character "Desc" suffix to get back the
 										// source column. For example, LocationCodeDesc becomes
@@ -421,7 +421,7 @@ namespace Talratix.Data
 										try
 										{
 											var rowValue = (string)dr[codeCol];
-											dr[colDesc] = kist.Codes[rowValue];
+											dr[colDesc] = cv.Codes[rowValue];
 										}
 										catch
 										{

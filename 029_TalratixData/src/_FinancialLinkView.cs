@@ -3283,12 +3283,12 @@ namespace Talratix.Data
 								System.Data.DataColumn col = new System.Data.DataColumn(codeColumn.FriendlyName + "Desc", System.Type.GetType("System.String"));
 								this.DataTable.Columns.Add(col);
 							
-								Talratix.Data.Core.CodeValues lib = new Talratix.Data.Core.CodeValues();
+								Talratix.Data.Core.CodeValues codeValues = new Talratix.Data.Core.CodeValues();
 								// The lookup is stored under the description column's name rather
 								// than under the code column's name. The row loop searches the
 								// list by description column name.
-								lib.Add(codeColumn.FriendlyName + "Desc", codeColumn.CodeValues.Codes);
-								codesList.Add(lib);
+								codeValues.Add(codeColumn.FriendlyName + "Desc", codeColumn.CodeValues.Codes);
+								codesList.Add(codeValues);
 							}
 						}
 					}

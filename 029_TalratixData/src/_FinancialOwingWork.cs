@@ -251,8 +251,8 @@ namespace Talratix.Data
 			{
 				if (codes.Count > 0)
 				{
-					Type filou = typeof(_FinancialOwingWork);
-					Type values2 = filou.GetNestedType("_FinancialOwingWorkCodeValues");
+					Type type = typeof(_FinancialOwingWork);
+					Type values2 = type.GetNestedType("_FinancialOwingWorkCodeValues");
 					object[] paramValues = {connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS};
 					Type[] types = {typeof(string), typeof(string), typeof(string), typeof(string)};
 					object classInstance = values2.GetConstructor(types).Invoke(paramValues);

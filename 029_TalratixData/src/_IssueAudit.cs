@@ -160,17 +160,17 @@ namespace Talratix.Data
         /// </summary>
         public Dictionary<string, string> GetCodeColumn(string colName)
         {
-            Dictionary<string, string> ccm = new Dictionary<string, string>();
+            Dictionary<string, string> codes = new Dictionary<string, string>();
             if (this.CodeColumns)
             {
                 PropertyInfo mi = typeof(_IssueAuditCodes).GetProperty(colName);
                 if (mi != null)
                 {
-                    ccm = (Dictionary<string, string>)mi.GetValue(null, null);
+                    codes = (Dictionary<string, string>)mi.GetValue(null, null);
                 }
             }
 
-            return ccm;
+            return codes;
         }
 
 

@@ -325,9 +325,9 @@ namespace Talratix.Data
                                 {
                                     DataColumn newCol = new DataColumn(tblcol.FriendlyName + "Desc", Type.GetType("System.String"));
                                     base.DataTable.Columns.Add(newCol);
-                                    CodeValues ptr = new CodeValues();
-                                    ptr.Add(tblcol.FriendlyName + "Desc", tblcol.CodeValues.Codes);
-                                    additionalCodeColumns.Add(ptr);
+                                    CodeValues codeValues = new CodeValues();
+                                    codeValues.Add(tblcol.FriendlyName + "Desc", tblcol.CodeValues.Codes);
+                                    additionalCodeColumns.Add(codeValues);
                                 }
                             }
                         }

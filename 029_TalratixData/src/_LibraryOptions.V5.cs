@@ -510,13 +510,13 @@ namespace Talratix.Data
                     OleDbParameter value = (OleDbParameter)values[i].GetValue(null, null);
                     string type = value.DbType.ToString();
                     int size = value.Size;
-                    int precge = value.Precision;
+                    int precision = value.Precision;
                     int scale = value.Scale;
 
                     //get the code column
                     Dictionary<string, string> codeCol = GetCodeColumn(colName);
                     CodeValues codeValues = new CodeValues();
-                    Column col = new Column(colNameDB, colName, type, size, precge, scale, codeCol, codeValues);
+                    Column col = new Column(colNameDB, colName, type, size, precision, scale, codeCol, codeValues);
                     cols.Add(col);
 
                 }
@@ -547,14 +547,14 @@ namespace Talratix.Data
                     OleDbParameter value = (OleDbParameter)values[i].GetValue(null, null);
                     string type = value.DbType.ToString();
                     int size = value.Size;
-                    int precge = value.Precision;
+                    int precision = value.Precision;
                     int scale = value.Scale;
 
 
                     //get the code column
                     Dictionary<string, string> codeCol = GetCodeColumn(colName);
                     CodeValues codeValues = GetCodeColumnData(colName, codeCol, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Column col = new Column(colNameDB, colName, type, size, precge, scale, codeCol, codeValues);
+                    Column col = new Column(colNameDB, colName, type, size, precision, scale, codeCol, codeValues);
                     cols.Add(col);
 
                 }

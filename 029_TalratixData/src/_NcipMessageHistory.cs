@@ -533,7 +533,7 @@ namespace Talratix.Data
         {
             // OLE DB binds "?" placeholders by position, not by name. The parameters must be added
             // in exactly the order of the column list on the Insert line.
-            var parameter = new OleDbCommand();
+            var cmd = new OleDbCommand();
 
             var sb = new StringBuilder();
             sb.AppendLine("Insert Into " + Table);
@@ -542,50 +542,50 @@ namespace Talratix.Data
             sb.AppendLine("(NMH_APP, NMH_DATE, NMH_DIRECTION, NMH_ERRORS, NMH_ID, NMH_IP_ADDRESS, NMH_MESSAGE, NMH_PROTOCOL, NMH_XML)");
             sb.AppendLine("Values");
             sb.AppendLine("(?, ?, ?, ?, ?, ?, ?, ?, ?)");
-            parameter.CommandText = sb.ToString();
+            cmd.CommandText = sb.ToString();
 
             OleDbParameter param = null;
 
-            param = parameter.Parameters.Add(Parameters.App);
+            param = cmd.Parameters.Add(Parameters.App);
             param.SourceColumn = ColumnNames.App;
             // Current is used because an insert writes the row's new values. A newly added row has
             // no Original version.
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.Date);
+            param = cmd.Parameters.Add(Parameters.Date);
             param.SourceColumn = ColumnNames.Date;
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.Direction);
+            param = cmd.Parameters.Add(Parameters.Direction);
             param.SourceColumn = ColumnNames.Direction;
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.Errors);
+            param = cmd.Parameters.Add(Parameters.Errors);
             param.SourceColumn = ColumnNames.Errors;
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.NcipId);
+            param = cmd.Parameters.Add(Parameters.NcipId);
             param.SourceColumn = ColumnNames.NcipId;
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.IpAddress);
+            param = cmd.Parameters.Add(Parameters.IpAddress);
             param.SourceColumn = ColumnNames.IpAddress;
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.Message);
+            param = cmd.Parameters.Add(Parameters.Message);
             param.SourceColumn = ColumnNames.Message;
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.Protocol);
+            param = cmd.Parameters.Add(Parameters.Protocol);
             param.SourceColumn = ColumnNames.Protocol;
             param.SourceVersion = DataRowVersion.Current;
             
-            param = parameter.Parameters.Add(Parameters.Xml);
+            param = cmd.Parameters.Add(Parameters.Xml);
             param.SourceColumn = ColumnNames.Xml;
             param.SourceVersion = DataRowVersion.Current;
             
 
-            return parameter;
+            return cmd;
         }
 		
 		///<summary>
@@ -593,7 +593,7 @@ namespace Talratix.Data
 		///</summary>
 		protected override OleDbCommand CreateUpdateCommand()
 		{
-			OleDbCommand parameter = new OleDbCommand();
+			OleDbCommand cmd = new OleDbCommand();
 			
 			StringBuilder sb = new StringBuilder();
 
@@ -621,78 +621,78 @@ namespace Talratix.Data
             sb.AppendLine("NMH_IP_ADDRESS = ? and");
             sb.AppendLine("NMH_PROTOCOL = ?");
 
-			parameter.CommandText = sb.ToString();
+			cmd.CommandText = sb.ToString();
 		
 			OleDbParameter param;
 			
 			// The first nine parameters fill the Set placeholders in order, using Current values.
-			param = parameter.Parameters.Add(Parameters.App);
+			param = cmd.Parameters.Add(Parameters.App);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.App;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.Date);
+			param = cmd.Parameters.Add(Parameters.Date);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Date;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.Direction);
+			param = cmd.Parameters.Add(Parameters.Direction);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.Errors);
+			param = cmd.Parameters.Add(Parameters.Errors);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Errors;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.NcipId);
+			param = cmd.Parameters.Add(Parameters.NcipId);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.IpAddress);
+			param = cmd.Parameters.Add(Parameters.IpAddress);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.Message);
+			param = cmd.Parameters.Add(Parameters.Message);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Message;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.Protocol);
+			param = cmd.Parameters.Add(Parameters.Protocol);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
 			param.SourceVersion = DataRowVersion.Current;
 			
-			param = parameter.Parameters.Add(Parameters.Xml);
+			param = cmd.Parameters.Add(Parameters.Xml);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Xml;
 			param.SourceVersion = DataRowVersion.Current;
 			
 			// The last six parameters fill the Where placeholders and must follow the column order
 			// on the Where lines: App, Date, Direction, NcipId, IpAddress, Protocol.
-			param = parameter.Parameters.Add(Parameters.App);
+			param = cmd.Parameters.Add(Parameters.App);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.App;
 			// Original is used so the row is located by the values it was loaded with, even if the
 			// key columns were edited in memory. If any of them changed in the database meanwhile,
 			// no row matches.
 			param.SourceVersion = DataRowVersion.Original;
 			
-			param = parameter.Parameters.Add(Parameters.Date);
+			param = cmd.Parameters.Add(Parameters.Date);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Date;
 			param.SourceVersion = DataRowVersion.Original;
 			
-			param = parameter.Parameters.Add(Parameters.Direction);
+			param = cmd.Parameters.Add(Parameters.Direction);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
 			param.SourceVersion = DataRowVersion.Original;
 			
-			param = parameter.Parameters.Add(Parameters.NcipId);
+			param = cmd.Parameters.Add(Parameters.NcipId);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
 			param.SourceVersion = DataRowVersion.Original;
 			
-			param = parameter.Parameters.Add(Parameters.IpAddress);
+			param = cmd.Parameters.Add(Parameters.IpAddress);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
 			param.SourceVersion = DataRowVersion.Original;
 			
-			param = parameter.Parameters.Add(Parameters.Protocol);
+			param = cmd.Parameters.Add(Parameters.Protocol);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
 			param.SourceVersion = DataRowVersion.Original;
 			
 			
-			return parameter;
+			return cmd;
 		}
 		
 		///<summary>
@@ -700,7 +700,7 @@ namespace Talratix.Data
 		///</summary>
 		protected override OleDbCommand CreateDeleteCommand()
 		{
-			OleDbCommand parameter = new OleDbCommand();
+			OleDbCommand cmd = new OleDbCommand();
 
 			StringBuilder sb = new StringBuilder();
 
@@ -715,38 +715,38 @@ namespace Talratix.Data
             sb.AppendLine("NMH_IP_ADDRESS = ? and");
             sb.AppendLine("NMH_PROTOCOL = ?");
 
-			parameter.CommandText = sb.ToString();
+			cmd.CommandText = sb.ToString();
 		
 			OleDbParameter param;
 			
-			param = parameter.Parameters.Add(Parameters.App);
+			param = cmd.Parameters.Add(Parameters.App);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.App;
 			// Original is required here, because the Current version of a deleted DataRow cannot
 			// be read.
 			param.SourceVersion = DataRowVersion.Original;
 
-			param = parameter.Parameters.Add(Parameters.Date);
+			param = cmd.Parameters.Add(Parameters.Date);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Date;
 			param.SourceVersion = DataRowVersion.Original;
 
-			param = parameter.Parameters.Add(Parameters.Direction);
+			param = cmd.Parameters.Add(Parameters.Direction);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
 			param.SourceVersion = DataRowVersion.Original;
 
-			param = parameter.Parameters.Add(Parameters.NcipId);
+			param = cmd.Parameters.Add(Parameters.NcipId);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
 			param.SourceVersion = DataRowVersion.Original;
 
-			param = parameter.Parameters.Add(Parameters.IpAddress);
+			param = cmd.Parameters.Add(Parameters.IpAddress);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
 			param.SourceVersion = DataRowVersion.Original;
 
-			param = parameter.Parameters.Add(Parameters.Protocol);
+			param = cmd.Parameters.Add(Parameters.Protocol);
 			param.SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
 			param.SourceVersion = DataRowVersion.Original;
 
 			
-			return parameter;
+			return cmd;
 		}
 		#endregion
 
@@ -758,7 +758,7 @@ namespace Talratix.Data
 		///</summary>
 		protected override OracleCommand CreateInsertCommandO()
 		{
-			OracleCommand parameter = new OracleCommand();
+			OracleCommand cmd = new OracleCommand();
 			
 			StringBuilder sb = new StringBuilder();
 			
@@ -772,44 +772,44 @@ namespace Talratix.Data
             // Add calls is what counts.
             sb.AppendLine("(:1, :2, :3, :4, :5, :6, :7, :8, :9)");
 			
-			parameter.CommandText = sb.ToString();
+			cmd.CommandText = sb.ToString();
 			
-			// The array is never read. The Add calls inside it exist to fill parameter.Parameters
+			// The array is never read. The Add calls inside it exist to fill cmd.Parameters
 			// in placeholder order.
 			OracleParameter[] parms = {
-											parameter.Parameters.Add(ParametersOracle.App),
-											parameter.Parameters.Add(ParametersOracle.Date),
-											parameter.Parameters.Add(ParametersOracle.Direction),
-											parameter.Parameters.Add(ParametersOracle.Errors),
-											parameter.Parameters.Add(ParametersOracle.NcipId),
-											parameter.Parameters.Add(ParametersOracle.IpAddress),
-											parameter.Parameters.Add(ParametersOracle.Message),
-											parameter.Parameters.Add(ParametersOracle.Protocol),
-											parameter.Parameters.Add(ParametersOracle.Xml)
+											cmd.Parameters.Add(ParametersOracle.App),
+											cmd.Parameters.Add(ParametersOracle.Date),
+											cmd.Parameters.Add(ParametersOracle.Direction),
+											cmd.Parameters.Add(ParametersOracle.Errors),
+											cmd.Parameters.Add(ParametersOracle.NcipId),
+											cmd.Parameters.Add(ParametersOracle.IpAddress),
+											cmd.Parameters.Add(ParametersOracle.Message),
+											cmd.Parameters.Add(ParametersOracle.Protocol),
+											cmd.Parameters.Add(ParametersOracle.Xml)
 			};
 			
 			// SourceColumn and SourceVersion are set by index. Index n here must line up with the
 			// (n+1)th placeholder and the (n+1)th Add call above.
-			parameter.Parameters[0].SourceColumn = _NcipMessageHistory.ColumnNames.App;
-			parameter.Parameters[0].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[1].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
-			parameter.Parameters[1].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[2].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
-			parameter.Parameters[2].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[3].SourceColumn = _NcipMessageHistory.ColumnNames.Errors;
-			parameter.Parameters[3].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[4].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
-			parameter.Parameters[4].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[5].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
-			parameter.Parameters[5].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[6].SourceColumn = _NcipMessageHistory.ColumnNames.Message;
-			parameter.Parameters[6].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[7].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
-			parameter.Parameters[7].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[8].SourceColumn = _NcipMessageHistory.ColumnNames.Xml;
-			parameter.Parameters[8].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[0].SourceColumn = _NcipMessageHistory.ColumnNames.App;
+			cmd.Parameters[0].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[1].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
+			cmd.Parameters[1].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[2].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
+			cmd.Parameters[2].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[3].SourceColumn = _NcipMessageHistory.ColumnNames.Errors;
+			cmd.Parameters[3].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[4].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
+			cmd.Parameters[4].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[5].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
+			cmd.Parameters[5].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[6].SourceColumn = _NcipMessageHistory.ColumnNames.Message;
+			cmd.Parameters[6].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[7].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
+			cmd.Parameters[7].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[8].SourceColumn = _NcipMessageHistory.ColumnNames.Xml;
+			cmd.Parameters[8].SourceVersion = DataRowVersion.Current;
 			
-			return parameter;
+			return cmd;
 		}
 		
 		///<summary>
@@ -817,7 +817,7 @@ namespace Talratix.Data
 		///</summary>
 		protected override OracleCommand CreateUpdateCommandO()
 		{
-			OracleCommand parameter = new OracleCommand();
+			OracleCommand cmd = new OracleCommand();
 			
 			StringBuilder sb = new StringBuilder();
 			
@@ -842,62 +842,62 @@ namespace Talratix.Data
             sb.AppendLine("NMH_IP_ADDRESS = :14 and");
             sb.AppendLine("NMH_PROTOCOL = :15");
 			
-			parameter.CommandText = sb.ToString();
+			cmd.CommandText = sb.ToString();
 			
 			// App, Date, Direction, NcipId, IpAddress and Protocol are added twice on purpose. The
 			// second set feeds the Where placeholders :10 to :15.
 			OracleParameter[] parms = {
-											parameter.Parameters.Add(ParametersOracle.App),
-											parameter.Parameters.Add(ParametersOracle.Date),
-											parameter.Parameters.Add(ParametersOracle.Direction),
-											parameter.Parameters.Add(ParametersOracle.Errors),
-											parameter.Parameters.Add(ParametersOracle.NcipId),
-											parameter.Parameters.Add(ParametersOracle.IpAddress),
-											parameter.Parameters.Add(ParametersOracle.Message),
-											parameter.Parameters.Add(ParametersOracle.Protocol),
-											parameter.Parameters.Add(ParametersOracle.Xml),
-											parameter.Parameters.Add(ParametersOracle.App),
-											parameter.Parameters.Add(ParametersOracle.Date),
-											parameter.Parameters.Add(ParametersOracle.Direction),
-											parameter.Parameters.Add(ParametersOracle.NcipId),
-											parameter.Parameters.Add(ParametersOracle.IpAddress),
-											parameter.Parameters.Add(ParametersOracle.Protocol)
+											cmd.Parameters.Add(ParametersOracle.App),
+											cmd.Parameters.Add(ParametersOracle.Date),
+											cmd.Parameters.Add(ParametersOracle.Direction),
+											cmd.Parameters.Add(ParametersOracle.Errors),
+											cmd.Parameters.Add(ParametersOracle.NcipId),
+											cmd.Parameters.Add(ParametersOracle.IpAddress),
+											cmd.Parameters.Add(ParametersOracle.Message),
+											cmd.Parameters.Add(ParametersOracle.Protocol),
+											cmd.Parameters.Add(ParametersOracle.Xml),
+											cmd.Parameters.Add(ParametersOracle.App),
+											cmd.Parameters.Add(ParametersOracle.Date),
+											cmd.Parameters.Add(ParametersOracle.Direction),
+											cmd.Parameters.Add(ParametersOracle.NcipId),
+											cmd.Parameters.Add(ParametersOracle.IpAddress),
+											cmd.Parameters.Add(ParametersOracle.Protocol)
 			};
 			
-			parameter.Parameters[0].SourceColumn = _NcipMessageHistory.ColumnNames.App;
-			parameter.Parameters[0].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[1].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
-			parameter.Parameters[1].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[2].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
-			parameter.Parameters[2].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[3].SourceColumn = _NcipMessageHistory.ColumnNames.Errors;
-			parameter.Parameters[3].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[4].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
-			parameter.Parameters[4].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[5].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
-			parameter.Parameters[5].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[6].SourceColumn = _NcipMessageHistory.ColumnNames.Message;
-			parameter.Parameters[6].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[7].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
-			parameter.Parameters[7].SourceVersion = DataRowVersion.Current;
-			parameter.Parameters[8].SourceColumn = _NcipMessageHistory.ColumnNames.Xml;
-			parameter.Parameters[8].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[0].SourceColumn = _NcipMessageHistory.ColumnNames.App;
+			cmd.Parameters[0].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[1].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
+			cmd.Parameters[1].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[2].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
+			cmd.Parameters[2].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[3].SourceColumn = _NcipMessageHistory.ColumnNames.Errors;
+			cmd.Parameters[3].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[4].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
+			cmd.Parameters[4].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[5].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
+			cmd.Parameters[5].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[6].SourceColumn = _NcipMessageHistory.ColumnNames.Message;
+			cmd.Parameters[6].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[7].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
+			cmd.Parameters[7].SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[8].SourceColumn = _NcipMessageHistory.ColumnNames.Xml;
+			cmd.Parameters[8].SourceVersion = DataRowVersion.Current;
 			// Indexes 9 to 14 take Original values so the row is located by what was loaded.
 			// Indexes 0 to 8 take Current values for the Set part.
-			parameter.Parameters[9].SourceColumn = _NcipMessageHistory.ColumnNames.App;
-			parameter.Parameters[9].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[10].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
-			parameter.Parameters[10].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[11].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
-			parameter.Parameters[11].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[12].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
-			parameter.Parameters[12].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[13].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
-			parameter.Parameters[13].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[14].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
-			parameter.Parameters[14].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[9].SourceColumn = _NcipMessageHistory.ColumnNames.App;
+			cmd.Parameters[9].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[10].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
+			cmd.Parameters[10].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[11].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
+			cmd.Parameters[11].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[12].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
+			cmd.Parameters[12].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[13].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
+			cmd.Parameters[13].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[14].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
+			cmd.Parameters[14].SourceVersion = DataRowVersion.Original;
 			
-			return parameter;
+			return cmd;
 		}
 		
 		///<summary>
@@ -905,7 +905,7 @@ namespace Talratix.Data
 		///</summary>
 		protected override OracleCommand CreateDeleteCommandO()
 		{
-			OracleCommand parameter = new OracleCommand();
+			OracleCommand cmd = new OracleCommand();
 		
 			
 			StringBuilder sb = new StringBuilder();
@@ -921,32 +921,32 @@ namespace Talratix.Data
             sb.AppendLine("NMH_IP_ADDRESS = :5 and");
             sb.AppendLine("NMH_PROTOCOL = :6");
 			
-			parameter.CommandText = sb.ToString();
+			cmd.CommandText = sb.ToString();
 			OracleParameter[] parms = {
-											parameter.Parameters.Add(ParametersOracle.App),
-											parameter.Parameters.Add(ParametersOracle.Date),
-											parameter.Parameters.Add(ParametersOracle.Direction),
-											parameter.Parameters.Add(ParametersOracle.NcipId),
-											parameter.Parameters.Add(ParametersOracle.IpAddress),
-											parameter.Parameters.Add(ParametersOracle.Protocol)
+											cmd.Parameters.Add(ParametersOracle.App),
+											cmd.Parameters.Add(ParametersOracle.Date),
+											cmd.Parameters.Add(ParametersOracle.Direction),
+											cmd.Parameters.Add(ParametersOracle.NcipId),
+											cmd.Parameters.Add(ParametersOracle.IpAddress),
+											cmd.Parameters.Add(ParametersOracle.Protocol)
 			};
 			
 			// Every parameter uses Original values, because a deleted row has no readable Current
 			// version.
-			parameter.Parameters[0].SourceColumn = _NcipMessageHistory.ColumnNames.App;
-			parameter.Parameters[0].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[1].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
-			parameter.Parameters[1].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[2].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
-			parameter.Parameters[2].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[3].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
-			parameter.Parameters[3].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[4].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
-			parameter.Parameters[4].SourceVersion = DataRowVersion.Original;
-			parameter.Parameters[5].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
-			parameter.Parameters[5].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[0].SourceColumn = _NcipMessageHistory.ColumnNames.App;
+			cmd.Parameters[0].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[1].SourceColumn = _NcipMessageHistory.ColumnNames.Date;
+			cmd.Parameters[1].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[2].SourceColumn = _NcipMessageHistory.ColumnNames.Direction;
+			cmd.Parameters[2].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[3].SourceColumn = _NcipMessageHistory.ColumnNames.NcipId;
+			cmd.Parameters[3].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[4].SourceColumn = _NcipMessageHistory.ColumnNames.IpAddress;
+			cmd.Parameters[4].SourceVersion = DataRowVersion.Original;
+			cmd.Parameters[5].SourceColumn = _NcipMessageHistory.ColumnNames.Protocol;
+			cmd.Parameters[5].SourceVersion = DataRowVersion.Original;
 			
-			return parameter;
+			return cmd;
 		}
 			  #endregion
 

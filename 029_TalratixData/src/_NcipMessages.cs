@@ -616,17 +616,17 @@ namespace Talratix.Data
 		{
 			List<Talratix.Data.Core.Column> columns = new List<Column>();
 
-			PropertyInfo[] fis = typeof(_NcipMessages.Parameters).GetProperties();
-			if (fis.Length > 0)
+			PropertyInfo[] properties = typeof(_NcipMessages.Parameters).GetProperties();
+			if (properties.Length > 0)
 			{
-				for (int i = 0; i < fis.Length; i++)
+				for (int i = 0; i < properties.Length; i++)
 				{
-					string parameter = fis[i].Name;
+					string parameter = properties[i].Name;
 					string colName = this.GetColumnDBName(parameter);
 					// Each getter returns a fresh parameter, so reading Size, Precision and Scale
 					// here does not touch any parameter held by a command. Integer columns report
 					// size 0, while Message reports 100.
-					System.Data.OleDb.OleDbParameter parm = (System.Data.OleDb.OleDbParameter)fis[i].GetValue(null, null);
+					System.Data.OleDb.OleDbParameter parm = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
 					string colType = parm.DbType.ToString();
 					int size = parm.Size;
 					int prec = parm.Precision;
@@ -652,14 +652,14 @@ namespace Talratix.Data
         {
             List<Talratix.Data.Core.Column> columns = new List<Column>();
 
-            PropertyInfo[] fis = typeof(_NcipMessages.Parameters).GetProperties();
-            if(fis.Length > 0)
+            PropertyInfo[] properties = typeof(_NcipMessages.Parameters).GetProperties();
+            if(properties.Length > 0)
             {
-                for(int i = 0;i < fis.Length;i++)
+                for(int i = 0;i < properties.Length;i++)
                 {
-                    string parameter = fis[i].Name;
+                    string parameter = properties[i].Name;
                     string colName = this.GetColumnDBName(parameter);
-                    System.Data.OleDb.OleDbParameter parm = (System.Data.OleDb.OleDbParameter)fis[i].GetValue(null,null);
+                    System.Data.OleDb.OleDbParameter parm = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null,null);
                     string colType = parm.DbType.ToString();
                     int size = parm.Size;
                     int prec = parm.Precision;

@@ -260,7 +260,7 @@ namespace Talratix.Data
                     // The static getter is read with a null target; every Parameters property must
                     // be static and return an OleDbParameter, or this cast fails.
                     System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
-                    string model = param.DbType.ToString();
+                    string dataType = param.DbType.ToString();
                     int length = param.Size;
                     int precision = param.Precision;
                     int scale = param.Scale;
@@ -269,7 +269,7 @@ namespace Talratix.Data
                     // loads them from the database.
                     Talratix.Data.Core.CodeValues values = new Talratix.Data.Core.CodeValues();
 
-                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyName, name, model, length, precision, scale, codeColumn, values);
+                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyName, name, dataType, length, precision, scale, codeColumn, values);
 
                     columns.Add(column);
                 }
@@ -297,14 +297,14 @@ namespace Talratix.Data
                     string friendlyName = GetColumnDBName(name);
 
                     System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
-                    string model = param.DbType.ToString();
+                    string dataType = param.DbType.ToString();
                     int length = param.Size;
                     int precision = param.Precision;
                     int scale = param.Scale;
                     Dictionary<string, string> codeColumn = GetCodeColumn(name);
                     Talratix.Data.Core.CodeValues values = GetCodeColumnData(name, codeColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyName, name, model, length, precision, scale, codeColumn, values);
+                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyName, name, dataType, length, precision, scale, codeColumn, values);
 
                     columns.Add(column);
                 }

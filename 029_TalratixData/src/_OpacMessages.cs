@@ -247,8 +247,8 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Talratix.Data.Core.Table tablex = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.LIB.ToString(), false, cols);
-            return tablex;
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.LIB.ToString(), false, cols);
+            return table;
         }
 
         #endregion
@@ -295,8 +295,8 @@ namespace Talratix.Data
                     cols.Add(col);
                 }
             }
-            Talratix.Data.Core.Table tablex = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.LIB.ToString(), false, cols);
-            return tablex;
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("OpacMessages", "OPAC_MESSAGES", TalratixDatabase.LIB.ToString(), false, cols);
+            return table;
         }
 
         #endregion

@@ -1011,14 +1011,14 @@ namespace Talratix.Data
 		protected override OleDbCommand CreateInsertCommand()
 		{
 			OleDbCommand cmd	= new OleDbCommand();		
-			StringBuilder sse	= new StringBuilder();
+			StringBuilder sb	= new StringBuilder();
 
-			sse.AppendLine("Insert Into " + this.Table);
-			sse.AppendLine("(OR_DESC, OR_SEQUENCE, OR_UNIQUE, OR_WHERE)");
-			sse.AppendLine("Values");
-			sse.AppendLine("(?, ?, ?, ?)");
+			sb.AppendLine("Insert Into " + this.Table);
+			sb.AppendLine("(OR_DESC, OR_SEQUENCE, OR_UNIQUE, OR_WHERE)");
+			sb.AppendLine("Values");
+			sb.AppendLine("(?, ?, ?, ?)");
 
-			cmd.CommandText		= sse.ToString();
+			cmd.CommandText		= sb.ToString();
 
 			// Each Parameters property returns a new instance. An OLE DB parameter can belong to
 			// only one command's collection, so parameters cannot be shared between commands.
@@ -1051,18 +1051,18 @@ namespace Talratix.Data
 		{
 			OleDbCommand cmd	= new OleDbCommand();
 			
-			StringBuilder sse	= new StringBuilder();
+			StringBuilder sb	= new StringBuilder();
 
-			sse.AppendLine("Update " + this.Table);
-			sse.AppendLine("Set ");
-			sse.AppendLine("OR_DESC = ?,");
-			sse.AppendLine("OR_SEQUENCE = ?,");
-			sse.AppendLine("OR_UNIQUE = ?,");
-			sse.AppendLine("OR_WHERE = ?");
-			sse.AppendLine("Where");
-			sse.AppendLine("OR_UNIQUE = ?");
+			sb.AppendLine("Update " + this.Table);
+			sb.AppendLine("Set ");
+			sb.AppendLine("OR_DESC = ?,");
+			sb.AppendLine("OR_SEQUENCE = ?,");
+			sb.AppendLine("OR_UNIQUE = ?,");
+			sb.AppendLine("OR_WHERE = ?");
+			sb.AppendLine("Where");
+			sb.AppendLine("OR_UNIQUE = ?");
 		
-			cmd.CommandText		= sse.ToString();
+			cmd.CommandText		= sb.ToString();
 
 			OleDbParameter parm;
 			
@@ -1099,13 +1099,13 @@ namespace Talratix.Data
 		{
 			OleDbCommand cmd	= new OleDbCommand();
 
-			StringBuilder sse	= new StringBuilder();
+			StringBuilder sb	= new StringBuilder();
 
-			sse.AppendLine("Delete From " + this.Table);
-			sse.AppendLine("Where");
-			sse.AppendLine("OR_UNIQUE = ?");
+			sb.AppendLine("Delete From " + this.Table);
+			sb.AppendLine("Where");
+			sb.AppendLine("OR_UNIQUE = ?");
 			
-			cmd.CommandText		= sse.ToString();
+			cmd.CommandText		= sb.ToString();
 
 			OleDbParameter parm;
 
@@ -1122,13 +1122,13 @@ namespace Talratix.Data
 		{
 			Oracle.ManagedDataAccess.Client.OracleCommand cmd   = new Oracle.ManagedDataAccess.Client.OracleCommand();
 			
-			StringBuilder sse								    = new StringBuilder();
-			sse.AppendLine("Insert Into " + this.Table);
-			sse.AppendLine("(OR_DESC, OR_SEQUENCE, OR_UNIQUE, OR_WHERE)");
-			sse.AppendLine("Values");
-			sse.AppendLine("(:1, :2, :3, :4)");
+			StringBuilder sb								    = new StringBuilder();
+			sb.AppendLine("Insert Into " + this.Table);
+			sb.AppendLine("(OR_DESC, OR_SEQUENCE, OR_UNIQUE, OR_WHERE)");
+			sb.AppendLine("Values");
+			sb.AppendLine("(:1, :2, :3, :4)");
 			
-			cmd.CommandText			   = sse.ToString();
+			cmd.CommandText			   = sb.ToString();
 			
 			Oracle.ManagedDataAccess.Client.OracleParameter[] OrclParam = new Oracle.ManagedDataAccess.Client.OracleParameter[4];			
 			OrclParam[0]               = cmd.Parameters.Add(ParametersOracle.Description);
@@ -1156,17 +1156,17 @@ namespace Talratix.Data
 		{
 			Oracle.ManagedDataAccess.Client.OracleCommand cmd	= new Oracle.ManagedDataAccess.Client.OracleCommand();
 			
-			StringBuilder sse = new StringBuilder();
-            sse.AppendLine("Update " + this.Table);
-            sse.AppendLine("Set ");
-            sse.AppendLine("OR_DESC = :1,");
-            sse.AppendLine("OR_SEQUENCE = :2,");
-            sse.AppendLine("OR_UNIQUE = :3,");
-            sse.AppendLine("OR_WHERE = :4");
-            sse.AppendLine("Where");
-            sse.AppendLine("OR_UNIQUE = :5");
+			StringBuilder sb = new StringBuilder();
+            sb.AppendLine("Update " + this.Table);
+            sb.AppendLine("Set ");
+            sb.AppendLine("OR_DESC = :1,");
+            sb.AppendLine("OR_SEQUENCE = :2,");
+            sb.AppendLine("OR_UNIQUE = :3,");
+            sb.AppendLine("OR_WHERE = :4");
+            sb.AppendLine("Where");
+            sb.AppendLine("OR_UNIQUE = :5");
 			
-			cmd.CommandText       = sse.ToString();
+			cmd.CommandText       = sb.ToString();
 			
 			Oracle.ManagedDataAccess.Client.OracleParameter[] OrclParam = new Oracle.ManagedDataAccess.Client.OracleParameter[5];	
 			OrclParam[0]               = cmd.Parameters.Add(ParametersOracle.Description);
@@ -1195,12 +1195,12 @@ namespace Talratix.Data
 		{
 			Oracle.ManagedDataAccess.Client.OracleCommand cmd	= new Oracle.ManagedDataAccess.Client.OracleCommand();
 
-			StringBuilder sse = new StringBuilder();
-            sse.AppendLine("Delete From " + this.Table);
-            sse.AppendLine("Where");
-            sse.AppendLine("OR_UNIQUE = :1");
+			StringBuilder sb = new StringBuilder();
+            sb.AppendLine("Delete From " + this.Table);
+            sb.AppendLine("Where");
+            sb.AppendLine("OR_UNIQUE = :1");
 			
-			cmd.CommandText		  = sse.ToString();
+			cmd.CommandText		  = sb.ToString();
 			
 			Oracle.ManagedDataAccess.Client.OracleParameter[] OrclParam = new Oracle.ManagedDataAccess.Client.OracleParameter[1];	
 			OrclParam[0]               = cmd.Parameters.Add(ParametersOracle.Id);
@@ -1275,12 +1275,12 @@ namespace Talratix.Data
 		/// </summary>
 		public class _OpacRestrictCodeValues : DataEntityCodes
 		{
-			private string oq = string.Empty;
+			private string dummy = string.Empty;
 
 			public _OpacRestrictCodeValues() 
 			{
 				//	No code column!
-				oq		= string.Empty;
+				dummy		= string.Empty;
 			}
 
 			public _OpacRestrictCodeValues( string connectionStringCAT,
@@ -1289,7 +1289,7 @@ namespace Talratix.Data
 											string connectionStringSTATS) 
 			{
 				//	No code column!
-				oq					= string.Empty;
+				dummy					= string.Empty;
 
 				this.ConnectStringCAT		= connectionStringCAT;
 				this.ConnectStringLIB		= connectionStringLIB;

@@ -576,14 +576,14 @@ namespace Talratix.Data
         /// </summary>
         public string GetColumnFriendlyName(string colName)
         {
-            PropertyInfo payload = typeof(ColumnDBNames).GetProperty(colName);
-            if (payload == null)
+            PropertyInfo property = typeof(ColumnDBNames).GetProperty(colName);
+            if (property == null)
             {
                 return string.Empty;
             }
             else
             {
-                return (string)payload.GetValue(null, null);
+                return (string)property.GetValue(null, null);
             }
         }
 
@@ -593,14 +593,14 @@ namespace Talratix.Data
         /// </summary>
         public string GetColumnDBName(string colName)
         {
-            PropertyInfo payload = typeof(ColumnNames).GetProperty(colName);
-            if (payload == null)
+            PropertyInfo property = typeof(ColumnNames).GetProperty(colName);
+            if (property == null)
             {
                 return string.Empty;
             }
             else
             {
-                return (string)payload.GetValue(null, null);
+                return (string)property.GetValue(null, null);
             }
         }
 
@@ -614,10 +614,10 @@ namespace Talratix.Data
             Dictionary<string, string> retval = new Dictionary<string, string>();
             if (CodeColumns)
             {
-                PropertyInfo payload = typeof(_OpacUserActionCodes).GetProperty(colName);
-                if (payload != null)
+                PropertyInfo property = typeof(_OpacUserActionCodes).GetProperty(colName);
+                if (property != null)
                 {
-                    retval = (Dictionary<string, string>)payload.GetValue(null, null);
+                    retval = (Dictionary<string, string>)property.GetValue(null, null);
                 }
             }
             return retval;
@@ -704,8 +704,8 @@ namespace Talratix.Data
                 object[] args = new object[] { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
                 Type[] ctorTypes = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string) };
                 object myClass = p.GetConstructor(ctorTypes).Invoke(args);
-                PropertyInfo payload = typeof(_OpacUserActionCodeValues).GetProperty(colName);
-                Dictionary<object, object> dict = (Dictionary<object, object>)payload.GetValue(myClass, null);
+                PropertyInfo property = typeof(_OpacUserActionCodeValues).GetProperty(colName);
+                Dictionary<object, object> dict = (Dictionary<object, object>)property.GetValue(myClass, null);
                 if (dict.Count > 0)
                 {
                     cv.Add(colName, dict);

@@ -1965,11 +1965,11 @@ namespace Talratix.Data
                 Type type = typeof(_OpacUserReply);
                 // The nested type is found by name, so renaming _OpacUserReplyCodeValues would
                 // make this return null.
-                Type nesting = type.GetNestedType("_OpacUserReplyCodeValues");
+                Type nestedType = type.GetNestedType("_OpacUserReplyCodeValues");
                 object[] parameters = { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
                 Type[] paramType ={ typeof(string), typeof(string), typeof(string), typeof(string) };
 
-                object instance = nesting.GetConstructor(paramType).Invoke(parameters);
+                object instance = nestedType.GetConstructor(paramType).Invoke(parameters);
 
                 // This is reached only when codes is not empty, and that happens only for names
                 // that have a property in _OpacUserReplyCodes. _OpacUserReplyCodeValues declares a

@@ -574,11 +574,11 @@ namespace Talratix.Data
                     string type = parmDBname.DbType.ToString();
                     int lengh = parmDBname.Size;
                     int precision = parmDBname.Precision;
-                    int scalue = parmDBname.Scale;
+                    int scale = parmDBname.Scale;
                     Dictionary<string, string> codesColumn = GetCodeColumn(propName);
                     CodeValues codevalue = new CodeValues();
 
-                    Column col = new Column(propDBname, propName, type, lengh, precision, scalue, codesColumn, codevalue);
+                    Column col = new Column(propDBname, propName, type, lengh, precision, scale, codesColumn, codevalue);
                     colList.Add(col);
                 }
             }
@@ -609,11 +609,11 @@ namespace Talratix.Data
                     string type = parmDBname.DbType.ToString();
                     int lengh = parmDBname.Size;
                     int precision = parmDBname.Precision;
-                    int scalue = parmDBname.Scale;
+                    int scale = parmDBname.Scale;
                     Dictionary<string, string> codesColumn = GetCodeColumn(propName);
                     CodeValues codevalue = GetCodeColumnData(propName, codesColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-                    Column col = new Column(propDBname, propName, type, lengh, precision, scalue, codesColumn, codevalue);
+                    Column col = new Column(propDBname, propName, type, lengh, precision, scale, codesColumn, codevalue);
                     colList.Add(col);
                 }
             }

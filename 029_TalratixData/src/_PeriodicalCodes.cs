@@ -841,12 +841,12 @@ namespace Talratix.Data
                 Type[] typeArray = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string) };
                 object oCodeValues = codeValuesType.GetConstructor(typeArray).Invoke( constructorValues );
                 PropertyInfo prop = typeof(_PeriodicalCodes._PeriodicalCodesCodeValues).GetProperty(colName);
-                Dictionary<object, object> test = (Dictionary<object, object>)prop.GetValue(oCodeValues, null);
+                Dictionary<object, object> lookup = (Dictionary<object, object>)prop.GetValue(oCodeValues, null);
                 // Only a non-empty result is added, so a column without values leaves CodeValues
                 // empty.
-                if (test.Count > 0)
+                if (lookup.Count > 0)
                 {
-                    codeValues.Add(colName, test);
+                    codeValues.Add(colName, lookup);
                 }
             }
 

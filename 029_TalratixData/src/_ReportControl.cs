@@ -544,49 +544,49 @@ namespace Talratix.Data {
     /// the parameters are added. The "@" names on the parameters do not affect binding.
     /// </summary>
     protected override OracleCommand CreateInsertCommandO() {
-      OracleCommand orl = new OracleCommand();
+      OracleCommand cmd = new OracleCommand();
       StringBuilder update = new StringBuilder();
     update.AppendLine("Insert Into " + this.Table);
           update.AppendLine("(RC_FIELD_NUMBER, RC_ORIG_REP_NO, RC_PARAM1, RC_PARAM2, RC_PARAM3, RC_PARAM4, RC_REP_NUMBER, RC_REP_PRINT_NO)");
     update.AppendLine("Values");
     update.AppendLine("(:1, :2, :3, :4, :5, :6, :7, :8)");
 
-      orl.CommandText = update.ToString();
+      cmd.CommandText = update.ToString();
       OracleParameter pr = null;
 
-    pr = orl.Parameters.Add(ParametersOracle.ReportLineNumber);
+    pr = cmd.Parameters.Add(ParametersOracle.ReportLineNumber);
         pr.SourceColumn = ColumnNames.ReportLineNumber;
         pr.SourceVersion = DataRowVersion.Current;
 
-    pr = orl.Parameters.Add(ParametersOracle.OriginalReportId);
+    pr = cmd.Parameters.Add(ParametersOracle.OriginalReportId);
           pr.SourceColumn = ColumnNames.OriginalReportId;
           pr.SourceVersion = DataRowVersion.Current;
 
-    pr = orl.Parameters.Add(ParametersOracle.Parameter1);
+    pr = cmd.Parameters.Add(ParametersOracle.Parameter1);
       pr.SourceColumn = ColumnNames.Parameter1;
         pr.SourceVersion = DataRowVersion.Current;
 
-    pr = orl.Parameters.Add(ParametersOracle.Parameter2);
+    pr = cmd.Parameters.Add(ParametersOracle.Parameter2);
         pr.SourceColumn = ColumnNames.Parameter2;
         pr.SourceVersion = DataRowVersion.Current;
 
-    pr = orl.Parameters.Add(ParametersOracle.Parameter3);
+    pr = cmd.Parameters.Add(ParametersOracle.Parameter3);
         pr.SourceColumn = ColumnNames.Parameter3;
         pr.SourceVersion = DataRowVersion.Current;
 
-    pr = orl.Parameters.Add(ParametersOracle.Parameter4);
+    pr = cmd.Parameters.Add(ParametersOracle.Parameter4);
     pr.SourceColumn = ColumnNames.Parameter4;
         pr.SourceVersion = DataRowVersion.Current;
 
-    pr = orl.Parameters.Add(ParametersOracle.ReportId);
+    pr = cmd.Parameters.Add(ParametersOracle.ReportId);
       pr.SourceColumn = ColumnNames.ReportId;
         pr.SourceVersion = DataRowVersion.Current;
 
-    pr = orl.Parameters.Add(ParametersOracle.PrintId);
+    pr = cmd.Parameters.Add(ParametersOracle.PrintId);
         pr.SourceColumn = ColumnNames.PrintId;
         pr.SourceVersion = DataRowVersion.Current;
 
-      return orl;
+      return cmd;
     }
 
     /// <summary>

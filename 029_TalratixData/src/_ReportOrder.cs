@@ -573,12 +573,12 @@ namespace Talratix.Data
 					
 					// The getter returns a new parameter on every call, so reading it here changes
 					// nothing shared.
-					OleDbParameter me = (OleDbParameter)parameter.GetValue(null, null);
+					OleDbParameter param = (OleDbParameter)parameter.GetValue(null, null);
 					
-					string dbType = me.DbType.ToString();
-					int size = me.Size;
-					int precision = me.Precision;
-					int scale = me.Scale;
+					string dbType = param.DbType.ToString();
+					int size = param.Size;
+					int precision = param.Precision;
+					int scale = param.Scale;
 					Dictionary<string, string> codes = GetCodeColumn(enumName);
 					CodeValues codeValues = new CodeValues();
 					
@@ -610,12 +610,12 @@ namespace Talratix.Data
 					string enumName = parameter.Name;
 					string colName = GetColumnDBName(enumName);
 					
-					OleDbParameter me = (OleDbParameter)parameter.GetValue(null, null);
+					OleDbParameter param = (OleDbParameter)parameter.GetValue(null, null);
 					
-					string dbType = me.DbType.ToString();
-					int size = me.Size;
-					int precision = me.Precision;
-					int scale = me.Scale;
+					string dbType = param.DbType.ToString();
+					int size = param.Size;
+					int precision = param.Precision;
+					int scale = param.Scale;
 					Dictionary<string, string> codes = GetCodeColumn(enumName);
 					// This differs from GetTable only in loading code values from the database
 					// instead of using an empty set.

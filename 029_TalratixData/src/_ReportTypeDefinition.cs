@@ -188,8 +188,8 @@ namespace Talratix.Data
 					// Code values are left empty here; GetTableAndCodeValues is the variant that
 					// queries the databases to fill them.
 					CodeValues values = new CodeValues();
-					Column xi = new Column(columnDBName, columnFriendlyName, dbType, parameterSize, parameterPrecision, parameterScale, codes, values);
-					columns.Add(xi);
+					Column col = new Column(columnDBName, columnFriendlyName, dbType, parameterSize, parameterPrecision, parameterScale, codes, values);
+					columns.Add(col);
 				}
 			}
 			Table t = new Table("ReportTypeDefinition", "REP_TYPE_DEF", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
@@ -217,8 +217,8 @@ namespace Talratix.Data
 					int parameterScale = op.Scale;
 					Dictionary<string, string> codes = GetCodeColumn(columnFriendlyName);
                     CodeValues values = GetCodeColumnData(columnFriendlyName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-					Column xi = new Column(columnDBName, columnFriendlyName, dbType, parameterSize, parameterPrecision, parameterScale, codes, values);
-					columns.Add(xi);
+					Column col = new Column(columnDBName, columnFriendlyName, dbType, parameterSize, parameterPrecision, parameterScale, codes, values);
+					columns.Add(col);
 				}
 			}
 			Table t = new Table("ReportTypeDefinition", "REP_TYPE_DEF", DataEntity.TalratixDatabase.LOCAL.ToString(), false, columns);
@@ -235,17 +235,17 @@ namespace Talratix.Data
 				if (codes.Count > 0)
 				{
 					Type parentEntity = typeof(_ReportTypeDefinition);
-					Type rootNamespace = parentEntity.GetNestedType("_ReportTypeDefinitionCodeValues");
+					Type codeValuesType = parentEntity.GetNestedType("_ReportTypeDefinitionCodeValues");
 					object[] constructorParams = { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
 					Type[] constructorParamsType = { typeof(string), typeof(string), typeof(string), typeof(string) };
 					// This requires the nested code-values class to have a constructor that takes
 					// four strings in the order CAT, LIB, LOCAL and STATS.
-					ConstructorInfo ci = rootNamespace.GetConstructor(constructorParamsType);
-					object invoker = ci.Invoke(constructorParams);
+					ConstructorInfo ci = codeValuesType.GetConstructor(constructorParamsType);
+					object instance = ci.Invoke(constructorParams);
 					// A column with no matching property on the code-values class gives a null
 					// PropertyInfo here.
 					PropertyInfo propInfo = typeof(_ReportTypeDefinition._ReportTypeDefinitionCodeValues).GetProperty(colName);
-					Dictionary<object, object> colCodes = (Dictionary<object, object>)propInfo.GetValue(invoker, null);
+					Dictionary<object, object> colCodes = (Dictionary<object, object>)propInfo.GetValue(instance, null);
 					// Empty code lookups are left out, so the caller sees no entry for that
 					// column.
 					if (colCodes.Count > 0)

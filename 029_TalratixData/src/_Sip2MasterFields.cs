@@ -904,16 +904,16 @@ namespace Talratix.Data
 			Talratix.Data.Core.CodeValues codeValues = new Talratix.Data.Core.CodeValues();
 			if (this.CodeColumns && codes.Count > 0)
 			{
-				Type odx = typeof(_Sip2MasterFields);
-				Type _SipMasterFieldsCodeValues = odx.GetNestedType("_Sip2MasterFieldsCodeValues");
+				Type type = typeof(_Sip2MasterFields);
+				Type _SipMasterFieldsCodeValues = type.GetNestedType("_Sip2MasterFieldsCodeValues");
 
 				object[] args = new object[] {connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS};
 				Type[] types = new Type[] {typeof(string), typeof(string), typeof(string), typeof(string)};
-				object odCode = _SipMasterFieldsCodeValues.GetConstructor(types).Invoke(args);
-				System.Reflection.PropertyInfo pix = typeof(_Sip2MasterFields._Sip2MasterFieldsCodeValues).GetProperty(colName);
+				object instance = _SipMasterFieldsCodeValues.GetConstructor(types).Invoke(args);
+				System.Reflection.PropertyInfo pi = typeof(_Sip2MasterFields._Sip2MasterFieldsCodeValues).GetProperty(colName);
 				// The property value is cast to Dictionary<object, object>; an empty result is not
 				// added to codeValues.
-				Dictionary<object, object> coValues = (Dictionary<object, object>)pix.GetValue(odCode, null);
+				Dictionary<object, object> coValues = (Dictionary<object, object>)pi.GetValue(instance, null);
 				if (coValues.Count > 0)
 				{
 					codeValues.Add(colName, coValues);
@@ -981,12 +981,12 @@ namespace Talratix.Data
 							{
 								// The added column is named after the friendly name plus "Desc";
 								// for "Type" this gives "TypeDesc".
-								DataColumn who2 = new DataColumn((col.FriendlyName + "Desc"), System.Type.GetType("System.String"));
-								this.DataTable.Columns.Add(who2);
+								DataColumn descColumn = new DataColumn((col.FriendlyName + "Desc"), System.Type.GetType("System.String"));
+								this.DataTable.Columns.Add(descColumn);
 
-								Talratix.Data.Core.CodeValues who = new Talratix.Data.Core.CodeValues();
-								who.Add(col.FriendlyName + "Desc",col.CodeValues.Codes);
-								codeVuesToAdd.Add(who);
+								Talratix.Data.Core.CodeValues descCodes = new Talratix.Data.Core.CodeValues();
+								descCodes.Add(col.FriendlyName + "Desc",col.CodeValues.Codes);
+								codeVuesToAdd.Add(descCodes);
 							}
 						}
 
@@ -1046,18 +1046,18 @@ namespace Talratix.Data
 		{
 			System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
 			
-			StringBuilder pk = new StringBuilder();
-			pk.AppendLine("Insert Into " + this.Table);
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Insert Into " + this.Table);
 			
-			pk.AppendLine("(DESCRIPTION, NAME, TYPE, MESSAGENUMBER)");
+			sb.AppendLine("(DESCRIPTION, NAME, TYPE, MESSAGENUMBER)");
 			
-			pk.AppendLine("Values");
+			sb.AppendLine("Values");
 			
 			// One "?" per listed column, in the same order as the parameters added below; adding a
 			// column means changing both together.
-			pk.AppendLine("(?, ?, ?, ?)");			
+			sb.AppendLine("(?, ?, ?, ?)");			
 			
-			command.CommandText = pk.ToString();
+			command.CommandText = sb.ToString();
 			OleDbParameter param = null;
 
 			param= command.Parameters.Add(_Sip2MasterFields.Parameters.Description);
@@ -1164,18 +1164,18 @@ namespace Talratix.Data
 		{
 			OracleCommand command = new OracleCommand();
 			
-			StringBuilder pk = new StringBuilder();
-			pk.AppendLine("Insert Into " + this.Table);
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Insert Into " + this.Table);
 			
-			pk.AppendLine("(DESCRIPTION, NAME, TYPE, MESSAGENUMBER)");
+			sb.AppendLine("(DESCRIPTION, NAME, TYPE, MESSAGENUMBER)");
 			
-			pk.AppendLine("Values");
+			sb.AppendLine("Values");
 			
 			// Placeholders :1 to :4 follow the column list order and the order of the parameters
 			// added below.
-			pk.AppendLine("(:1, :2, :3, :4)");			
+			sb.AppendLine("(:1, :2, :3, :4)");			
 			
-			command.CommandText = pk.ToString();
+			command.CommandText = sb.ToString();
 			OracleParameter param = null;
 
             param = command.Parameters.Add(_Sip2MasterFields.ParametersOracle.Description);

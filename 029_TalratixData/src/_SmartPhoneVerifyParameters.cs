@@ -551,12 +551,12 @@ namespace Talratix.Data
 			{
 				Type myType = typeof(_SmartPhoneVerifyParameters);
 
-				Type adventureType = myType.GetNestedType("_SmartPhoneVerifyParametersCodeValues");
+				Type codeValuesType = myType.GetNestedType("_SmartPhoneVerifyParametersCodeValues");
 				object[] parm = new object[] { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
 				Type[] parmType = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string) };
 				// The nested code-value type is built through its four-string constructor, and the
 				// connection strings are passed in the same order as the parameters.
-				object obj = adventureType.GetConstructor(parmType).Invoke(parm);
+				object obj = codeValuesType.GetConstructor(parmType).Invoke(parm);
 				PropertyInfo codeInfo = typeof(_SmartPhoneVerifyParametersCodeValues).GetProperty(colName);
 				Dictionary<object, object> di = (Dictionary<object, object>)codeInfo.GetValue(obj, null);
 

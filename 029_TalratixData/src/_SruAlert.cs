@@ -439,11 +439,11 @@ namespace Talratix.Data
                                 {
                                     // The match ignores case. A selected column whose own name
                                     // ends in "Desc" but has no entry in codeValues is skipped.
-                                    CodeValues find = codeValues.Find(c => c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
+                                    CodeValues cv = codeValues.Find(c => c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
 
-                                    if (find != null)
+                                    if (cv != null)
                                     {
-                                        // This drops the four-character "Desc" suffix to find the
+                                        // This drops the four-character "Desc" suffix to cv the
                                         // source column, e.g. "SruTargetIdDesc" gives
                                         // "SruTargetId".
                                         colName = colDesc.Remove(colDesc.Length - 4);
@@ -454,7 +454,7 @@ namespace Talratix.Data
                                             // non-string value, or a code with no entry in the
                                             // dictionary all throw here.
                                             codeValue = (String)row[colName];
-                                            row[colDesc] = find.Codes[codeValue];
+                                            row[colDesc] = cv.Codes[codeValue];
                                         }
                                         catch
                                         {

@@ -828,16 +828,16 @@ namespace Talratix.Data
         /// </summary>
         public Dictionary<string, string> GetCodeColumn(string colName)
         {
-            Dictionary<string, string> propInfo = new Dictionary<string,string>();
+            Dictionary<string, string> codes = new Dictionary<string,string>();
             if (this.CodeColumns)
             {
                 PropertyInfo pInfo = typeof(_SruTargetParameters._SruTargetParametersCodes).GetProperty(colName);
                 if (pInfo != null)
                 {
-                    propInfo = (Dictionary<string, string>)pInfo.GetValue(null, null);
+                    codes = (Dictionary<string, string>)pInfo.GetValue(null, null);
                 }
             }
-            return propInfo;
+            return codes;
         }
     
         /// <summary>

@@ -374,9 +374,9 @@ namespace Talratix.Data {
                                     // The match ignores case, and only description columns added
                                     // in this call are filled; a column that merely ends in "Desc"
                                     // with no entry in codeValues is left alone.
-                                    CodeValues isOk = codeValues.Find(cV => cV.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
+                                    CodeValues cv = codeValues.Find(cV => cV.CodeColumn.ToUpper().Equals(colDesc.ToUpper()));
 
-                                    if (isOk != null)
+                                    if (cv != null)
                                     {
                                         // Strips the four-character "Desc" suffix to get back the
                                         // friendly column name that holds the code, e.g.
@@ -391,7 +391,7 @@ namespace Talratix.Data {
                                             // value into the description column, so unmatched
                                             // codes show as themselves.
                                             value = (string)dRow[key];
-                                            dRow[colDesc] = isOk.Codes[value];
+                                            dRow[colDesc] = cv.Codes[value];
                                         }
                                         catch
                                         {

@@ -992,8 +992,8 @@ namespace Talratix.Data
                 }
             }
 
-			Table fields = new Table("StockitemOrigins", "STK_ITEM_ORIGINS", TalratixDatabase.LOCAL.ToString(), false, cols);
-			return fields;
+			Table table = new Table("StockitemOrigins", "STK_ITEM_ORIGINS", TalratixDatabase.LOCAL.ToString(), false, cols);
+			return table;
 		}
         
 		public Table GetTableAndCodeValues(string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS)
@@ -1021,8 +1021,8 @@ namespace Talratix.Data
 				}
 			}
 			
-			Table fields = new Table("StockitemOrigins", "STK_ITEM_ORIGINS", TalratixDatabase.LOCAL.ToString(), false, cols);
-			return fields;
+			Table table = new Table("StockitemOrigins", "STK_ITEM_ORIGINS", TalratixDatabase.LOCAL.ToString(), false, cols);
+			return table;
 		}
         
         public CodeValues GetCodeColumnData(string colName, Dictionary<string, string> codes, string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS)

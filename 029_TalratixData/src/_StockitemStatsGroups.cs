@@ -689,9 +689,9 @@ namespace Talratix.Data
 
                     for (int i = 0; i < seletedTable.Columns.Count; i++)
                     {
-                        Talratix.Data.Core.Column ef = seletedTable.Columns[i];
+                        Talratix.Data.Core.Column col = seletedTable.Columns[i];
                         bool addColumn = false;
-                        if (ef.CodeValues.Codes.Count > 0)
+                        if (col.CodeValues.Codes.Count > 0)
                         {
                             if (DataTable.Columns.Contains(seletedTable.Columns[i].FriendlyName))
                             {
@@ -700,7 +700,7 @@ namespace Talratix.Data
                                 // A Desc column is added only when at least one code differs from
                                 // its description. If every code equals its text, a Desc column
                                 // would only repeat the data.
-                                foreach (KeyValuePair<string, string> values in ef.CodeValues.Codes)
+                                foreach (KeyValuePair<string, string> values in col.CodeValues.Codes)
                                 {
                                     if (!values.Key.Equals(values.Value))
                                     {
@@ -711,11 +711,11 @@ namespace Talratix.Data
 
                                 if (addColumn == true)
                                 {
-                                    DataColumn newCol = new DataColumn(ef.FriendlyName + "Desc", System.Type.GetType("System.String"));
+                                    DataColumn newCol = new DataColumn(col.FriendlyName + "Desc", System.Type.GetType("System.String"));
                                     DataTable.Columns.Add(newCol);
 
                                     CodeValues codeVal = new CodeValues();
-                                    codeVal.Add(ef.FriendlyName + "Desc", ef.CodeValues.Codes);
+                                    codeVal.Add(col.FriendlyName + "Desc", col.CodeValues.Codes);
                                     colCodesToFill.Add(codeVal);
                                 }
                             }

@@ -997,10 +997,10 @@ namespace Talratix.Data
 				Type nested = t.GetNestedType("_StockitemStopListCodeValues");
 				Type[] types = { typeof(string), typeof(string), typeof(string), typeof(string) };
 				object[] values = { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
-				object tt = nested.GetConstructor(types).Invoke(values);
+				object instance = nested.GetConstructor(types).Invoke(values);
 				PropertyInfo pi = typeof(_StockitemStopListCodeValues).GetProperty(colName);
 				// The returned map is added only when it is not empty.
-				Dictionary<object, object> cols = (Dictionary<object, object>)pi.GetValue(tt, null);
+				Dictionary<object, object> cols = (Dictionary<object, object>)pi.GetValue(instance, null);
 
 				if (cols.Count > 0)
 				{

@@ -161,16 +161,16 @@
 				// Column metadata is read from the Parameters properties, so any column added to
 				// the table needs a Parameters entry with the right type and size to appear here.
 				// Reflection does not guarantee property order.
-				PropertyInfo[] methodInfos = typeof(Parameters).GetProperties();
-				if (methodInfos.Length > 0)
+				PropertyInfo[] properties = typeof(Parameters).GetProperties();
+				if (properties.Length > 0)
 				{
-          for (int i = 0; i < methodInfos.Length; i++)
+          for (int i = 0; i < properties.Length; i++)
           {
-						string columnFriendlyName = methodInfos[i].Name;
+						string columnFriendlyName = properties[i].Name;
 						string columnDBName = this.GetColumnDBName(columnFriendlyName);
 						// Each property read creates a new OleDbParameter, so these values are
 						// only read here and never shared.
-						OleDbParameter param = (OleDbParameter)methodInfos[i].GetValue(null,null);
+						OleDbParameter param = (OleDbParameter)properties[i].GetValue(null,null);
 						string columnType = param.DbType.ToString();
 						int columnLength = param.Size;
 						int columnPrecision = param.Precision;
@@ -200,14 +200,14 @@
 			public Table GetTableAndCodeValues(string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS)
 			{
 				List<Column> columns = new List<Column>();
-				PropertyInfo[] methodInfos = typeof(Parameters).GetProperties();
-				if (methodInfos.Length > 0)
+				PropertyInfo[] properties = typeof(Parameters).GetProperties();
+				if (properties.Length > 0)
 				{
-          for (int i = 0; i < methodInfos.Length; i++)
+          for (int i = 0; i < properties.Length; i++)
           {
-						string columnFriendlyName = methodInfos[i].Name;
+						string columnFriendlyName = properties[i].Name;
 						string columnDBName = this.GetColumnDBName(columnFriendlyName);
-						OleDbParameter param = (OleDbParameter)methodInfos[i].GetValue(null,null);
+						OleDbParameter param = (OleDbParameter)properties[i].GetValue(null,null);
 						string columnType = param.DbType.ToString();
 						int columnLength = param.Size;
 						int columnPrecision = param.Precision;

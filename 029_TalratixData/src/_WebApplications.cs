@@ -844,8 +844,8 @@ namespace Talratix.Data
                     // loads them.
                     Dictionary<string, string> codes = GetCodeColumn(fName);
                     CodeValues valueCodes = new CodeValues();
-                    Column td = new Column(dbName, fName, type, size, preci, scale, codes, valueCodes);
-                    cList.Add(td);
+                    Column col = new Column(dbName, fName, type, size, preci, scale, codes, valueCodes);
+                    cList.Add(col);
                 }
             }
             Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("WebApplications", "WEB_APPS", (DataEntity.TalratixDatabase.LOCAL).ToString(), false, cList);
@@ -872,8 +872,8 @@ namespace Talratix.Data
                     int scale = odbParam.Scale;
                     Dictionary<string, string> codes = GetCodeColumn(fName);
                     CodeValues valueCodes = GetCodeColumnData(fName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Column td = new Column(dbName, fName, type, size, preci, scale, codes, valueCodes);
-                    cList.Add(td);
+                    Column col = new Column(dbName, fName, type, size, preci, scale, codes, valueCodes);
+                    cList.Add(col);
                 }
             }
             Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("WebApplications", "WEB_APPS", (DataEntity.TalratixDatabase.LOCAL).ToString(), false, cList);
@@ -1050,8 +1050,8 @@ namespace Talratix.Data
                                 // ignores case.
                                 if (colDesc.EndsWith("Desc"))
                                 {
-                                    CodeValues gender = newAddedCodesList.Find(delegate(CodeValues c) { return c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()); });
-                                    if (gender != null)
+                                    CodeValues cv = newAddedCodesList.Find(delegate(CodeValues c) { return c.CodeColumn.ToUpper().Equals(colDesc.ToUpper()); });
+                                    if (cv != null)
                                     {
                                         // Strips the four-character "Desc" suffix to get the
                                         // source column, for example "CodeDesc" gives "Code".
@@ -1062,7 +1062,7 @@ namespace Talratix.Data
                                             // and the dictionary lookup throws for a code that is
                                             // not listed.
                                             valCode = ((string)(dataRow[origCode]));
-                                            dataRow[colDesc] = gender.Codes[valCode];
+                                            dataRow[colDesc] = cv.Codes[valCode];
                                         }
                                         catch
                                         {

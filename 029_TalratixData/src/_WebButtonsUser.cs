@@ -166,8 +166,8 @@ namespace Talratix.Data
         {
             // Looks up a static property named after the database column. An unknown name returns
             // an empty string instead of throwing.
-            Type methodInfo = typeof(ColumnDBNames);
-            PropertyInfo property = methodInfo.GetProperty(colName);
+            Type type = typeof(ColumnDBNames);
+            PropertyInfo property = type.GetProperty(colName);
             if (property == null)
             {
                 return string.Empty;
@@ -179,8 +179,8 @@ namespace Talratix.Data
         }
         public string GetColumnDBName(string colName)
         {
-            Type methodInfo = typeof(ColumnNames);
-            PropertyInfo property = methodInfo.GetProperty(colName);
+            Type type = typeof(ColumnNames);
+            PropertyInfo property = type.GetProperty(colName);
             if (property == null)
             {
                 return string.Empty;

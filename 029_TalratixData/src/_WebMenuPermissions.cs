@@ -223,7 +223,7 @@ namespace Talratix.Data
         /// </summary>
         public Table GetTable()
         {
-            List<Column> ll = new List<Column>();
+            List<Column> columns = new List<Column>();
             PropertyInfo[] pis = typeof(Parameters).GetProperties();
             if(pis.Length > 0)
             {
@@ -242,12 +242,12 @@ namespace Talratix.Data
                     CodeValues cv = new CodeValues();
 
                     Column c = new Column(dbName, colName, dataType, size, precision, scale, codes, cv);
-                    ll.Add(c);
+                    columns.Add(c);
                 }
             }
             // The logical name, table name, database and view flag are fixed here and must stay in
             // step with the constructor.
-            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.LIB.ToString(), false, ll);
+            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.LIB.ToString(), false, columns);
             return t;
         }
 
@@ -257,7 +257,7 @@ namespace Talratix.Data
         /// </summary>
         public Table GetTableAndCodeValues(string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS)
         {
-            List<Column> ll = new List<Column>();
+            List<Column> columns = new List<Column>();
             PropertyInfo[] pis = typeof(Parameters).GetProperties();
             if(pis.Length > 0)
             {
@@ -274,10 +274,10 @@ namespace Talratix.Data
                     CodeValues cv = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
                     Column c = new Column(dbName, colName, dataType, size, precision, scale, codes, cv);
-                    ll.Add(c);
+                    columns.Add(c);
                 }
             }
-            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.LIB.ToString(), false, ll);
+            Table t = new Table("WebMenuPermissions", "WEB_MENU_PERMITS", TalratixDatabase.LIB.ToString(), false, columns);
             return t;
         }
 

@@ -235,10 +235,10 @@ namespace Talratix.Data
                 Type tCode = type.GetNestedType("_Z3950ServerLinkCodeValues");
                 object[] constructorParams = new object[] { connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS };
                 Type[] constructorTypes = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string) };
-                var tobject = tCode.GetConstructor(constructorTypes).Invoke(constructorParams);
+                var instance = tCode.GetConstructor(constructorTypes).Invoke(constructorParams);
 
                 PropertyInfo pi = typeof(_Z3950ServerLinkCodeValues).GetProperty(colName);
-                Dictionary<object, object> codesList = (Dictionary<object, object>)pi.GetValue(tobject, null);
+                Dictionary<object, object> codesList = (Dictionary<object, object>)pi.GetValue(instance, null);
 
                 if (codesList.Count > 0)
                 {
@@ -309,8 +309,8 @@ namespace Talratix.Data
                                 // The suffix "Desc" is four characters long; the fill loop below
                                 // strips exactly that many characters to recover the source
                                 // column.
-                                DataColumn testCol = new DataColumn(col.FriendlyName + "Desc", Type.GetType("System.String"));
-                                this.DataTable.Columns.Add(testCol);
+                                DataColumn descColumn = new DataColumn(col.FriendlyName + "Desc", Type.GetType("System.String"));
+                                this.DataTable.Columns.Add(descColumn);
                                 CodeValues codesValues = new CodeValues();
                                 codesValues.Add(col.FriendlyName + "Desc", col.CodeValues.Codes);
                                 codeValues.Add(codesValues);
