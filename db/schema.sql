@@ -2073,7 +2073,7 @@ CREATE TABLE SYS_HEADER (INST_OPER_MSG integer);
 CREATE TABLE WEB_TASK_SYSTAB (TASK_NO integer);
 CREATE TABLE Z3950_SYSTAB (UNIQUE_NO integer);
 
--- tables of the base classes written for issue 4
+-- tables of the generated base classes written from their callers
 -- _Borrower
 CREATE TABLE BORROWER (
     BOR_ADDR1_NO integer,
