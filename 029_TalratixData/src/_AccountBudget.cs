@@ -1069,8 +1069,8 @@ namespace Talratix.Data
 					OleDbParameter param = new OleDbParameter("@ACB_BUDGET", OleDbType.Decimal);
 					// Precision 10 with scale 2 allows up to 8 integer digits, so the largest
 					// value is 99999999.99.
-					param.Precision = ((System.Byte)(10));
-					param.Scale = ((System.Byte)(2));
+					param.Precision = 10;
+					param.Scale = 2;
 					return param;
 				}
 			}
@@ -1232,8 +1232,8 @@ namespace Talratix.Data
 					// Holds the same precision and scale as the OLE DB parameter, so both
 					// providers round budgets alike.
 					OracleParameter param = new OracleParameter("@ACB_BUDGET", OracleDbType.Decimal);
-					param.Precision = ((System.Byte)(10));
-					param.Scale = ((System.Byte)(2));
+					param.Precision = 10;
+					param.Scale = 2;
 					return param;
 				}
 			}

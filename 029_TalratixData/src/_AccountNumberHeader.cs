@@ -1538,7 +1538,7 @@ namespace Talratix.Data
                     // _AccountNumberHeaderCodeValues, or this call gets null and the next line
                     // throws.
                     PropertyInfo newLookupClassPropInfo = typeof(_AccountNumberHeader._AccountNumberHeaderCodeValues).GetProperty(colName);
-                    Dictionary<object, object> values = (Dictionary<object, object>)newLookupClassPropInfo.GetValue((object)instanceOfMyType, null);
+                    Dictionary<object, object> values = (Dictionary<object, object>)newLookupClassPropInfo.GetValue(instanceOfMyType, null);
                     if (values.Count > 0)
                         vals.Add(colName, values);
                 }
@@ -2158,8 +2158,8 @@ namespace Talratix.Data
                     // 12345678.905 is two digits of scale past that, and the database decides
                     // whether it is rounded or rejected. The three amount parameters share these
                     // limits.
-                    parameter.Precision = ((System.Byte)(10));
-                    parameter.Scale = ((System.Byte)(2));
+                    parameter.Precision = 10;
+                    parameter.Scale = 2;
                     return parameter;
                 }
             }
@@ -2167,8 +2167,8 @@ namespace Talratix.Data
             {
                 get { 
                     OleDbParameter parameter = new OleDbParameter("@ANH_BUDGET", OleDbType.Decimal);
-                    parameter.Precision = ((System.Byte)(10));
-                    parameter.Scale = ((System.Byte)(2));
+                    parameter.Precision = 10;
+                    parameter.Scale = 2;
                     return parameter;
                 }
             }
@@ -2176,8 +2176,8 @@ namespace Talratix.Data
             {
                 get { 
                     OleDbParameter parameter = new OleDbParameter("@ANH_COMMIT", OleDbType.Decimal);
-                    parameter.Precision = ((System.Byte)(10));
-                    parameter.Scale = ((System.Byte)(2));
+                    parameter.Precision = 10;
+                    parameter.Scale = 2;
                     return parameter;
                 }
             }
@@ -2229,8 +2229,8 @@ namespace Talratix.Data
             {
                 get { 
                     OracleParameter parameter = new OracleParameter("@ANH_ACTUAL", OracleDbType.Decimal);
-                    parameter.Precision = ((System.Byte)(10));
-                    parameter.Scale = ((System.Byte)(2));
+                    parameter.Precision = 10;
+                    parameter.Scale = 2;
                     return parameter;
                 }
             }
@@ -2238,8 +2238,8 @@ namespace Talratix.Data
             {
                 get { 
                     OracleParameter parameter = new OracleParameter("@ANH_BUDGET", OracleDbType.Decimal);
-                    parameter.Precision = ((System.Byte)(10));
-                    parameter.Scale = ((System.Byte)(2));
+                    parameter.Precision = 10;
+                    parameter.Scale = 2;
                     return parameter;
                 }
             }
@@ -2247,8 +2247,8 @@ namespace Talratix.Data
             {
                 get { 
                     OracleParameter parameter = new OracleParameter("@ANH_COMMIT", OracleDbType.Decimal);
-                    parameter.Precision = ((System.Byte)(10));
-                    parameter.Scale = ((System.Byte)(2));
+                    parameter.Precision = 10;
+                    parameter.Scale = 2;
                     return parameter;
                 }
             }
@@ -2441,7 +2441,7 @@ namespace Talratix.Data
 
                         // The cast requires GetLookup to return a Dictionary<object, object>. Any
                         // other type throws here instead of returning null.
-                        groupCodeLevel1Values = (Dictionary<object, object>)myLookUp.GetLookup(
+                        groupCodeLevel1Values = myLookUp.GetLookup(
                                                        this.GetConnectString("LIB"),
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel1["ColumnDb"],
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel1["ColumnDescDb"]);
@@ -2457,7 +2457,7 @@ namespace Talratix.Data
                     {
                         _AccountNumberHeader_CodesLookup myLookUp = new _AccountNumberHeader_CodesLookup("ACCNO_GROUP");
 
-                        groupCodeLevel2Values = (Dictionary<object, object>)myLookUp.GetLookup(
+                        groupCodeLevel2Values = myLookUp.GetLookup(
                                                        this.GetConnectString("LIB"),
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel2["ColumnDb"],
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel2["ColumnDescDb"]);
@@ -2473,7 +2473,7 @@ namespace Talratix.Data
                     {
                         _AccountNumberHeader_CodesLookup myLookUp = new _AccountNumberHeader_CodesLookup("ACCNO_GROUP");
 
-                        groupCodeLevel3Values = (Dictionary<object, object>)myLookUp.GetLookup(
+                        groupCodeLevel3Values = myLookUp.GetLookup(
                                                        this.GetConnectString("LIB"),
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel3["ColumnDb"],
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel3["ColumnDescDb"]);
@@ -2489,7 +2489,7 @@ namespace Talratix.Data
                     {
                         _AccountNumberHeader_CodesLookup myLookUp = new _AccountNumberHeader_CodesLookup("ACCNO_GROUP");
 
-                        groupCodeLevel4Values = (Dictionary<object, object>)myLookUp.GetLookup(
+                        groupCodeLevel4Values = myLookUp.GetLookup(
                                                        this.GetConnectString("LIB"),
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel4["ColumnDb"],
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.GroupCodeLevel4["ColumnDescDb"]);
@@ -2508,7 +2508,7 @@ namespace Talratix.Data
                         // a change there must be repeated here.
                         _AccountNumberHeader_CodesLookup myLookUp = new _AccountNumberHeader_CodesLookup("LIB_GROUPS");
 
-                        libraryGroupValues = (Dictionary<object, object>)myLookUp.GetLookup(
+                        libraryGroupValues = myLookUp.GetLookup(
                                                        this.GetConnectString("LOCAL"),
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.LibraryGroup["ColumnDb"],
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.LibraryGroup["ColumnDescDb"]);
@@ -2524,7 +2524,7 @@ namespace Talratix.Data
                     {
                         _AccountNumberHeader_CodesLookup myLookUp = new _AccountNumberHeader_CodesLookup("FIN_YEAR");
 
-                        financialYearValues = (Dictionary<object, object>)myLookUp.GetLookup(
+                        financialYearValues = myLookUp.GetLookup(
                                                        this.GetConnectString("LIB"),
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.FinancialYear["ColumnDb"],
                                                        _AccountNumberHeader._AccountNumberHeaderCodes.FinancialYear["ColumnDescDb"]);

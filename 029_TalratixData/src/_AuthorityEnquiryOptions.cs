@@ -1217,20 +1217,20 @@ namespace Talratix.Data
 			OracleParameter[]  prm = new OracleParameter[4];
 
 			prm[0] = cmd.Parameters.Add(ParametersOracle.Description);
-			((DbParameter)prm[0]).SourceColumn = ColumnNames.Description;
-			((DbParameter)prm[0]).SourceVersion = DataRowVersion.Current;
+			prm[0].SourceColumn = ColumnNames.Description;
+			prm[0].SourceVersion = DataRowVersion.Current;
 			
 			prm[1] = cmd.Parameters.Add(ParametersOracle.StopList);
-			((DbParameter)prm[1]).SourceColumn = ColumnNames.StopList;
-			((DbParameter)prm[1]).SourceVersion = DataRowVersion.Current;
+			prm[1].SourceColumn = ColumnNames.StopList;
+			prm[1].SourceVersion = DataRowVersion.Current;
 			
 			prm[2] = cmd.Parameters.Add(ParametersOracle.TagNumber);
-			((DbParameter)prm[2]).SourceColumn = ColumnNames.TagNumber;
-			((DbParameter)prm[2]).SourceVersion = DataRowVersion.Current;
+			prm[2].SourceColumn = ColumnNames.TagNumber;
+			prm[2].SourceVersion = DataRowVersion.Current;
 			
 			prm[3] = cmd.Parameters.Add(ParametersOracle.WhereList);
-			((DbParameter)prm[3]).SourceColumn = ColumnNames.WhereList;
-			((DbParameter)prm[3]).SourceVersion = DataRowVersion.Current;			
+			prm[3].SourceColumn = ColumnNames.WhereList;
+			prm[3].SourceVersion = DataRowVersion.Current;			
 
 			return cmd;
 		}
@@ -1258,35 +1258,35 @@ namespace Talratix.Data
 			OracleParameter[] prm = new OracleParameter[7];
 
 			prm[0] = cmd.Parameters.Add(ParametersOracle.Description);
-			((DbParameter)prm[0]).SourceColumn = ColumnNames.Description;
-			((DbParameter)prm[0]).SourceVersion = DataRowVersion.Current;			
+			prm[0].SourceColumn = ColumnNames.Description;
+			prm[0].SourceVersion = DataRowVersion.Current;			
 			
 			prm[1] = cmd.Parameters.Add(ParametersOracle.StopList);
-			((DbParameter)prm[1]).SourceColumn = ColumnNames.StopList;
-			((DbParameter)prm[1]).SourceVersion = DataRowVersion.Current;			
+			prm[1].SourceColumn = ColumnNames.StopList;
+			prm[1].SourceVersion = DataRowVersion.Current;			
 			
 			prm[2] = cmd.Parameters.Add(ParametersOracle.TagNumber);
-			((DbParameter)prm[2]).SourceColumn = ColumnNames.TagNumber;
-			((DbParameter)prm[2]).SourceVersion = DataRowVersion.Current;			
+			prm[2].SourceColumn = ColumnNames.TagNumber;
+			prm[2].SourceVersion = DataRowVersion.Current;			
 			
 			prm[3] = cmd.Parameters.Add(ParametersOracle.WhereList);
-			((DbParameter)prm[3]).SourceColumn = ColumnNames.WhereList;
-			((DbParameter)prm[3]).SourceVersion = DataRowVersion.Current;			
+			prm[3].SourceColumn = ColumnNames.WhereList;
+			prm[3].SourceVersion = DataRowVersion.Current;			
 			
 			// Parameters :5 to :7 carry the row's Original values for the match in the Where
 			// clause. They must be added after :1 to :4 and in this order to line up with the
 			// markers.
 			prm[4] = cmd.Parameters.Add(ParametersOracle.Description);
-			((DbParameter)prm[4]).SourceColumn = ColumnNames.Description;
-			((DbParameter)prm[4]).SourceVersion = DataRowVersion.Original;			
+			prm[4].SourceColumn = ColumnNames.Description;
+			prm[4].SourceVersion = DataRowVersion.Original;			
 			
 			prm[5] = cmd.Parameters.Add(ParametersOracle.StopList);
-			((DbParameter)prm[5]).SourceColumn = ColumnNames.StopList;
-			((DbParameter)prm[5]).SourceVersion = DataRowVersion.Original;			
+			prm[5].SourceColumn = ColumnNames.StopList;
+			prm[5].SourceVersion = DataRowVersion.Original;			
 			
 			prm[6] = cmd.Parameters.Add(ParametersOracle.WhereList);
-			((DbParameter)prm[6]).SourceColumn = ColumnNames.WhereList;
-			((DbParameter)prm[6]).SourceVersion = DataRowVersion.Original;			
+			prm[6].SourceColumn = ColumnNames.WhereList;
+			prm[6].SourceVersion = DataRowVersion.Original;			
 			
 			return cmd;
 		}
@@ -1307,16 +1307,16 @@ namespace Talratix.Data
 			OracleParameter[] prm = new OracleParameter[3];
 
 			prm[0] = cmd.Parameters.Add(ParametersOracle.Description);
-			((DbParameter)prm[0]).SourceColumn = ColumnNames.Description;
-			((DbParameter)prm[0]).SourceVersion = DataRowVersion.Original;
+			prm[0].SourceColumn = ColumnNames.Description;
+			prm[0].SourceVersion = DataRowVersion.Original;
 			
 			prm[1] = cmd.Parameters.Add(ParametersOracle.StopList);
-			((DbParameter)prm[1]).SourceColumn = ColumnNames.StopList;
-			((DbParameter)prm[1]).SourceVersion = DataRowVersion.Original;
+			prm[1].SourceColumn = ColumnNames.StopList;
+			prm[1].SourceVersion = DataRowVersion.Original;
 			
 			prm[2] = cmd.Parameters.Add(ParametersOracle.WhereList);
-			((DbParameter)prm[2]).SourceColumn = ColumnNames.WhereList;
-			((DbParameter)prm[2]).SourceVersion = DataRowVersion.Original;
+			prm[2].SourceColumn = ColumnNames.WhereList;
+			prm[2].SourceVersion = DataRowVersion.Original;
 			
 			return cmd;
 		}	

@@ -737,7 +737,7 @@ namespace Talratix.Data
                 {
                     // Cached on first read, so all later reads return the same registered
                     // parameter until FlushData drops the clause.
-                    if ((object)date == null)
+                    if (date == null)
                     {
                         date = TearOff.Date;
                     }
@@ -750,7 +750,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)list == null)
+                    if (list == null)
                     {
                         list = TearOff.List;
                     }
@@ -763,7 +763,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)importId == null)
+                    if (importId == null)
                     {
                         importId = TearOff.ImportId;
                     }
@@ -776,7 +776,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)original == null)
+                    if (original == null)
                     {
                         original = TearOff.Original;
                     }
@@ -789,7 +789,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)userSerial == null)
+                    if (userSerial == null)
                     {
                         userSerial = TearOff.UserSerial;
                     }
@@ -949,7 +949,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.date == null)
+                    if (this.date == null)
                     {
                         this.date = TearOff.Date;
                     }
@@ -961,7 +961,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.list == null)
+                    if (this.list == null)
                     {
                         this.list = TearOff.List;
                     }
@@ -973,7 +973,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.importId == null)
+                    if (this.importId == null)
                     {
                         this.importId = TearOff.ImportId;
                     }
@@ -985,7 +985,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.original == null)
+                    if (this.original == null)
                     {
                         this.original = TearOff.Original;
                     }
@@ -997,7 +997,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.userSerial == null)
+                    if (this.userSerial == null)
                     {
                         this.userSerial = TearOff.UserSerial;
                     }
@@ -1101,7 +1101,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.date == null)
+                    if (this.date == null)
                     {
                         this.date = TearOff.Date;
                     }
@@ -1113,7 +1113,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.list == null)
+                    if (this.list == null)
                     {
                         this.list = TearOff.List;
                     }
@@ -1125,7 +1125,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.importId == null)
+                    if (this.importId == null)
                     {
                         this.importId = TearOff.ImportId;
                     }
@@ -1137,7 +1137,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.original == null)
+                    if (this.original == null)
                     {
                         this.original = TearOff.Original;
                     }
@@ -1149,7 +1149,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.userSerial == null)
+                    if (this.userSerial == null)
                     {
                         this.userSerial = TearOff.UserSerial;
                     }

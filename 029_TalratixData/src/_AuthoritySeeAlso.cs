@@ -215,7 +215,7 @@ namespace Talratix.Data
 			{
 				for (int index = 0; index < queryColumns.Length; index++)
 				{
-					string friendlyName = queryColumns[index].Name as string;
+					string friendlyName = queryColumns[index].Name;
 					string colName = GetColumnDBName(friendlyName);
 					var parameter = (OleDbParameter)queryColumns[index].GetValue(null, null);
 					string columnType = parameter.DbType.ToString();
@@ -244,7 +244,7 @@ namespace Talratix.Data
 			{
 				for (int index = 0; index < queryColumns.Length; index++)
 				{
-					string friendlyName = queryColumns[index].Name as string;
+					string friendlyName = queryColumns[index].Name;
 					string colName = GetColumnDBName(friendlyName);
 					var parameter = (OleDbParameter)queryColumns[index].GetValue(null, null);
 					string columnType = parameter.DbType.ToString();

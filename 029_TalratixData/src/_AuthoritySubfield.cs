@@ -1113,7 +1113,7 @@ namespace Talratix.Data
 				string dbType = param.DbType.ToString();
 				int colSize = param.Size;
 				int precision = param.Precision;
-				int scale = (int)param.Scale;
+				int scale = param.Scale;
 
 				System.Collections.Generic.Dictionary<string, string> codeColumn = GetCodeColumn(column);
 				Talratix.Data.Core.CodeValues codevalues = new Talratix.Data.Core.CodeValues(); ;
@@ -1145,7 +1145,7 @@ namespace Talratix.Data
 				string dbType = param.DbType.ToString();
 				int colSize = param.Size;
 				int precision = param.Precision;
-				int scale = (int)param.Scale;
+				int scale = param.Scale;
 
 				System.Collections.Generic.Dictionary<string, string> codeColumn = GetCodeColumn(column);
 				Talratix.Data.Core.CodeValues codevalues = 

@@ -23,11 +23,11 @@ namespace Talratix.Data
 		{
 			get
 			{
-				return this.GetString((string)ColumnNames.Code);
+				return this.GetString(ColumnNames.Code);
 			}
 			set
 			{
-				this.SetString((string)ColumnNames.Code, value);
+				this.SetString(ColumnNames.Code, value);
 			}
 		}
 
@@ -35,11 +35,11 @@ namespace Talratix.Data
 		{
 			get
 			{
-				return this.GetString((string)ColumnNames.Name);
+				return this.GetString(ColumnNames.Name);
 			}
 			set
 			{
-				this.SetString((string)ColumnNames.Name, value);
+				this.SetString(ColumnNames.Name, value);
 			}
 		}
 
@@ -86,9 +86,9 @@ namespace Talratix.Data
 		/// </summary>
 		public override void FlushData()
 		{
-			this.whereClause = (_BorrowerArea.WhereClause)null;
-			this.aggregateClause = (_BorrowerArea.AggregateClause)null;
-			this.havingClause = (_BorrowerArea.HavingClause)null;
+			this.whereClause = null;
+			this.aggregateClause = null;
+			this.havingClause = null;
 			base.FlushData();
 		}
 
@@ -100,11 +100,11 @@ namespace Talratix.Data
 		public string GetColumnFriendlyName(string colName)
 		{
 			System.Reflection.PropertyInfo property = typeof(_BorrowerArea.ColumnDBNames).GetProperty(colName);
-			if (property == (System.Reflection.PropertyInfo)null) {
+			if (property == null) {
     return string.Empty;
 }
 			else {
-    return (string)property.GetValue((object)null, (object[])null);
+    return (string)property.GetValue(null, null);
 }
 		}
 
@@ -115,11 +115,11 @@ namespace Talratix.Data
 		public string GetColumnDBName(string colName)
 		{
 			System.Reflection.PropertyInfo property = typeof(_BorrowerArea.ColumnNames).GetProperty(colName);
-			if (property == (System.Reflection.PropertyInfo)null) {
+			if (property == null) {
     return string.Empty;
 }
 			else {
-    return (string)property.GetValue((object)null, (object[])null);
+    return (string)property.GetValue(null, null);
 }
 		}
 
@@ -132,8 +132,8 @@ namespace Talratix.Data
 			System.Collections.Generic.Dictionary<string, string> result = new System.Collections.Generic.Dictionary<string, string>();
 			if (this.CodeColumns) {
 				System.Reflection.PropertyInfo property = typeof(_BorrowerArea._BorrowerAreaCodes).GetProperty(colName);
-				if (property != (System.Reflection.PropertyInfo)null) {
-    result = (System.Collections.Generic.Dictionary<string, string>)property.GetValue((object)null, (object[])null);
+				if (property != null) {
+    result = (System.Collections.Generic.Dictionary<string, string>)property.GetValue(null, null);
 }
 			}
 			return result;
@@ -152,7 +152,7 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++) {
 					string name = properties[i].Name;
 					string dbName = this.GetColumnDBName(name);
-					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue((object)null, (object[])null);
+					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
 					string dataType = param.DbType.ToString();
 					int size = param.Size;
 					int precision = param.Precision;
@@ -175,7 +175,7 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++) {
 					string name = properties[i].Name;
 					string dbName = this.GetColumnDBName(name);
-					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue((object)null, (object[])null);
+					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
 					string dataType = param.DbType.ToString();
 					int size = param.Size;
 					int precision = param.Precision;
@@ -208,7 +208,7 @@ namespace Talratix.Data
 				System.Reflection.ConstructorInfo ci = nested.GetConstructor(parmTypes);
 				object instance = ci.Invoke(parms);
 				System.Reflection.PropertyInfo pi = typeof(_BorrowerArea._BorrowerAreaCodeValues).GetProperty(colName);
-				System.Collections.Generic.Dictionary<object, object> codeData = (System.Collections.Generic.Dictionary<object, object>)pi.GetValue(instance, (object[])null);
+				System.Collections.Generic.Dictionary<object, object> codeData = (System.Collections.Generic.Dictionary<object, object>)pi.GetValue(instance, null);
 				if (codeData.Count > 0) {
 					codes1.Add(colName, codeData);
 				}
@@ -274,7 +274,7 @@ namespace Talratix.Data
 								rowColName = this.DataTable.Columns[j].ColumnName;
 								if (rowColName.EndsWith("Desc")) {
 									Talratix.Data.Core.CodeValues cd = addedCodes.Find(c => c.CodeColumn.ToUpper().Equals(rowColName.ToUpper()));
-									if (cd != (Talratix.Data.Core.CodeValues)null) {
+									if (cd != null) {
 										// This strips the four characters of "Desc" to get back to
 										// the source column, for example "CodeDesc" becomes
 										// "Code".
@@ -314,10 +314,10 @@ namespace Talratix.Data
 			// Each call to Parameters.Code returns a new parameter object, so adding it more than
 			// once never puts one object into two commands.
 			p = cmd.Parameters.Add(Parameters.Code);
-			p.SourceColumn = (string)ColumnNames.Code;
+			p.SourceColumn = ColumnNames.Code;
 			p.SourceVersion = System.Data.DataRowVersion.Current;
 			p = cmd.Parameters.Add(Parameters.Name);
-			p.SourceColumn = (string)ColumnNames.Name;
+			p.SourceColumn = ColumnNames.Name;
 			p.SourceVersion = System.Data.DataRowVersion.Current;
 			return cmd;
 		}
@@ -340,14 +340,14 @@ namespace Talratix.Data
 			cmd.CommandText = sqlLine.ToString();
 			System.Data.OleDb.OleDbParameter p = null;
 			p = cmd.Parameters.Add(Parameters.Code);
-			p.SourceColumn = (string)ColumnNames.Code;
+			p.SourceColumn = ColumnNames.Code;
 			p.SourceVersion = System.Data.DataRowVersion.Current;
 			p = cmd.Parameters.Add(Parameters.Name);
-			p.SourceColumn = (string)ColumnNames.Name;
+			p.SourceColumn = ColumnNames.Name;
 			p.SourceVersion = System.Data.DataRowVersion.Current;
 			// The Original version binds the key as it was loaded rather than the edited value.
 			p = cmd.Parameters.Add(Parameters.Code);
-			p.SourceColumn = (string)ColumnNames.Code;
+			p.SourceColumn = ColumnNames.Code;
 			p.SourceVersion = System.Data.DataRowVersion.Original;
 			return cmd;
 		}
@@ -366,7 +366,7 @@ namespace Talratix.Data
 			cmd.CommandText = sqlLine.ToString();
 			System.Data.OleDb.OleDbParameter p = null;
 			p = cmd.Parameters.Add(Parameters.Code);
-			p.SourceColumn = (string)ColumnNames.Code;
+			p.SourceColumn = ColumnNames.Code;
 			p.SourceVersion = System.Data.DataRowVersion.Original;
 			return cmd;
 		}
@@ -382,10 +382,10 @@ namespace Talratix.Data
 			cmd.CommandText = sqlLine.ToString();
 			Oracle.ManagedDataAccess.Client.OracleParameter[] parms = new Oracle.ManagedDataAccess.Client.OracleParameter[2];
 			parms[0] = cmd.Parameters.Add(ParametersOracle.Code);
-			parms[0].SourceColumn = (string)ColumnNames.Code;
+			parms[0].SourceColumn = ColumnNames.Code;
 			parms[0].SourceVersion = System.Data.DataRowVersion.Current;
 			parms[1] = cmd.Parameters.Add(ParametersOracle.Name);
-			parms[1].SourceColumn = (string)ColumnNames.Name;
+			parms[1].SourceColumn = ColumnNames.Name;
 			parms[1].SourceVersion = System.Data.DataRowVersion.Current;
 			return cmd;
 		}
@@ -407,13 +407,13 @@ namespace Talratix.Data
 			cmd.CommandText = sqlLine.ToString();
 			Oracle.ManagedDataAccess.Client.OracleParameter[] parms = new Oracle.ManagedDataAccess.Client.OracleParameter[3];
 			parms[0] = cmd.Parameters.Add(ParametersOracle.Code);
-			parms[0].SourceColumn = (string)ColumnNames.Code;
+			parms[0].SourceColumn = ColumnNames.Code;
 			parms[0].SourceVersion = System.Data.DataRowVersion.Current;
 			parms[1] = cmd.Parameters.Add(ParametersOracle.Name);
-			parms[1].SourceColumn = (string)ColumnNames.Name;
+			parms[1].SourceColumn = ColumnNames.Name;
 			parms[1].SourceVersion = System.Data.DataRowVersion.Current;
 			parms[2] = cmd.Parameters.Add(ParametersOracle.Code);
-			parms[2].SourceColumn = (string)ColumnNames.Code;
+			parms[2].SourceColumn = ColumnNames.Code;
 			parms[2].SourceVersion = System.Data.DataRowVersion.Original;
 			return cmd;
 		}
@@ -428,7 +428,7 @@ namespace Talratix.Data
 			cmd.CommandText = sqlLine.ToString();
 			Oracle.ManagedDataAccess.Client.OracleParameter[] parms = new Oracle.ManagedDataAccess.Client.OracleParameter[1];
 			parms[0] = cmd.Parameters.Add(ParametersOracle.Code);
-			parms[0].SourceColumn = (string)ColumnNames.Code;
+			parms[0].SourceColumn = ColumnNames.Code;
 			parms[0].SourceVersion = System.Data.DataRowVersion.Original;
 			return cmd;
 		}
@@ -449,7 +449,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if ((object)this.code == null) {
+					if (this.code == null) {
         this.code = this.TearOff.Code;
     }
 					return this.code;
@@ -460,7 +460,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if ((object)this.name == null) {
+					if (this.name == null) {
         this.name = this.TearOff.Name;
     }
 					return this.name;
@@ -501,10 +501,10 @@ namespace Talratix.Data
 						// the parameter takes the Oracle type. Any other string gets the OleDb
 						// type.
 						if (true == this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA=")) {
-							param = new Talratix.Data.Core.WhereParameter((string)ColumnNames.Code, (Oracle.ManagedDataAccess.Client.OracleParameter)ParametersOracle.Code);
+							param = new Talratix.Data.Core.WhereParameter(ColumnNames.Code, ParametersOracle.Code);
 						}
 						else {
-							param = new Talratix.Data.Core.WhereParameter((string)ColumnNames.Code, (System.Data.OleDb.OleDbParameter)Parameters.Code);
+							param = new Talratix.Data.Core.WhereParameter(ColumnNames.Code, Parameters.Code);
 						}
 						this.whereClause.entity.Query.AddWhereParameter(param);
 						return param;
@@ -517,10 +517,10 @@ namespace Talratix.Data
 					{
 						Talratix.Data.Core.WhereParameter param;
 						if (true == this.whereClause.entity.ConnectionString.Contains("CONNECT_DATA=")) {
-							param = new Talratix.Data.Core.WhereParameter((string)ColumnNames.Name, (Oracle.ManagedDataAccess.Client.OracleParameter)ParametersOracle.Name);
+							param = new Talratix.Data.Core.WhereParameter(ColumnNames.Name, ParametersOracle.Name);
 						}
 						else {
-							param = new Talratix.Data.Core.WhereParameter((string)ColumnNames.Name, (System.Data.OleDb.OleDbParameter)Parameters.Name);
+							param = new Talratix.Data.Core.WhereParameter(ColumnNames.Name, Parameters.Name);
 						}
 						this.whereClause.entity.Query.AddWhereParameter(param);
 						return param;
@@ -545,7 +545,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if ((object)this.code == null) {
+					if (this.code == null) {
         this.code = this.TearOff.Code;
     }
 					return this.code;
@@ -556,7 +556,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if ((object)this.name == null) {
+					if (this.name == null) {
         this.name = this.TearOff.Name;
     }
 					return this.name;
@@ -591,7 +591,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter((string)ColumnNames.Code);
+						Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(ColumnNames.Code);
 						this.aggregateClause.entity.Query.AddAggregateParameter(param);
 						return param;
 					}
@@ -601,7 +601,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter((string)ColumnNames.Name);
+						Talratix.Data.Core.AggregateParameter param = new Talratix.Data.Core.AggregateParameter(ColumnNames.Name);
 						this.aggregateClause.entity.Query.AddAggregateParameter(param);
 						return param;
 					}
@@ -625,7 +625,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if ((object)this.code == null) {
+					if (this.code == null) {
         this.code = this.TearOff.Code;
     }
 					return this.code;
@@ -636,7 +636,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if ((object)this.name == null) {
+					if (this.name == null) {
         this.name = this.TearOff.Name;
     }
 					return this.name;
@@ -671,7 +671,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter((string)ColumnNames.Code);
+						Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(ColumnNames.Code);
 						this.havingClause.entity.Query.AddHavingParameter(param);
 						return param;
 					}
@@ -681,7 +681,7 @@ namespace Talratix.Data
 				{
 					get
 					{
-						Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter((string)ColumnNames.Name);
+						Talratix.Data.Core.HavingParameter param = new Talratix.Data.Core.HavingParameter(ColumnNames.Name);
 						this.havingClause.entity.Query.AddHavingParameter(param);
 						return param;
 					}

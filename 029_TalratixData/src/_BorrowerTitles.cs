@@ -570,7 +570,7 @@ namespace Talratix.Data
 					    // duplicates.
 					    whereClause.entity.Query.AddWhereParameter(parameter);
 					    
-					    return parameter as WhereParameter;
+					    return parameter;
 					}
 				}
 				
@@ -590,7 +590,7 @@ namespace Talratix.Data
 
 					    whereClause.entity.Query.AddWhereParameter(parameter);
 					    
-					    return parameter as WhereParameter;
+					    return parameter;
 					}
 				}
 				
@@ -670,7 +670,7 @@ namespace Talratix.Data
 						// Each read adds an aggregate parameter; use AggregateClause.Sex to get
 						// the cached one.
 						aggregateClause.entity.Query.AddAggregateParameter(parameter);
-						return parameter as AggregateParameter;
+						return parameter;
 					}
 				}
 				
@@ -680,7 +680,7 @@ namespace Talratix.Data
 					{
 						AggregateParameter parameter = new AggregateParameter(_BorrowerTitles.ColumnNames.Title);
 						aggregateClause.entity.Query.AddAggregateParameter(parameter);
-						return parameter as AggregateParameter;
+						return parameter;
 					}
 				}
 				
@@ -760,7 +760,7 @@ namespace Talratix.Data
 						// Each read adds a having parameter; use HavingClause.Sex to get the
 						// cached one.
 						havingClause.entity.Query.AddHavingParameter(parameter);
-						return parameter as HavingParameter;
+						return parameter;
 					}
 				}
 				
@@ -770,7 +770,7 @@ namespace Talratix.Data
 					{
 						HavingParameter parameter = new HavingParameter(_BorrowerTitles.ColumnNames.Title);
 						havingClause.entity.Query.AddHavingParameter(parameter);
-						return parameter as HavingParameter;
+						return parameter;
 					}
 				}
 				

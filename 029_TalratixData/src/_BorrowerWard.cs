@@ -42,7 +42,7 @@ namespace Talratix.Data {
           // The first read creates and registers the parameter through TearOff. Later reads return
           // the same instance, so the query does not gain duplicates. FlushData drops the whole
           // clause, and the next Where access starts clean.
-          if ((object) code == null) {
+          if (code == null) {
             code = TearOff.Code;
           }
           return code;
@@ -51,7 +51,7 @@ namespace Talratix.Data {
 
       public WhereParameter Name {
         get {
-          if ((object) name == null) {
+          if (name == null) {
             name = TearOff.Name;
           }
           return name;
@@ -125,7 +125,7 @@ namespace Talratix.Data {
       }
       public AggregateParameter Code {
         get {
-          if ((object) code == null) {
+          if (code == null) {
             code = TearOff.Code;
           }
           return code;
@@ -134,7 +134,7 @@ namespace Talratix.Data {
 
       public AggregateParameter Name {
         get {
-          if ((object) name == null) {
+          if (name == null) {
             name = TearOff.Name;
           }
           return name;
@@ -197,7 +197,7 @@ namespace Talratix.Data {
       }
       public HavingParameter Code {
         get {
-          if ((object) code == null) {
+          if (code == null) {
             code = TearOff.Code;
           }
           return code;
@@ -206,7 +206,7 @@ namespace Talratix.Data {
 
       public HavingParameter Name {
         get {
-          if ((object) name == null) {
+          if (name == null) {
             name = TearOff.Name;
           }
           return name;
@@ -579,11 +579,11 @@ namespace Talratix.Data {
 
       OracleParameter param = null;
       
-      param = insertCommand.Parameters.Add((OracleParameter)ParametersOracle.Code);
+      param = insertCommand.Parameters.Add(ParametersOracle.Code);
       param.SourceColumn = ColumnNames.Code;
       param.SourceVersion = DataRowVersion.Current;
       
-      param = insertCommand.Parameters.Add((OracleParameter)ParametersOracle.Name);
+      param = insertCommand.Parameters.Add(ParametersOracle.Name);
       param.SourceColumn = ColumnNames.Name;
       param.SourceVersion = DataRowVersion.Current;
 

@@ -345,7 +345,7 @@ namespace Talratix.Data
                     List<Talratix.Data.Core.CodeValues> codes = new List<Talratix.Data.Core.CodeValues>();
                     for (int i = 0; i < seletedTable.Columns.Count; i++)
                     {
-                        Talratix.Data.Core.Column col = (Talratix.Data.Core.Column)seletedTable.Columns[i];
+                        Talratix.Data.Core.Column col = seletedTable.Columns[i];
                         //if the friendly name and database name equal each other that column does not need to be displayed as a separate column
                         bool dbNameDiffFriendlyName = false;
                         // A Desc column is only considered when the lookup has values and the

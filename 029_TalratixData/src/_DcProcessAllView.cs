@@ -689,7 +689,7 @@ namespace Talratix.Data
 					OleDbParameter param = (OleDbParameter) properties[i].GetValue(null,null);
 					// DbType is the ADO.NET type OLE DB derives from OleDbType, for example Int32
 					// for OleDbType.Integer. It is not the OleDbType name.
-					string type = ((object)param.DbType).ToString();
+					string type = param.DbType.ToString();
 					// Size is the declared maximum length, for example 25 for FIN_BOR. It is 0 for
 					// numeric and date parameters, which have no size set.
 					int length = param.Size;
@@ -730,7 +730,7 @@ namespace Talratix.Data
 					string columnNameFriendly = properties[i].Name;
 					string columnNameDataBase = GetColumnDBName(columnNameFriendly);
 					OleDbParameter param = (OleDbParameter) properties[i].GetValue(null,null);
-					string type = ((object)param.DbType).ToString();
+					string type = param.DbType.ToString();
 					int length = param.Size;
 					int precision = param.Precision;
 					int scale = param.Scale;
@@ -4429,7 +4429,7 @@ namespace Talratix.Data
 				{
 					// Precision 10 and scale 4 allow values up to 999999.9999, which is six digits
 					// before the point and four after.
-					return	new OleDbParameter("@FIN_CURR_RATE", OleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 4};
+					return	new OleDbParameter("@FIN_CURR_RATE", OleDbType.Decimal) {Precision = 10, Scale = 4};
 				}
 			}
 				
@@ -4526,7 +4526,7 @@ namespace Talratix.Data
 				get
 				{
 					// Precision 10 and scale 2 allow up to 99999999.99.
-					return	new OleDbParameter("@FIN_PAID", OleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 2};
+					return	new OleDbParameter("@FIN_PAID", OleDbType.Decimal) {Precision = 10, Scale = 2};
 				}
 			}
 				
@@ -4542,7 +4542,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new OleDbParameter("@FIN_QTY", OleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 2};
+					return	new OleDbParameter("@FIN_QTY", OleDbType.Decimal) {Precision = 10, Scale = 2};
 				}
 			}
 				
@@ -4598,7 +4598,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new OleDbParameter("@FIN_VALUE", OleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 2};
+					return	new OleDbParameter("@FIN_VALUE", OleDbType.Decimal) {Precision = 10, Scale = 2};
 				}
 			}
 				
@@ -4608,7 +4608,7 @@ namespace Talratix.Data
 				{
 					// Precision 7 and scale 2 allow up to 99999.99, a smaller range than the FIN_
 					// amount columns.
-					return	new OleDbParameter("@PAID", OleDbType.Decimal) {Precision = (byte) 7, Scale = (byte) 2};
+					return	new OleDbParameter("@PAID", OleDbType.Decimal) {Precision = 7, Scale = 2};
 				}
 			}
 				
@@ -4658,7 +4658,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new OleDbParameter("@VALUE", OleDbType.Decimal) {Precision = (byte) 7, Scale = (byte) 2};
+					return	new OleDbParameter("@VALUE", OleDbType.Decimal) {Precision = 7, Scale = 2};
 				}
 			}
 			
@@ -4734,7 +4734,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_CURR_RATE", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 4};
+					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_CURR_RATE", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = 10, Scale = 4};
 				}
 			}
 				
@@ -4830,7 +4830,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_PAID", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 2};
+					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_PAID", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = 10, Scale = 2};
 				}
 			}
 				
@@ -4846,7 +4846,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_QTY", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 2};
+					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_QTY", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = 10, Scale = 2};
 				}
 			}
 				
@@ -4902,7 +4902,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_VALUE", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = (byte) 10, Scale = (byte) 2};
+					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_VALUE", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = 10, Scale = 2};
 				}
 			}
 				
@@ -4910,7 +4910,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@PAID", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = (byte) 7, Scale = (byte) 2};
+					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@PAID", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = 7, Scale = 2};
 				}
 			}
 				
@@ -4958,7 +4958,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@VALUE", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = (byte) 7, Scale = (byte) 2};
+					return	new Oracle.ManagedDataAccess.Client.OracleParameter("@VALUE", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal) {Precision = 7, Scale = 2};
 				}
 			}
 			

@@ -1397,31 +1397,31 @@ public abstract class _DcProcessLog : DataEntity
         // gets executed.
         OracleParameter[] arrParam = new OracleParameter[7];
                 
-        arrParam[0] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.FileName);
+        arrParam[0] = cmd.Parameters.Add(ParametersOracle.FileName);
         arrParam[0].SourceColumn = ColumnNames.FileName;
         arrParam[0].SourceVersion = DataRowVersion.Current;
 
-        arrParam[1] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Id);
+        arrParam[1] = cmd.Parameters.Add(ParametersOracle.Id);
         arrParam[1].SourceColumn = ColumnNames.Id;
         arrParam[1].SourceVersion = DataRowVersion.Current;
 
-        arrParam[2] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Massage);
+        arrParam[2] = cmd.Parameters.Add(ParametersOracle.Massage);
         arrParam[2].SourceColumn = ColumnNames.Massage;
         arrParam[2].SourceVersion = DataRowVersion.Current;
 
-        arrParam[3] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Process);
+        arrParam[3] = cmd.Parameters.Add(ParametersOracle.Process);
         arrParam[3].SourceColumn = ColumnNames.Process;
         arrParam[3].SourceVersion = DataRowVersion.Current;
 
-        arrParam[4] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.ProcessId);
+        arrParam[4] = cmd.Parameters.Add(ParametersOracle.ProcessId);
         arrParam[4].SourceColumn = ColumnNames.ProcessId;
         arrParam[4].SourceVersion = DataRowVersion.Current;
 
-        arrParam[5] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.RunDate);
+        arrParam[5] = cmd.Parameters.Add(ParametersOracle.RunDate);
         arrParam[5].SourceColumn = ColumnNames.RunDate;
         arrParam[5].SourceVersion = DataRowVersion.Current;
 
-        arrParam[6] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Status);
+        arrParam[6] = cmd.Parameters.Add(ParametersOracle.Status);
         arrParam[6].SourceColumn = ColumnNames.Status;
         arrParam[6].SourceVersion = DataRowVersion.Current;
         return cmd;
@@ -1447,38 +1447,38 @@ public abstract class _DcProcessLog : DataEntity
 
         OracleParameter[] arrParam = new OracleParameter[8];
                 
-        arrParam[0] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.FileName);
+        arrParam[0] = cmd.Parameters.Add(ParametersOracle.FileName);
         arrParam[0].SourceColumn = ColumnNames.FileName;
         arrParam[0].SourceVersion = DataRowVersion.Current;
 
-        arrParam[1] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Id);
+        arrParam[1] = cmd.Parameters.Add(ParametersOracle.Id);
         arrParam[1].SourceColumn = ColumnNames.Id;
         arrParam[1].SourceVersion = DataRowVersion.Current;
 
-        arrParam[2] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Massage);
+        arrParam[2] = cmd.Parameters.Add(ParametersOracle.Massage);
         arrParam[2].SourceColumn = ColumnNames.Massage;
         arrParam[2].SourceVersion = DataRowVersion.Current;
 
-        arrParam[3] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Process);
+        arrParam[3] = cmd.Parameters.Add(ParametersOracle.Process);
         arrParam[3].SourceColumn = ColumnNames.Process;
         arrParam[3].SourceVersion = DataRowVersion.Current;
 
-        arrParam[4] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.ProcessId);
+        arrParam[4] = cmd.Parameters.Add(ParametersOracle.ProcessId);
         arrParam[4].SourceColumn = ColumnNames.ProcessId;
         arrParam[4].SourceVersion = DataRowVersion.Current;
 
-        arrParam[5] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.RunDate);
+        arrParam[5] = cmd.Parameters.Add(ParametersOracle.RunDate);
         arrParam[5].SourceColumn = ColumnNames.RunDate;
         arrParam[5].SourceVersion = DataRowVersion.Current;
 
-        arrParam[6] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Status);
+        arrParam[6] = cmd.Parameters.Add(ParametersOracle.Status);
         arrParam[6].SourceColumn = ColumnNames.Status;
         arrParam[6].SourceVersion = DataRowVersion.Current;
 
         // Eighth parameter binds the Original ID to :8, so an update that changes ID still targets
         // the row stored under the old key. Parameters are added in the order of :1 to :8 and that
         // order must be kept.
-        arrParam[7] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Id);
+        arrParam[7] = cmd.Parameters.Add(ParametersOracle.Id);
         arrParam[7].SourceColumn = ColumnNames.Id;
         arrParam[7].SourceVersion = DataRowVersion.Original;
         return cmd;
@@ -1496,7 +1496,7 @@ public abstract class _DcProcessLog : DataEntity
 
         OracleParameter[] arrParam = new OracleParameter[1];
                 
-        arrParam[0] = (OracleParameter)cmd.Parameters.Add(ParametersOracle.Id);
+        arrParam[0] = cmd.Parameters.Add(ParametersOracle.Id);
         arrParam[0].SourceColumn = ColumnNames.Id;
         arrParam[0].SourceVersion = DataRowVersion.Original;
         return cmd;

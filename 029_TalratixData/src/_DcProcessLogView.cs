@@ -976,8 +976,8 @@ namespace Talratix.Data
 					OleDbParameter param = (OleDbParameter)properties[i].GetValue(null, null);
 					string dbType = param.DbType.ToString();
 					int sizeOf = param.Size;
-					int precision = (int)param.Precision;
-					int scale = (int)param.Scale;
+					int precision = param.Precision;
+					int scale = param.Scale;
 					Dictionary<string, string> codes = GetCodeColumn(colName);
 					CodeValues cvs = new CodeValues();
 
@@ -1008,8 +1008,8 @@ namespace Talratix.Data
 					OleDbParameter param = (OleDbParameter)properties[i].GetValue(null, null);
 					string dbType = param.DbType.ToString();
 					int sizeOf = param.Size;
-					int precision = (int)param.Precision;
-					int scale = (int)param.Scale;
+					int precision = param.Precision;
+					int scale = param.Scale;
 					Dictionary<string, string> codes = GetCodeColumn(colName);
 					CodeValues cvs = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 

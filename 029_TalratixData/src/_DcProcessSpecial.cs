@@ -147,7 +147,7 @@ namespace Talratix.Data
                 {
                     // The parameter is created and registered with the query on first access and
                     // then reused, so repeated use of Where.ColumnName refers to one filter.
-                    if((object)this.columnName == null)
+                    if(this.columnName == null)
                     {
                         this.columnName = TearOff.ColumnName;
                     }
@@ -159,7 +159,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.id == null)
+                    if(this.id == null)
                     {
                         this.id = TearOff.Id;
                     }
@@ -171,7 +171,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.queryOperator == null)
+                    if(this.queryOperator == null)
                     {
                         this.queryOperator = TearOff.QueryOperator;
                     }
@@ -183,7 +183,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.period == null)
+                    if(this.period == null)
                     {
                         this.period = TearOff.Period;
                     }
@@ -195,7 +195,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.processId == null)
+                    if(this.processId == null)
                     {
                         this.processId = TearOff.ProcessId;
                     }
@@ -207,7 +207,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.sequence == null)
+                    if(this.sequence == null)
                     {
                         this.sequence = TearOff.Sequence;
                     }
@@ -219,7 +219,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.value == null)
+                    if(this.value == null)
                     {
                         this.value = TearOff.Value;
                     }
@@ -408,7 +408,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.columnName == null)
+                    if(this.columnName == null)
                     {
                         this.columnName = TearOff.ColumnName;
                     }
@@ -420,7 +420,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.id == null)
+                    if(this.id == null)
                     {
                         this.id = TearOff.Id;
                     }
@@ -432,7 +432,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.queryOperator == null)
+                    if(this.queryOperator == null)
                     {
                         this.queryOperator = TearOff.QueryOperator;
                     }
@@ -444,7 +444,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.period == null)
+                    if(this.period == null)
                     {
                         this.period = TearOff.Period;
                     }
@@ -456,7 +456,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.processId == null)
+                    if(this.processId == null)
                     {
                         this.processId = TearOff.ProcessId;
                     }
@@ -468,7 +468,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.sequence == null)
+                    if(this.sequence == null)
                     {
                         this.sequence = TearOff.Sequence;
                     }
@@ -480,7 +480,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.value == null)
+                    if(this.value == null)
                     {
                         this.value = TearOff.Value;
                     }
@@ -611,7 +611,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.columnName == null)
+                    if(this.columnName == null)
                     {
                         this.columnName = TearOff.ColumnName;
                     }
@@ -623,7 +623,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.id == null)
+                    if(this.id == null)
                     {
                         this.id = TearOff.Id;
                     }
@@ -635,7 +635,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.queryOperator == null)
+                    if(this.queryOperator == null)
                     {
                         this.queryOperator = TearOff.QueryOperator;
                     }
@@ -647,7 +647,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.period == null)
+                    if(this.period == null)
                     {
                         this.period = TearOff.Period;
                     }
@@ -659,7 +659,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.processId == null)
+                    if(this.processId == null)
                     {
                         this.processId = TearOff.ProcessId;
                     }
@@ -671,7 +671,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.sequence == null)
+                    if(this.sequence == null)
                     {
                         this.sequence = TearOff.Sequence;
                     }
@@ -683,7 +683,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if((object)this.value == null)
+                    if(this.value == null)
                     {
                         this.value = TearOff.Value;
                     }

@@ -1408,7 +1408,7 @@ namespace Talratix.Data
                 get
                 {
                     // Precision 7 with scale 2 allows values up to 99999.99.
-                    return new OleDbParameter("@PAID", OleDbType.Decimal) { Precision = ((System.Byte)(7)), Scale = ((System.Byte)(2)) };
+                    return new OleDbParameter("@PAID", OleDbType.Decimal) { Precision = 7, Scale = 2 };
                 }
             }
 
@@ -1441,7 +1441,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    return new OleDbParameter("@VALUE", OleDbType.Decimal) { Precision = ((System.Byte)(7)), Scale = ((System.Byte)(2)) };
+                    return new OleDbParameter("@VALUE", OleDbType.Decimal) { Precision = 7, Scale = 2 };
                 }
             }
         }
@@ -1460,7 +1460,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    return new OracleParameter("@PAID", OracleDbType.Decimal) { Precision = ((System.Byte)(7)), Scale = ((System.Byte)(2)) };
+                    return new OracleParameter("@PAID", OracleDbType.Decimal) { Precision = 7, Scale = 2 };
                 }
             }
 
@@ -1494,7 +1494,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    return new OracleParameter("@VALUE", OracleDbType.Decimal) { Precision = ((System.Byte)(7)), Scale = ((System.Byte)(2)) };
+                    return new OracleParameter("@VALUE", OracleDbType.Decimal) { Precision = 7, Scale = 2 };
                 }
             }
         }

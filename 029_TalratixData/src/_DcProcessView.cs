@@ -707,7 +707,7 @@ namespace Talratix.Data
 											// becomes null. The lookup then throws, just as it
 											// does for a code that is not in the dictionary.
 											GetKeyFromDictionary = dr[newColumnName] as string;
-											dr[colName] = cv.Codes[GetKeyFromDictionary] as string;
+											dr[colName] = cv.Codes[GetKeyFromDictionary];
 										}
 										catch (Exception exp)
 										{

@@ -523,7 +523,7 @@ public int SetCodeColumns(bool addCodes,string connectionStringCAT, string conne
 
                         for (int cols = 0; cols < this.DataTable.Columns.Count; cols++)
                         {
-                            colDesc = (string)this.DataTable.Columns[cols].ColumnName;
+                            colDesc = this.DataTable.Columns[cols].ColumnName;
 
                             if (colDesc.EndsWith("Desc"))
                             {
@@ -782,7 +782,7 @@ public class WhereClause
     	// object, so its value can be set in several steps without adding more conditions.
     	get 
         {
-            if((object)fileId == null)
+            if(fileId == null)
             {
 	            fileId =  TearOff.FileId;
             }
@@ -802,7 +802,7 @@ public class WhereClause
     { 
     	get 
         {
-            if((object)uniqueId == null)
+            if(uniqueId == null)
             {
 	            uniqueId =  TearOff.UniqueId;
             }
@@ -920,7 +920,7 @@ public class WhereClause
         {
             get
             {
-                if ((object)fileId == null)
+                if (fileId == null)
                 {
                     fileId = TearOff.FileId;
                 }
@@ -940,7 +940,7 @@ public class WhereClause
         {
             get
             {
-                if ((object)uniqueId == null)
+                if (uniqueId == null)
                 {
                     uniqueId = TearOff.UniqueId;
                 }
@@ -1022,7 +1022,7 @@ public class HavingClause
         {
             get
             {
-                if ((object)fileId == null)
+                if (fileId == null)
                 {
                     fileId = TearOff.FileId;
                 }
@@ -1042,7 +1042,7 @@ public class HavingClause
         {
             get
             {
-                if ((object)uniqueId == null)
+                if (uniqueId == null)
                 {
                     uniqueId = TearOff.UniqueId;
                 }

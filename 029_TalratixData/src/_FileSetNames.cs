@@ -1362,7 +1362,7 @@ namespace Talratix.Data
 					
 					for(int i=0; i < seletedTable.Columns.Count; i++)
 					{
-						Column column  = (Column)seletedTable.Columns[i];
+						Column column  = seletedTable.Columns[i];
 						bool codeColDesc = false;
 						
 						if(column.CodeValues.Codes.Count > 0)

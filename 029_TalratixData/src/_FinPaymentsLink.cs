@@ -720,8 +720,8 @@ namespace Talratix.Data
                     int size = parameter.Size;
                     // Precision and scale are 0 for every parameter here except AmountOutstanding,
                     // which gives 10 and 2.
-                    int precision = (int)parameter.Precision;
-                    int scale = (int)parameter.Scale;
+                    int precision = parameter.Precision;
+                    int scale = parameter.Scale;
                     
                     Dictionary<string, string> codes = GetCodeColumn(parameterName);
                     // This method returns schema only, so code values are left empty. Use
@@ -758,8 +758,8 @@ namespace Talratix.Data
                     System.Data.OleDb.OleDbParameter parameter = (System.Data.OleDb.OleDbParameter)pInfo[i].GetValue(null, null);
                     string type = parameter.DbType.ToString();
                     int size = parameter.Size;
-                    int precision = (int)parameter.Precision;
-                    int scale = (int)parameter.Scale;
+                    int precision = parameter.Precision;
+                    int scale = parameter.Scale;
                     
                     Dictionary<string, string> codes = GetCodeColumn(parameterName);
                     // Code values are loaded per column through the four connection strings. With

@@ -1097,8 +1097,8 @@ namespace Talratix.Data
 					// Precision 10, scale 2 allows eight digits before the point and two after, so
 					// the largest amount is 99999999.99.
 					OleDbParameter param = new OleDbParameter("@W_OWING", OleDbType.Decimal, 0);
-					param.Precision = ((System.Byte)(10));
-					param.Scale = ((System.Byte)(2));
+					param.Precision = 10;
+					param.Scale = 2;
 					return param;
 				}
 			}
@@ -1129,8 +1129,8 @@ namespace Talratix.Data
 				get 
 				{ 
 					OracleParameter param = new OracleParameter("@W_OWING", OracleDbType.Decimal, 0);
-					param.Precision = ((System.Byte)(10));
-					param.Scale = ((System.Byte)(2));
+					param.Precision = 10;
+					param.Scale = 2;
 					return param;
 				}
 			}

@@ -990,7 +990,7 @@ namespace Talratix.Data
 		{
 			// Precision 10 with scale 2 allows values up to 99999999.99, which is eight digits
 			// before the point and two after.
-			get { return new OleDbParameter("@FIN_AMOUNT", OleDbType.Decimal){Precision = (byte)10, Scale = (byte)2};}
+			get { return new OleDbParameter("@FIN_AMOUNT", OleDbType.Decimal){Precision = 10, Scale = 2};}
 		} 
 	    
 	    public static OleDbParameter Description
@@ -1015,7 +1015,7 @@ namespace Talratix.Data
 		/// </summary>
 		public static Oracle.ManagedDataAccess.Client.OracleParameter Amount
 		{
-			get { return new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_AMOUNT", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal){Precision = (byte)10, Scale = (byte)2};}
+			get { return new Oracle.ManagedDataAccess.Client.OracleParameter("@FIN_AMOUNT", Oracle.ManagedDataAccess.Client.OracleDbType.Decimal){Precision = 10, Scale = 2};}
 		} 
 	    
 	    public static Oracle.ManagedDataAccess.Client.OracleParameter Description

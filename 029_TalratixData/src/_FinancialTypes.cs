@@ -278,8 +278,8 @@ namespace Talratix.Data
 					// scale or nothing. For example, CreditAmount reports size 0, precision 10,
 					// scale 2.
 					int size = param.Size;
-					int precision = (int)param.Precision;
-					int scale = (int)param.Scale;
+					int precision = param.Precision;
+					int scale = param.Scale;
 					System.Collections.Generic.Dictionary<string, string> codes = this.GetCodeColumn(name);
 					Talratix.Data.Core.CodeValues codeValues = new Talratix.Data.Core.CodeValues();
 					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(cName, name, type, size, precision, scale, codes, codeValues);
@@ -306,8 +306,8 @@ namespace Talratix.Data
 					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
 					string type = param.DbType.ToString();
 					int size = param.Size;
-					int precision = (int)param.Precision;
-					int scale = (int)param.Scale;
+					int precision = param.Precision;
+					int scale = param.Scale;
 					System.Collections.Generic.Dictionary<string, string> codes = this.GetCodeColumn(name);
 					Talratix.Data.Core.CodeValues codeValues = this.GetCodeColumnData(name, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(cName, name, type, size, precision, scale, codes, codeValues);

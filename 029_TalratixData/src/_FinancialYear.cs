@@ -1076,7 +1076,7 @@ namespace Talratix.Data
                                         // lookup, a null or DBNull value, and a non-string value.
                                         try {
                                             keyVal = ((string)row[columnName]);
-                                            row[colDesc] = (string)cv.Codes[keyVal];                                            
+                                            row[colDesc] = cv.Codes[keyVal];                                            
                                         }
                                         catch{
                                             row[colDesc] = row[columnName];

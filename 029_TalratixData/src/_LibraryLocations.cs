@@ -223,7 +223,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)code == null)
+                    if (code == null)
                         code = TearOff.Code;
                     return code;
                 }
@@ -233,7 +233,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)group == null)
+                    if (group == null)
                         group = TearOff.Group;
                     return group;
                 }
@@ -243,7 +243,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)name == null)
+                    if (name == null)
                         name = TearOff.Name;
                     return name;
                 }
@@ -325,7 +325,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)code == null)
+                    if (code == null)
                         code = TearOff.Code;
                     return code;
                 }
@@ -335,7 +335,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)group == null)
+                    if (group == null)
                         group = TearOff.Group;
                     return group;
                 }
@@ -345,7 +345,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)name == null)
+                    if (name == null)
                         name = TearOff.Name;
                     return name;
                 }
@@ -424,7 +424,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)code == null)
+                    if (code == null)
                         code = TearOff.Code;
                     return code;
                 }
@@ -434,7 +434,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)group == null)
+                    if (group == null)
                         group = TearOff.Group;
                     return group;
                 }
@@ -444,7 +444,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)name == null)
+                    if (name == null)
                         name = TearOff.Name;
                     return name;
                 }

@@ -187,7 +187,7 @@ namespace Talratix.Data
 			{
 				for ( int i = 0; i <  piParams.Length; i++)
 				{
-					string colName = (string)piParams[i].Name;
+					string colName = piParams[i].Name;
 					string colFriendlyName = GetColumnDBName(colName);
 					// Each getter returns a new parameter, and only its type, size, precision and
 					// scale are read here.
@@ -213,7 +213,7 @@ namespace Talratix.Data
 			{
 				for ( int i = 0; i <  piParams.Length; i++)
 				{
-					string colName = (string)piParams[i].Name;
+					string colName = piParams[i].Name;
 					string colFriendlyName = GetColumnDBName(colName);
 					OleDbParameter param = (OleDbParameter)piParams[i].GetValue(null, null);
 					string dataType = param.DbType.ToString();

@@ -1132,7 +1132,7 @@ namespace Talratix.Data
                 {
                     // The cast to object makes this a reference test, so any == operator on
                     // AggregateParameter is not used for the null check.
-                    if ((object)day == null)
+                    if (day == null)
                     {
                         day = TearOff.Day;
                     }
@@ -1144,7 +1144,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)user == null)
+                    if (user == null)
                     {
                         user = TearOff.User;
                     }
@@ -1156,7 +1156,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)hourFrom == null)
+                    if (hourFrom == null)
                     {
                         hourFrom = TearOff.HourFrom;
                     }
@@ -1168,7 +1168,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)hourTo == null)
+                    if (hourTo == null)
                     {
                         hourTo = TearOff.HourTo;
                     }
@@ -1180,7 +1180,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)locationCode == null)
+                    if (locationCode == null)
                     {
                         locationCode = TearOff.LocationCode;
                     }
@@ -1192,7 +1192,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)lowLogins == null)
+                    if (lowLogins == null)
                     {
                         lowLogins = TearOff.LowLogins;
                     }
@@ -1204,7 +1204,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)lowQuantity == null)
+                    if (lowQuantity == null)
                     {
                         lowQuantity = TearOff.LowQuantity;
                     }
@@ -1216,7 +1216,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)quantity == null)
+                    if (quantity == null)
                     {
                         quantity = TearOff.Quantity;
                     }
@@ -1351,7 +1351,7 @@ namespace Talratix.Data
                 get
                 {
                     // A reference test, as in AggregateClause.
-                    if ((object)day == null)
+                    if (day == null)
                     {
                         day = TearOff.Day;
                     }
@@ -1363,7 +1363,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)user == null)
+                    if (user == null)
                     {
                         user = TearOff.User;
                     }
@@ -1375,7 +1375,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)hourFrom == null)
+                    if (hourFrom == null)
                     {
                         hourFrom = TearOff.HourFrom;
                     }
@@ -1387,7 +1387,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)hourTo == null)
+                    if (hourTo == null)
                     {
                         hourTo = TearOff.HourTo;
                     }
@@ -1399,7 +1399,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)locationCode == null)
+                    if (locationCode == null)
                     {
                         locationCode = TearOff.LocationCode;
                     }
@@ -1411,7 +1411,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)lowLogins == null)
+                    if (lowLogins == null)
                     {
                         lowLogins = TearOff.LowLogins;
                     }
@@ -1423,7 +1423,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)lowQuantity == null)
+                    if (lowQuantity == null)
                     {
                         lowQuantity = TearOff.LowQuantity;
                     }
@@ -1435,7 +1435,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)quantity == null)
+                    if (quantity == null)
                     {
                         quantity = TearOff.Quantity;
                     }

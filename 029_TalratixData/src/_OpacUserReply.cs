@@ -1631,39 +1631,39 @@ namespace Talratix.Data
 		
 			OracleParameter[] p = new OracleParameter[9];
 							
-            p[0] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.BorrowerBarcode);
+            p[0] = cmd.Parameters.Add(ParametersOracle.BorrowerBarcode);
 			p[0].SourceColumn = ColumnNames.BorrowerBarcode;
 			p[0].SourceVersion = DataRowVersion.Current;
 
-            p[1] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.Date);
+            p[1] = cmd.Parameters.Add(ParametersOracle.Date);
 			p[1].SourceColumn = ColumnNames.Date;
 			p[1].SourceVersion = DataRowVersion.Current;
 
-            p[2] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.LibraryDate);
+            p[2] = cmd.Parameters.Add(ParametersOracle.LibraryDate);
 			p[2].SourceColumn = ColumnNames.LibraryDate;
 			p[2].SourceVersion = DataRowVersion.Current;
 
-            p[3] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.LibraryResponse);
+            p[3] = cmd.Parameters.Add(ParametersOracle.LibraryResponse);
 			p[3].SourceColumn = ColumnNames.LibraryResponse;
 			p[3].SourceVersion = DataRowVersion.Current;
 
-            p[4] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.LocationCode);
+            p[4] = cmd.Parameters.Add(ParametersOracle.LocationCode);
 			p[4].SourceColumn = ColumnNames.LocationCode;
 			p[4].SourceVersion = DataRowVersion.Current;
 
-            p[5] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.CommentId);
+            p[5] = cmd.Parameters.Add(ParametersOracle.CommentId);
 			p[5].SourceColumn = ColumnNames.CommentId;
 			p[5].SourceVersion = DataRowVersion.Current;
 
-            p[6] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.User);
+            p[6] = cmd.Parameters.Add(ParametersOracle.User);
 			p[6].SourceColumn = ColumnNames.User;
 			p[6].SourceVersion = DataRowVersion.Current;
 
-            p[7] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.Response);
+            p[7] = cmd.Parameters.Add(ParametersOracle.Response);
 			p[7].SourceColumn = ColumnNames.Response;
 			p[7].SourceVersion = DataRowVersion.Current;
 
-            p[8] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.Type);
+            p[8] = cmd.Parameters.Add(ParametersOracle.Type);
 			p[8].SourceColumn = ColumnNames.Type;
 			p[8].SourceVersion = DataRowVersion.Current;
 									
@@ -1698,46 +1698,46 @@ namespace Talratix.Data
 		
 			OracleParameter[] p = new OracleParameter[10];
 							
-            p[0] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.BorrowerBarcode);
+            p[0] = cmd.Parameters.Add(ParametersOracle.BorrowerBarcode);
 			p[0].SourceColumn = ColumnNames.BorrowerBarcode;
 			p[0].SourceVersion = DataRowVersion.Current;
 
-            p[1] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.Date);
+            p[1] = cmd.Parameters.Add(ParametersOracle.Date);
 			p[1].SourceColumn = ColumnNames.Date;
 			p[1].SourceVersion = DataRowVersion.Current;
 
-            p[2] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.LibraryDate);
+            p[2] = cmd.Parameters.Add(ParametersOracle.LibraryDate);
 			p[2].SourceColumn = ColumnNames.LibraryDate;
 			p[2].SourceVersion = DataRowVersion.Current;
 
-            p[3] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.LibraryResponse);
+            p[3] = cmd.Parameters.Add(ParametersOracle.LibraryResponse);
 			p[3].SourceColumn = ColumnNames.LibraryResponse;
 			p[3].SourceVersion = DataRowVersion.Current;
 
-            p[4] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.LocationCode);
+            p[4] = cmd.Parameters.Add(ParametersOracle.LocationCode);
 			p[4].SourceColumn = ColumnNames.LocationCode;
 			p[4].SourceVersion = DataRowVersion.Current;
 
-            p[5] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.CommentId);
+            p[5] = cmd.Parameters.Add(ParametersOracle.CommentId);
 			p[5].SourceColumn = ColumnNames.CommentId;
 			p[5].SourceVersion = DataRowVersion.Current;
 
-            p[6] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.User);
+            p[6] = cmd.Parameters.Add(ParametersOracle.User);
 			p[6].SourceColumn = ColumnNames.User;
 			p[6].SourceVersion = DataRowVersion.Current;
 
-            p[7] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.Response);
+            p[7] = cmd.Parameters.Add(ParametersOracle.Response);
 			p[7].SourceColumn = ColumnNames.Response;
 			p[7].SourceVersion = DataRowVersion.Current;
 
-            p[8] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.Type);
+            p[8] = cmd.Parameters.Add(ParametersOracle.Type);
 			p[8].SourceColumn = ColumnNames.Type;
 			p[8].SourceVersion = DataRowVersion.Current;
 									
 			// This fills ":10" in the Where clause from the Original version, so a key changed in
 			// memory still matches the stored row. The ":6" parameter above writes the Current
 			// value.
-			p[9] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.CommentId);	
+			p[9] = cmd.Parameters.Add(ParametersOracle.CommentId);	
 			p[9].SourceColumn = ColumnNames.CommentId;
 			p[9].SourceVersion = DataRowVersion.Original;
 			
@@ -1763,7 +1763,7 @@ namespace Talratix.Data
 			OracleParameter[] p = new OracleParameter[1];
 							
 			// Deleted rows have no Current version, so the key must come from Original.
-			p[0] = (OracleParameter) cmd.Parameters.Add(ParametersOracle.CommentId);	
+			p[0] = cmd.Parameters.Add(ParametersOracle.CommentId);	
 			p[0].SourceColumn = ColumnNames.CommentId;
 			p[0].SourceVersion = DataRowVersion.Original;
 			

@@ -335,7 +335,7 @@ namespace Talratix.Data
 										try
 										{
 											string keyVal = (string)curRow[colVal];
-											codeDesc = (string)codesFound.Codes[keyVal];
+											codeDesc = codesFound.Codes[keyVal];
 											curRow[colDesc] = codeDesc;
 										}
 										catch

@@ -689,7 +689,7 @@ namespace Talratix.Data
                     List<CodeValues> codesDesc = new List<CodeValues>();
                     for (int i = 0; i < seletedTable.Columns.Count; i++)
                     {
-                        Column col = (Column)seletedTable.Columns[i];
+                        Column col = seletedTable.Columns[i];
                         bool haveDifference = false;
                         // Only columns that have codes and are present in the current result get a
                         // description column.

@@ -597,7 +597,7 @@ namespace Talratix.Data
 							// just copy the code.
 							foreach(KeyValuePair<string, string> key in col.CodeValues.Codes)
 							{
-								if(key.Key != (string)key.Value)
+								if(key.Key != key.Value)
 								{
 									addDesc = true;
 									break;
@@ -645,7 +645,7 @@ namespace Talratix.Data
 										try
 										{
 											string valueFromDB = (string)dr[colNormal];
-											dr[colDesc] = (string)matchedCodeValues.Codes[valueFromDB];
+											dr[colDesc] = matchedCodeValues.Codes[valueFromDB];
 										}
 										catch
 										{

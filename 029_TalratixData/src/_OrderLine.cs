@@ -847,7 +847,7 @@ namespace Talratix.Data
 										try
 										{
 											value = (string)row[codeColumnName];
-											row[colDesc] = (string)codelist.Codes[value];
+											row[colDesc] = codelist.Codes[value];
 										}
 										catch
 										{

@@ -158,7 +158,7 @@ namespace Talratix.Data
 				{
 					// The cast to object compares references. It avoids any == operator that
 					// WhereParameter may overload.
-					if((object) copyId == null)
+					if(copyId == null)
 					{
 						copyId =	TearOff.CopyId;
 					}
@@ -169,7 +169,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) instructions == null)
+					if(instructions == null)
 					{
 						instructions =	TearOff.Instructions;
 					}
@@ -180,7 +180,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) periodicalId == null)
+					if(periodicalId == null)
 					{
 						periodicalId =	TearOff.PeriodicalId;
 					}
@@ -191,7 +191,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) subscriptionId == null)
+					if(subscriptionId == null)
 					{
 						subscriptionId =	TearOff.SubscriptionId;
 					}
@@ -305,7 +305,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) copyId == null)
+					if(copyId == null)
 					{
 						copyId =	TearOff.CopyId;
 					}
@@ -316,7 +316,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) instructions == null)
+					if(instructions == null)
 					{
 						instructions =	TearOff.Instructions;
 					}
@@ -327,7 +327,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) periodicalId == null)
+					if(periodicalId == null)
 					{
 						periodicalId =	TearOff.PeriodicalId;
 					}
@@ -338,7 +338,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) subscriptionId == null)
+					if(subscriptionId == null)
 					{
 						subscriptionId =	TearOff.SubscriptionId;
 					}
@@ -430,7 +430,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) copyId == null)
+					if(copyId == null)
 					{
 						copyId =	TearOff.CopyId;
 					}
@@ -441,7 +441,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) instructions == null)
+					if(instructions == null)
 					{
 						instructions =	TearOff.Instructions;
 					}
@@ -452,7 +452,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) periodicalId == null)
+					if(periodicalId == null)
 					{
 						periodicalId =	TearOff.PeriodicalId;
 					}
@@ -463,7 +463,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object) subscriptionId == null)
+					if(subscriptionId == null)
 					{
 						subscriptionId =	TearOff.SubscriptionId;
 					}

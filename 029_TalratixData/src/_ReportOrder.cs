@@ -114,23 +114,23 @@ namespace Talratix.Data
 			{ 
 				// Caches the first parameter created through the tear-off. Later reads return the
 				// same condition instead of appending another one to the query.
-				get { if((object) this.columnName == null) this.columnName = TearOff.ColumnName; return this.columnName; }
+				get { if(this.columnName == null) this.columnName = TearOff.ColumnName; return this.columnName; }
 			}
 			public Talratix.Data.Core.WhereParameter Column
 			{ 
-				get { if((object) this.column == null) this.column = TearOff.Column; return this.column; }
+				get { if(this.column == null) this.column = TearOff.Column; return this.column; }
 			}
 			public Talratix.Data.Core.WhereParameter ColumnOrder
 			{ 
-				get { if((object) this.columnOrder == null) this.columnOrder = TearOff.ColumnOrder; return this.columnOrder; }
+				get { if(this.columnOrder == null) this.columnOrder = TearOff.ColumnOrder; return this.columnOrder; }
 			}
 			public Talratix.Data.Core.WhereParameter Id
 			{ 
-				get { if((object) this.id == null) this.id = TearOff.Id; return this.id; }
+				get { if(this.id == null) this.id = TearOff.Id; return this.id; }
 			}
 			public Talratix.Data.Core.WhereParameter SortDirection
 			{ 
-				get { if((object) this.sortDirection == null) this.sortDirection = TearOff.SortDirection; return this.sortDirection; }
+				get { if(this.sortDirection == null) this.sortDirection = TearOff.SortDirection; return this.sortDirection; }
 			}
 			private _ReportOrder.WhereClause.WhereParameterTearOff tearOff;
 			public _ReportOrder.WhereClause.WhereParameterTearOff TearOff
@@ -221,23 +221,23 @@ namespace Talratix.Data
 			}
 			public Talratix.Data.Core.AggregateParameter ColumnName
 			{
-				get { if((object) this.columnName == null) this.columnName = TearOff.ColumnName; return this.columnName; }
+				get { if(this.columnName == null) this.columnName = TearOff.ColumnName; return this.columnName; }
 			}
 			public Talratix.Data.Core.AggregateParameter Column
 			{
-				get { if((object) this.column == null) this.column = TearOff.Column; return this.column; }
+				get { if(this.column == null) this.column = TearOff.Column; return this.column; }
 			}
 			public Talratix.Data.Core.AggregateParameter ColumnOrder
 			{
-				get { if((object) this.columnOrder == null) this.columnOrder = TearOff.ColumnOrder; return this.columnOrder; }
+				get { if(this.columnOrder == null) this.columnOrder = TearOff.ColumnOrder; return this.columnOrder; }
 			}
 			public Talratix.Data.Core.AggregateParameter Id
 			{
-				get { if((object) this.id == null) this.id = TearOff.Id; return this.id; }
+				get { if(this.id == null) this.id = TearOff.Id; return this.id; }
 			}
 			public Talratix.Data.Core.AggregateParameter SortDirection
 			{
-				get { if((object) this.sortDirection == null) this.sortDirection = TearOff.SortDirection; return this.sortDirection; }
+				get { if(this.sortDirection == null) this.sortDirection = TearOff.SortDirection; return this.sortDirection; }
 			}
 			private _ReportOrder.AggregateClause.AggregateParameterTearOff tearOff;
 			public _ReportOrder.AggregateClause.AggregateParameterTearOff TearOff
@@ -328,23 +328,23 @@ namespace Talratix.Data
 			}
 			public Talratix.Data.Core.HavingParameter ColumnName
 			{
-				get { if((object) this.columnName == null) this.columnName = TearOff.ColumnName; return this.columnName; }
+				get { if(this.columnName == null) this.columnName = TearOff.ColumnName; return this.columnName; }
 			}
 			public Talratix.Data.Core.HavingParameter Column
 			{
-				get { if((object) this.column == null) this.column = TearOff.Column; return this.column; }
+				get { if(this.column == null) this.column = TearOff.Column; return this.column; }
 			}
 			public Talratix.Data.Core.HavingParameter ColumnOrder
 			{
-				get { if((object) this.columnOrder == null) this.columnOrder = TearOff.ColumnOrder; return this.columnOrder; }
+				get { if(this.columnOrder == null) this.columnOrder = TearOff.ColumnOrder; return this.columnOrder; }
 			}
 			public Talratix.Data.Core.HavingParameter Id
 			{
-				get { if((object) this.id == null) this.id = TearOff.Id; return this.id; }
+				get { if(this.id == null) this.id = TearOff.Id; return this.id; }
 			}
 			public Talratix.Data.Core.HavingParameter SortDirection
 			{
-				get { if((object) this.sortDirection == null) this.sortDirection = TearOff.SortDirection; return this.sortDirection; }
+				get { if(this.sortDirection == null) this.sortDirection = TearOff.SortDirection; return this.sortDirection; }
 			}
 			private _ReportOrder.HavingClause.HavingParameterTearOff tearOff;
 			public _ReportOrder.HavingClause.HavingParameterTearOff TearOff

@@ -937,7 +937,7 @@ namespace Talratix.Data
 		            // The lookup is queried once for each instance and then cached.
 		            if (locationCodeValues == null) {
 		                _ReportText_CodesLookup lookTable = new _ReportText_CodesLookup("LIB_LOCATIONS");
-						locationCodeValues = lookTable.GetLookup( GetConnectString((string)_ReportText._ReportTextCodes.LocationCode["Db"]), _ReportText._ReportTextCodes.LocationCode["ColumnDb"], _ReportText._ReportTextCodes.LocationCode["ColumnDescDb"]);
+						locationCodeValues = lookTable.GetLookup( GetConnectString(_ReportText._ReportTextCodes.LocationCode["Db"]), _ReportText._ReportTextCodes.LocationCode["ColumnDb"], _ReportText._ReportTextCodes.LocationCode["ColumnDescDb"]);
 			        }
 		            return locationCodeValues;
 	            }

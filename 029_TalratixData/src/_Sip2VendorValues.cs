@@ -178,7 +178,7 @@ namespace Talratix.Data
 			    {
 					// Casting to object forces a reference comparison, so an overloaded == on the
 					// parameter type is not used.
-					if((object)id == null)
+					if(id == null)
 					{
 					    id = TearOff.Id;
 					}
@@ -191,7 +191,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)name == null)
+					if(name == null)
 					{
 					    name = TearOff.Name;
 					}
@@ -204,7 +204,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)number == null)
+					if(number == null)
 					{
 					    number = TearOff.Number;
 					}
@@ -217,7 +217,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)value == null)
+					if(value == null)
 					{
 					    value = TearOff.Value;
 					}
@@ -343,7 +343,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)id == null)
+					if(id == null)
 					{
 					    id = TearOff.Id;
 					}
@@ -356,7 +356,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)name == null)
+					if(name == null)
 					{
 					    name = TearOff.Name;
 					}
@@ -369,7 +369,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)number == null)
+					if(number == null)
 					{
 					    number = TearOff.Number;
 					}
@@ -382,7 +382,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)value == null)
+					if(value == null)
 					{
 					    value = TearOff.Value;
 					}
@@ -508,7 +508,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)id == null)
+					if(id == null)
 					{
 					    id = TearOff.Id;
 					}
@@ -521,7 +521,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)name == null)
+					if(name == null)
 					{
 					    name = TearOff.Name;
 					}
@@ -534,7 +534,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)number == null)
+					if(number == null)
 					{
 					    number = TearOff.Number;
 					}
@@ -547,7 +547,7 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					if((object)value == null)
+					if(value == null)
 					{
 					    value = TearOff.Value;
 					}

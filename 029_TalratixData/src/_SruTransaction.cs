@@ -416,7 +416,7 @@ namespace Talratix.Data
 				Dictionary<object, object> codeData = (Dictionary<object, object>) propertyInfo.GetValue(instantiate, null);
 				if (codeData.Count > 0)
 				{
-					codeValues.Add(colName, (Dictionary<object, object>) codeData);
+					codeValues.Add(colName, codeData);
 				}
 			}
 

@@ -315,7 +315,7 @@ namespace Talratix.Data {
 
                     for (int i = 0; i < seletedTable.Columns.Count; i++)
                     {
-                        Column col = (Column)seletedTable.Columns[i];
+                        Column col = seletedTable.Columns[i];
 
                         bool keyValues = false;
 

@@ -716,7 +716,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)allowLoan == null)
+					if(allowLoan == null)
 					{
 						allowLoan = TearOff.AllowLoan;
 					}
@@ -729,7 +729,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)code == null)
+					if(code == null)
 					{
 						code = TearOff.Code;
 					}
@@ -742,7 +742,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)name == null)
+					if(name == null)
 					{
 						name = TearOff.Name;
 					}
@@ -755,7 +755,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)floating == null)
+					if(floating == null)
 					{
 						floating = TearOff.Floating;
 					}
@@ -768,7 +768,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)stockitemGroupCode == null)
+					if(stockitemGroupCode == null)
 					{
 						stockitemGroupCode = TearOff.StockitemGroupCode;
 					}
@@ -941,7 +941,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)allowLoan == null)
+					if(allowLoan == null)
 					{
 						allowLoan = TearOff.AllowLoan;
 					}
@@ -954,7 +954,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)code == null)
+					if(code == null)
 					{
 						code = TearOff.Code;
 					}
@@ -967,7 +967,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)name == null)
+					if(name == null)
 					{
 						name = TearOff.Name;
 					}
@@ -980,7 +980,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)floating == null)
+					if(floating == null)
 					{
 						floating = TearOff.Floating;
 					}
@@ -993,7 +993,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)stockitemGroupCode == null)
+					if(stockitemGroupCode == null)
 					{
 						stockitemGroupCode = TearOff.StockitemGroupCode;
 					}
@@ -1115,7 +1115,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)allowLoan == null)
+					if(allowLoan == null)
 					{
 						allowLoan = TearOff.AllowLoan;
 					}
@@ -1128,7 +1128,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)code == null)
+					if(code == null)
 					{
 						code = TearOff.Code;
 					}
@@ -1141,7 +1141,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)name == null)
+					if(name == null)
 					{
 						name = TearOff.Name;
 					}
@@ -1154,7 +1154,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)floating == null)
+					if(floating == null)
 					{
 						floating = TearOff.Floating;
 					}
@@ -1167,7 +1167,7 @@ namespace Talratix.Data
 			{
 				get 
 				{ 
-					if((object)stockitemGroupCode == null)
+					if(stockitemGroupCode == null)
 					{
 						stockitemGroupCode = TearOff.StockitemGroupCode;
 					}

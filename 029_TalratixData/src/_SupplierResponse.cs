@@ -224,7 +224,7 @@ namespace Talratix.Data
                     int precision = param.Precision;
                     // Scale is a byte on the parameter and is widened to int; both columns here
                     // are strings, so precision and scale come out as zero.
-                    int scale = (int)param.Scale;
+                    int scale = param.Scale;
                     Dictionary<string, string> codes = this.GetCodeColumn(name);
 
                     // An empty CodeValues is used here because this overload is given no
@@ -262,7 +262,7 @@ namespace Talratix.Data
 
                     int size = param.Size;
                     int precision = param.Precision;
-                    int scale = (int)param.Scale;
+                    int scale = param.Scale;
                     Dictionary<string, string> codes = this.GetCodeColumn(name);
 
                     // Unlike GetTable, this reads code values through the supplied connection

@@ -1300,8 +1300,8 @@ namespace Talratix.Data
 				{
 					// Precision 2 with scale 0 allows whole numbers from -99 to 99.
 					OleDbParameter param = new OleDbParameter("@UA_OBJECT_SECURITY", OleDbType.Decimal);
-					param.Precision = ((System.Byte)(2));
-					param.Scale = ((System.Byte)(0));
+					param.Precision = 2;
+					param.Scale = 0;
 					return param;
 				}
 			}
@@ -1320,8 +1320,8 @@ namespace Talratix.Data
 				{
 					// Precision 3 with scale 0 allows whole numbers from -999 to 999.
 					OleDbParameter param = new OleDbParameter("@UA_OPER_SECURITY", OleDbType.Decimal);
-					param.Precision = ((System.Byte)(3));
-					param.Scale = ((System.Byte)(0));
+					param.Precision = 3;
+					param.Scale = 0;
 					return param;
 				}
 			}
@@ -1592,8 +1592,8 @@ namespace Talratix.Data
 				get
 				{
 					OracleParameter param = new OracleParameter("@UA_OBJECT_SECURITY", OraDB.Decimal);
-					param.Precision = ((System.Byte)(2));
-					param.Scale = ((System.Byte)(0));
+					param.Precision = 2;
+					param.Scale = 0;
 					return param;
 				}
 			}
@@ -1611,8 +1611,8 @@ namespace Talratix.Data
 				get
 				{
 					OracleParameter param = new OracleParameter("@UA_OPER_SECURITY", OraDB.Decimal);
-					param.Precision = ((System.Byte)(3));
-					param.Scale = ((System.Byte)(0));
+					param.Precision = 3;
+					param.Scale = 0;
 					return param;
 				}
 			}

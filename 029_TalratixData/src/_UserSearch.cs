@@ -1067,8 +1067,8 @@ namespace Talratix.Data
                     // Precision 3 and scale 0 allow whole numbers from -999 to 999. The size of 0
                     // is ignored for decimals, where precision and scale govern.
                     OleDbParameter param = new OleDbParameter("@US_OPER_SECURITY", OleDbType.Decimal, 0);
-                    param.Precision = ((System.Byte)(3));
-                    param.Scale = ((System.Byte)(0));
+                    param.Precision = 3;
+                    param.Scale = 0;
                     return param;
                 }
             }
@@ -1136,8 +1136,8 @@ namespace Talratix.Data
                 get
                 {
                     OracleParameter param = new OracleParameter("@US_OPER_SECURITY", OracleDbType.Decimal, 0);
-                    param.Precision = ((System.Byte)(3));
-                    param.Scale = ((System.Byte)(0));
+                    param.Precision = 3;
+                    param.Scale = 0;
                     return param;
                 }
             }

@@ -828,9 +828,9 @@ namespace Talratix.Data
                     string dbType = param.DbType.ToString();
                     // Size is 0 for parameters declared without a length, here the two integer
                     // columns and the text column.
-                    int maxLength = (int)param.Size;
-                    int precision = (int)param.Precision;
-                    int scale = (int)param.Scale;
+                    int maxLength = param.Size;
+                    int precision = param.Precision;
+                    int scale = param.Scale;
                     Dictionary<string, string> codeColumn = this.GetCodeColumn(friendlyName);
                     // No code values are loaded here; GetTableAndCodeValues is the variant that
                     // reads them from the databases.
@@ -862,9 +862,9 @@ namespace Talratix.Data
                     string dbName = this.GetColumnDBName(friendlyName);
                     OleDbParameter param = (OleDbParameter)paramProperties[i].GetValue(null, null);
                     string dbType = param.DbType.ToString();
-                    int maxLength = (int)param.Size;
-                    int precision = (int)param.Precision;
-                    int scale = (int)param.Scale;
+                    int maxLength = param.Size;
+                    int precision = param.Precision;
+                    int scale = param.Scale;
                     Dictionary<string, string> codeColumn = this.GetCodeColumn(friendlyName);
                     CodeValues cv = this.GetCodeColumnData(friendlyName, codeColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
                     Column c = new Column(dbName, friendlyName, dbType, maxLength, precision, scale, codeColumn, cv);

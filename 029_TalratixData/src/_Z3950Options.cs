@@ -516,11 +516,11 @@ namespace Talratix.Data
 			{
 				// The first read creates the parameter and registers it with the query. Later
 				// reads return the same instance until FlushData discards the clause.
-				get { if ((object)code == null) { code = TearOff.Code; } return code; } 
+				get { if (code == null) { code = TearOff.Code; } return code; } 
 			}
 			public WhereParameter Value
 			{
-				get { if ((object)value == null) { value = TearOff.Value; } return value; } 
+				get { if (value == null) { value = TearOff.Value; } return value; } 
 			}
 			public WhereParameterTearOff TearOff
 			{ 
@@ -601,11 +601,11 @@ namespace Talratix.Data
 			{
 				// The parameter is cached after the first read, so the aggregate is added to the
 				// query only once per clause.
-				get { if ((object)code == null) { code = TearOff.Code; } return code; } 
+				get { if (code == null) { code = TearOff.Code; } return code; } 
 			}
 			public AggregateParameter Value
 			{
-				get { if ((object)value == null) { value = TearOff.Value; } return value; } 
+				get { if (value == null) { value = TearOff.Value; } return value; } 
 			}
 			public AggregateParameterTearOff TearOff
 			{ 
@@ -666,11 +666,11 @@ namespace Talratix.Data
 			{
 				// The parameter is cached after the first read, so the having condition is added
 				// to the query only once per clause.
-				get { if ((object)code == null) { code = TearOff.Code; } return code; } 
+				get { if (code == null) { code = TearOff.Code; } return code; } 
 			}
 			public HavingParameter Value
 			{
-				get { if ((object)value == null) { value = TearOff.Value; } return value; } 
+				get { if (value == null) { value = TearOff.Value; } return value; } 
 			}
 			public HavingParameterTearOff TearOff
 			{ 

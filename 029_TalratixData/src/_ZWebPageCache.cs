@@ -185,7 +185,7 @@ namespace Talratix.Data
                     int size = p.Size;
                     int precision = p.Precision;
                     // Scale is a byte on OleDbParameter, so it is widened here.
-                    int scale = (int)p.Scale;
+                    int scale = p.Scale;
                     System.Collections.Generic.Dictionary<string,string> codes= GetCodeColumn(colName);
                     CodeValues cv = new CodeValues();
                     Core.Column c = new Core.Column(friendlyName, colName, dataType, size, precision, scale, codes, cv);
@@ -213,7 +213,7 @@ namespace Talratix.Data
                     string dataType = p.DbType.ToString();
                     int size = p.Size;
                     int precision = p.Precision;
-                    int scale = (int)p.Scale;
+                    int scale = p.Scale;
                     System.Collections.Generic.Dictionary<string,string> codes= GetCodeColumn(colName);
                     CodeValues cv = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
                     Core.Column c = new Core.Column(friendlyName, colName, dataType, size, precision, scale, codes, cv);
