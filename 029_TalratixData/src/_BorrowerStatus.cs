@@ -18,9 +18,9 @@ namespace Talratix.Data
       {
          this.Table = "BOR_STATUS" ;
          this.IsView = false;
-         // The database is picked by the enum's numeric value; changing the number moves the
+         // The database is picked by this enum value; changing it moves the
          // entity to a different database.
-         this.DatabaseValue = (DataEntity.TalratixDatabase)2;
+         this.DatabaseValue = DataEntity.TalratixDatabase.LOCAL;
          // Code columns start off, so no description lookups or Desc columns are added unless this
          // is set to true.
          CodeColumns = false;

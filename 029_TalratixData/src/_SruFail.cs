@@ -8,7 +8,7 @@ namespace Talratix.Data
 		// CodeColumns is false, so the code-description paths below stay inactive for this entity.
 		this.Table = "SRU_FAIL" ;
 		this.IsView = false;
-		this.DatabaseValue = 0;
+		this.DatabaseValue = TalratixDatabase.CAT;
 		this.CodeColumns = false;
 		this.UniqueIdColumn = "ID" ;
         this.SystabTable = "SRU_SYSTAB";
@@ -163,9 +163,9 @@ namespace Talratix.Data
                 }
             }
             
-            // The database name comes from value 0 of TalratixDatabase, matching DatabaseValue in
+            // The database name comes from TalratixDatabase.CAT, matching DatabaseValue in
             // the constructor.
-            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruFail", "SRU_FAIL", ((Talratix.Data.Core.DataEntity.TalratixDatabase)0).ToString(), false, listOfColumns);
+            Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruFail", "SRU_FAIL", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), false, listOfColumns);
             
             return table;
         }
@@ -201,7 +201,7 @@ namespace Talratix.Data
 				}
 			}
     
-			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruFail", "SRU_FAIL", ((Talratix.Data.Core.DataEntity.TalratixDatabase)0).ToString(), false, listOfColumns);
+			Talratix.Data.Core.Table table = new Talratix.Data.Core.Table("SruFail", "SRU_FAIL", Talratix.Data.Core.DataEntity.TalratixDatabase.CAT.ToString(), false, listOfColumns);
     
 			return table;
 		}

@@ -15,7 +15,7 @@ namespace Talratix.Data
 		{
 			this.Table = "SRU_TARGET_HOLDING_TAGS";
 			this.IsView = false;
-			this.DatabaseValue = (Talratix.Data.Core.DataEntity.TalratixDatabase)0;
+			this.DatabaseValue = Talratix.Data.Core.DataEntity.TalratixDatabase.CAT;
 			this.CodeColumns = false;
 			this.UniqueIdColumn = "ID";
 			this.SystabTable = "SRU_SYSTAB";
