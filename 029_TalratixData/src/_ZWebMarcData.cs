@@ -7,7 +7,7 @@ using System.Text;
 using System.Data;
 using System.Data.OleDb;
 using Talratix.Data.Core;
-using pmc = Talratix.Data.Core.DataEntity.TalratixDatabase;
+using TalratixDatabase = Talratix.Data.Core.DataEntity.TalratixDatabase;
 
 
 using Oracle.ManagedDataAccess.Client;
@@ -28,7 +28,7 @@ namespace Talratix.Data
 		{
 			this.Table = "ZWEB_MARC_DATA";
 			this.IsView = false;
-			this.DatabaseValue = pmc.LIB;
+			this.DatabaseValue = TalratixDatabase.LIB;
 			this.CodeColumns = false;
 		}
 
