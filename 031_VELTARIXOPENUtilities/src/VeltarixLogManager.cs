@@ -45,10 +45,10 @@ namespace VELTARIX.OPEN.Utilities
                     return;
                 }
 
-                var h = (log4net.Repository.Hierarchy.Hierarchy)LogManager.GetRepository();
+                var hierarchy = (log4net.Repository.Hierarchy.Hierarchy)LogManager.GetRepository();
                 // Clears earlier appenders so a reconfiguration after cache expiry does not write
                 // each line twice.
-                h.Root.RemoveAllAppenders();
+                hierarchy.Root.RemoveAllAppenders();
 
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
 
@@ -112,27 +112,27 @@ namespace VELTARIX.OPEN.Utilities
                 {
                     case LoggerLevel.DEBUG:
                         appender.Threshold = log4net.Core.Level.Debug;
-                        h.Root.Level = log4net.Core.Level.Debug;
+                        hierarchy.Root.Level = log4net.Core.Level.Debug;
                         break;
 
                     case LoggerLevel.ERROR:
                         appender.Threshold = log4net.Core.Level.Error;
-                        h.Root.Level = log4net.Core.Level.Error;
+                        hierarchy.Root.Level = log4net.Core.Level.Error;
                         break;
 
                     case LoggerLevel.FATAL:
                         appender.Threshold = log4net.Core.Level.Fatal;
-                        h.Root.Level = log4net.Core.Level.Fatal;
+                        hierarchy.Root.Level = log4net.Core.Level.Fatal;
                         break;
 
                     case LoggerLevel.INFO:
                         appender.Threshold = log4net.Core.Level.Info;
-                        h.Root.Level = log4net.Core.Level.Info;
+                        hierarchy.Root.Level = log4net.Core.Level.Info;
                         break;
 
                     case LoggerLevel.WARN:
                         appender.Threshold = log4net.Core.Level.Warn;
-                        h.Root.Level = log4net.Core.Level.Warn;
+                        hierarchy.Root.Level = log4net.Core.Level.Warn;
                         break;
                 }
 				
@@ -141,13 +141,13 @@ namespace VELTARIX.OPEN.Utilities
 				 var lockingModel = new FileAppender.MinimalLock();
                  appender.LockingModel = lockingModel;
 
-                var logHandler = new PatternLayout
+                var layout = new PatternLayout
                 {
                     ConversionPattern = "%date [%thread] %-5level %logger - %message %newline"
                 };
 
-                appender.Layout = logHandler;
-                logHandler.ActivateOptions();
+                appender.Layout = layout;
+                layout.ActivateOptions();
 
                 appender.ActivateOptions();
                 BasicConfigurator.Configure(appender);

@@ -45,9 +45,9 @@ namespace VELTARIX.OPEN.Utilities
                 return string.Empty;
             }
 
-            using (MemoryStream output = new MemoryStream(input))
+            using (MemoryStream inputStream = new MemoryStream(input))
             {
-                using (DeflateStream unzip = new DeflateStream(output, CompressionMode.Decompress))
+                using (DeflateStream unzip = new DeflateStream(inputStream, CompressionMode.Decompress))
                 {
                     using (StreamReader reader = new StreamReader(unzip, Encoding.UTF8))
                     {
