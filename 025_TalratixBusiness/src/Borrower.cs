@@ -360,7 +360,7 @@ namespace Talratix.Business
                 sum = sum + ((uniqueId % 10) * i);
                 // uniqueId / 10 is integer division, so this step drops the last digit and the
                 // next pass weights the digit before it.
-                uniqueId = (int)Math.Truncate((decimal)(uniqueId / 10));
+                uniqueId = uniqueId / 10;
             }
 
             // The outer % 11 turns a remainder of 0 into a check value of 0 instead of 11, which
