@@ -131,7 +131,6 @@ namespace Talratix.Business
             string result = string.Empty;
             if (CodeExists(table, code))
             {
-                string dummy = string.Empty;
             
                 // These tables keep no separate name column, so the code itself is returned as the
                 // name.

@@ -138,8 +138,7 @@ namespace VELTARIX.OPEN.Utilities
 				
 				 // MinimalLock opens the file only while writing, so GetLogFile and other
 				 // processes can read it.
-				 var lockingModel = new FileAppender.MinimalLock();
-                 appender.LockingModel = lockingModel;
+                 appender.LockingModel = new FileAppender.MinimalLock();
 
                 var layout = new PatternLayout
                 {
