@@ -1691,11 +1691,11 @@ namespace Talratix.Data
 		
 		public class _TagDefinitionsCodeValues : Talratix.Data.Core.DataEntityCodes
 		{
-			private string keymaster_db= string.Empty;
+			private string dummy= string.Empty;
 			
 			public _TagDefinitionsCodeValues() : base()
 			{
-				keymaster_db = string.Empty;
+				dummy = string.Empty;
 			}
 			
 			/// <summary>
@@ -1704,7 +1704,7 @@ namespace Talratix.Data
 			/// </summary>
 			public _TagDefinitionsCodeValues(string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS) : base()
 			{
-				this.keymaster_db = string.Empty;
+				this.dummy = string.Empty;
 
 				// Simply set each DB for future use
 				this.ConnectStringCAT = connectionStringCAT;

@@ -1131,16 +1131,16 @@ namespace Talratix.Data
 		{
 		    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
             
-            StringBuilder qatQuery = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
             // OLE DB binds ? markers by position, so the parameters below must be added in the
             // same order as this column list.
-            qatQuery.AppendLine("Insert Into " + this.Table);
-            qatQuery.AppendLine("(WBA_ALLOW_USE, WBA_APP, WBA_BUTTON_NO, WBA_SCREEN_NUMBER, WBA_USER_NAME)");
-            qatQuery.AppendLine("Values");
-            qatQuery.AppendLine("(?, ?, ?, ?, ?)");
+            sb.AppendLine("Insert Into " + this.Table);
+            sb.AppendLine("(WBA_ALLOW_USE, WBA_APP, WBA_BUTTON_NO, WBA_SCREEN_NUMBER, WBA_USER_NAME)");
+            sb.AppendLine("Values");
+            sb.AppendLine("(?, ?, ?, ?, ?)");
             
-            cmd.CommandText = qatQuery.ToString();
+            cmd.CommandText = sb.ToString();
             
             OleDbParameter p = null;
             
@@ -1178,31 +1178,31 @@ namespace Talratix.Data
 		{
 		    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
             
-            StringBuilder qatQuery = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
             // The SET part takes the row's current values. The WHERE part takes the original key
             // values, so a row whose key columns were edited is still found under its old key.
-            qatQuery.AppendLine("Update " + this.Table);
-            qatQuery.AppendLine("Set ");
-            qatQuery.AppendLine("WBA_ALLOW_USE = ?,");
-            qatQuery.AppendLine("WBA_APP = ?,");
-            qatQuery.AppendLine("WBA_BUTTON_NO = ?,");
-            qatQuery.AppendLine("WBA_SCREEN_NUMBER = ?,");
-            qatQuery.AppendLine("WBA_USER_NAME = ?");
-            qatQuery.AppendLine("Where");
+            sb.AppendLine("Update " + this.Table);
+            sb.AppendLine("Set ");
+            sb.AppendLine("WBA_ALLOW_USE = ?,");
+            sb.AppendLine("WBA_APP = ?,");
+            sb.AppendLine("WBA_BUTTON_NO = ?,");
+            sb.AppendLine("WBA_SCREEN_NUMBER = ?,");
+            sb.AppendLine("WBA_USER_NAME = ?");
+            sb.AppendLine("Where");
 
             
 			// Four key columns, none of them WBA_ALLOW_USE. The SET list is five parameters and
 			// the WHERE list four, nine in total, in this exact order.
-			qatQuery.AppendLine("WBA_APP = ? and");
+			sb.AppendLine("WBA_APP = ? and");
             
-			qatQuery.AppendLine("WBA_BUTTON_NO = ? and");
+			sb.AppendLine("WBA_BUTTON_NO = ? and");
             
-			qatQuery.AppendLine("WBA_SCREEN_NUMBER = ? and");
+			sb.AppendLine("WBA_SCREEN_NUMBER = ? and");
             
-			qatQuery.AppendLine("WBA_USER_NAME = ?");
+			sb.AppendLine("WBA_USER_NAME = ?");
             
-            cmd.CommandText = qatQuery.ToString();
+            cmd.CommandText = sb.ToString();
             
             OleDbParameter p = null;
             
@@ -1256,22 +1256,22 @@ namespace Talratix.Data
 		{
 		    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
             
-            StringBuilder qatQuery = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
             // Delete matches on the four key columns only, always with Original values, because a
             // deleted row no longer has current values.
-            qatQuery.AppendLine("Delete From " + this.Table);
-            qatQuery.AppendLine("Where");
+            sb.AppendLine("Delete From " + this.Table);
+            sb.AppendLine("Where");
 
             
-			qatQuery.AppendLine("WBA_APP = ? and");
+			sb.AppendLine("WBA_APP = ? and");
             
-			qatQuery.AppendLine("WBA_BUTTON_NO = ? and");
+			sb.AppendLine("WBA_BUTTON_NO = ? and");
             
-			qatQuery.AppendLine("WBA_SCREEN_NUMBER = ? and");
+			sb.AppendLine("WBA_SCREEN_NUMBER = ? and");
             
-			qatQuery.AppendLine("WBA_USER_NAME = ?");
-            cmd.CommandText = qatQuery.ToString();
+			sb.AppendLine("WBA_USER_NAME = ?");
+            cmd.CommandText = sb.ToString();
             
 			OleDbParameter p = null;
 			
@@ -1306,14 +1306,14 @@ namespace Talratix.Data
         {
             Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand();
 
-            StringBuilder qatQuery = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
-            qatQuery.AppendLine("Insert Into " + this.Table);
-            qatQuery.AppendLine("(WBA_ALLOW_USE, WBA_APP, WBA_BUTTON_NO, WBA_SCREEN_NUMBER, WBA_USER_NAME)");
-            qatQuery.AppendLine("Values");
-            qatQuery.AppendLine("(:1, :2, :3, :4, :5)");
+            sb.AppendLine("Insert Into " + this.Table);
+            sb.AppendLine("(WBA_ALLOW_USE, WBA_APP, WBA_BUTTON_NO, WBA_SCREEN_NUMBER, WBA_USER_NAME)");
+            sb.AppendLine("Values");
+            sb.AppendLine("(:1, :2, :3, :4, :5)");
 
-            cmd.CommandText = qatQuery.ToString();
+            cmd.CommandText = sb.ToString();
 
             // The array only holds references for setting SourceColumn and SourceVersion. The
             // parameters themselves live in cmd.Parameters.
@@ -1350,25 +1350,25 @@ namespace Talratix.Data
         {
             Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand();
 
-            StringBuilder qatQuery = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
-            qatQuery.AppendLine("Update " + this.Table);
-            qatQuery.AppendLine("Set ");
-            qatQuery.AppendLine("WBA_ALLOW_USE = :1,");
-            qatQuery.AppendLine("WBA_APP = :2,");
-            qatQuery.AppendLine("WBA_BUTTON_NO = :3,");
-            qatQuery.AppendLine("WBA_SCREEN_NUMBER = :4,");
-            qatQuery.AppendLine("WBA_USER_NAME = :5");
-            qatQuery.AppendLine("Where");
+            sb.AppendLine("Update " + this.Table);
+            sb.AppendLine("Set ");
+            sb.AppendLine("WBA_ALLOW_USE = :1,");
+            sb.AppendLine("WBA_APP = :2,");
+            sb.AppendLine("WBA_BUTTON_NO = :3,");
+            sb.AppendLine("WBA_SCREEN_NUMBER = :4,");
+            sb.AppendLine("WBA_USER_NAME = :5");
+            sb.AppendLine("Where");
 
             // :6 to :9 are the original key values. They must stay after the five SET parameters
             // to line up by position.
-            qatQuery.AppendLine("WBA_APP = :6 and");
-            qatQuery.AppendLine("WBA_BUTTON_NO = :7 and");
-            qatQuery.AppendLine("WBA_SCREEN_NUMBER = :8 and");
-            qatQuery.AppendLine("WBA_USER_NAME = :9");
+            sb.AppendLine("WBA_APP = :6 and");
+            sb.AppendLine("WBA_BUTTON_NO = :7 and");
+            sb.AppendLine("WBA_SCREEN_NUMBER = :8 and");
+            sb.AppendLine("WBA_USER_NAME = :9");
 
-            cmd.CommandText = qatQuery.ToString();
+            cmd.CommandText = sb.ToString();
 
             OracleParameter[] p = new OracleParameter[9];
 
@@ -1420,18 +1420,18 @@ namespace Talratix.Data
         {
             Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand();
 
-            StringBuilder qatQuery = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
-            qatQuery.AppendLine("Delete From " + this.Table);
-            qatQuery.AppendLine("Where");
+            sb.AppendLine("Delete From " + this.Table);
+            sb.AppendLine("Where");
 
             // Placeholders :1 to :4 match the four Original-version parameters added below, in
             // order.
-            qatQuery.AppendLine("WBA_APP = :1 and");
-            qatQuery.AppendLine("WBA_BUTTON_NO = :2 and");
-            qatQuery.AppendLine("WBA_SCREEN_NUMBER = :3 and");
-            qatQuery.AppendLine("WBA_USER_NAME = :4");
-            cmd.CommandText = qatQuery.ToString();
+            sb.AppendLine("WBA_APP = :1 and");
+            sb.AppendLine("WBA_BUTTON_NO = :2 and");
+            sb.AppendLine("WBA_SCREEN_NUMBER = :3 and");
+            sb.AppendLine("WBA_USER_NAME = :4");
+            cmd.CommandText = sb.ToString();
 
             OracleParameter[] p = new OracleParameter[4];
 
