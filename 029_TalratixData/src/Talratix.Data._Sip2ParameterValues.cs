@@ -504,9 +504,9 @@ strSql.AppendLine("ID = :1");
 
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter Id

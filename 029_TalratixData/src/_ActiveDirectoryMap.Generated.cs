@@ -784,9 +784,9 @@ public class HavingClause
 		#region HavingParameterTearOff Class
 		public class HavingParameterTearOff
 		{
-			public HavingParameterTearOff(HavingClause aggregateClause)
+			public HavingParameterTearOff(HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 		
 			public HavingParameter DomainUsername

@@ -566,9 +566,9 @@ namespace Talratix.Data
 			{
 				private _AuthorityKeyword.HavingClause havingClause;
 
-				public HavingParameterTearOff(_AuthorityKeyword.HavingClause aggregateClause)
+				public HavingParameterTearOff(_AuthorityKeyword.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 			

@@ -521,9 +521,9 @@ namespace Talratix.Data
             #region "HavingParameterTearOff"
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 #region "public HavingParameters"

@@ -1127,9 +1127,9 @@ parameters[1].SourceVersion = DataRowVersion.Original;
 			#region HavingParameterTearOff Class
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{	
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter Datetime

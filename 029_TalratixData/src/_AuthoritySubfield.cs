@@ -941,9 +941,9 @@ namespace Talratix.Data
 			#region HavingParameterTearOff's
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				public HavingParameter Subfield
 				{

@@ -658,9 +658,9 @@ namespace Talratix.Data
 			{
 				private HavingClause havingClause;
 
-				public HavingParameterTearOff(_BorrowerArea.HavingClause aggregateClause)
+				public HavingParameterTearOff(_BorrowerArea.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				/// <summary>

@@ -713,9 +713,9 @@ namespace Talratix.Data
 			{
 				private _BorrowerCircWork.HavingClause havingClause;
 
-				public HavingParameterTearOff(_BorrowerCircWork.HavingClause aggregateClause)
+				public HavingParameterTearOff(_BorrowerCircWork.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter BorrowerBarcode

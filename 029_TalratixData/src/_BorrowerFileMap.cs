@@ -1004,9 +1004,9 @@ namespace Talratix.Data
 			#region HavingParameterTearOff Class
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter TalratixCode

@@ -765,9 +765,9 @@ public abstract class _BorrowerInterestWork : Talratix.Data.Core.DataEntity
 		
 		public class HavingParameterTearOff
 		{
-			public HavingParameterTearOff(HavingClause aggregateClause)
+			public HavingParameterTearOff(HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 		
 			public HavingParameter AuthMarc

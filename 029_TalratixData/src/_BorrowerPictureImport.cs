@@ -930,9 +930,9 @@ namespace Talratix.Data
 
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
 			    {
-                    havingClause = aggregateClause;
+                    this.havingClause = havingClause;
 			    }
 
 				public Talratix.Data.Core.HavingParameter FileName

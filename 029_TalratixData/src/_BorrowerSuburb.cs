@@ -403,9 +403,9 @@ namespace Talratix.Data
 			/// </summary>
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_BorrowerSuburb.HavingClause aggregateClause)
+				public HavingParameterTearOff(_BorrowerSuburb.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public Talratix.Data.Core.HavingParameter Code

@@ -1329,9 +1329,9 @@ namespace Talratix.Data
 			{
 				private HavingClause havingClause;
 
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				/// <summary>

@@ -225,8 +225,8 @@ namespace Talratix.Data {
       #region
       public class HavingParameterTearOff {
         private HavingClause havingClause;
-        public HavingParameterTearOff(HavingClause aggregateClause) {
-          this.havingClause = aggregateClause;
+        public HavingParameterTearOff(HavingClause havingClause) {
+          this.havingClause = havingClause;
         }
         public HavingParameter Code {
           get {

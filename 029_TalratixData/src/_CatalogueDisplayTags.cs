@@ -790,9 +790,9 @@ CREATE TABLE "CATDISPLAY_TAGS" (
                 #endregion
         
                 private _CatalogueDisplayTags.HavingClause havingClause;
-                public HavingParameterTearOff(_CatalogueDisplayTags.HavingClause aggregateClause)
+                public HavingParameterTearOff(_CatalogueDisplayTags.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
             }
             #endregion

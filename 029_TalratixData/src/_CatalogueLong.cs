@@ -838,9 +838,9 @@ namespace Talratix.Data
 			
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this._havingClause = aggregateClause;
+					this._havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter Data 

@@ -778,8 +778,8 @@ public abstract class _ConvertFiles : Talratix.Data.Core.DataEntity{　
 
 		public class HavingParameterTearOff {
 			private HavingClause havingClause;
-			public HavingParameterTearOff(HavingClause aggregateClause){
-				this.havingClause = aggregateClause;
+			public HavingParameterTearOff(HavingClause havingClause){
+				this.havingClause = havingClause;
 			}
 
 		public HavingParameter AveragePrice {

@@ -1209,9 +1209,9 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				private HavingClause havingClause;
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public HavingParameter Fee

@@ -871,9 +871,9 @@ public abstract class _DcProcessLog : DataEntity
 		#region HavingParameterTearOff Class
 		public class HavingParameterTearOff
 		{
-			public HavingParameterTearOff(HavingClause aggregateClause)
+			public HavingParameterTearOff(HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 
 			public HavingParameter FileName

@@ -719,9 +719,9 @@ namespace Talratix.Data
                 /// The argument is stored as this tear-off's HavingClause; every property below
                 /// adds its parameter to that entity's query.
                 /// </summary>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public Talratix.Data.Core.HavingParameter ColumnName

@@ -1141,9 +1141,9 @@ namespace Talratix.Data
         	{
 				#region Properties
 				
-				public HavingParameterTearOff(_DcProcessTransaction.HavingClause aggregateClause)
+				public HavingParameterTearOff(_DcProcessTransaction.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
 				}
             
 				public Talratix.Data.Core.HavingParameter FinancialTransactionId

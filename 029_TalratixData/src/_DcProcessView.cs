@@ -3369,12 +3369,11 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				/// <summary>
-				/// The parameter is named aggregateClause but is the HavingClause that owns this
-				/// tear-off.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public HavingParameter BorrowerId

@@ -3582,9 +3582,9 @@ namespace Talratix.Data
 			{
 				private _DcSubmitView.HavingClause havingClause;
 
-				public HavingParameterTearOff(_DcSubmitView.HavingClause aggregateClause)
+				public HavingParameterTearOff(_DcSubmitView.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public HavingParameter AddressLine1

@@ -1668,12 +1668,11 @@ namespace Talratix.Data
       {
         private HavingClause havingClause;
         /// <summary>
-        /// The argument is a HavingClause despite its name, and it is stored as the clause whose
-        /// entity query receives the parameters.
+        /// The HavingClause that owns this tear-off.
         /// </summary>
-        public HavingParameterTearOff(HavingClause aggregateClause)
+        public HavingParameterTearOff(HavingClause havingClause)
         {
-			havingClause = aggregateClause;
+			this.havingClause = havingClause;
         }			
 			
         public Talratix.Data.Core.HavingParameter ParentId

@@ -534,8 +534,8 @@ namespace Talratix.Data {
 			}
 
 			public class HavingParameterTearOff {
-				public HavingParameterTearOff(HavingClause aggregateClause) {
-					this.havingClause = aggregateClause;
+				public HavingParameterTearOff(HavingClause havingClause) {
+					this.havingClause = havingClause;
 				}
 			
 				public HavingParameter Comment {

@@ -810,9 +810,9 @@ public abstract class _FileCatNames : DataEntity
 		/// </summary>
 		public class HavingParameterTearOff
 		{
-			public HavingParameterTearOff(HavingClause aggregateClause)
+			public HavingParameterTearOff(HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 		
 			public HavingParameter Date

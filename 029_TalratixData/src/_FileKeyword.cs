@@ -1073,9 +1073,9 @@ public class HavingClause
         public class HavingParameterTearOff
         {
             private HavingClause havingClause;
-            public HavingParameterTearOff(HavingClause aggregateClause)
+            public HavingParameterTearOff(HavingClause havingClause)
             {
-                havingClause = aggregateClause;
+                this.havingClause = havingClause;
             }
 
             /// <summary>

@@ -1224,9 +1224,9 @@ namespace Talratix.Data
 			/// </summary>
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_FileWhere.HavingClause aggregateClause)
+				public HavingParameterTearOff(_FileWhere.HavingClause havingClause)
 				{
-					havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter Description

@@ -378,9 +378,9 @@ public abstract class _FinancialAllocationCodes : Talratix.Data.Core.DataEntity
 		#region HavingParameterTearOff Class
 		public class HavingParameterTearOff
 		{
-			public HavingParameterTearOff(HavingClause aggregateClause)
+			public HavingParameterTearOff(HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 		
 			public Talratix.Data.Core.HavingParameter Code

@@ -402,9 +402,9 @@ namespace Talratix.Data
 			{
 				private _FinancialStandardJournal.HavingClause havingClause;
 
-				public HavingParameterTearOff(_FinancialStandardJournal.HavingClause aggregateClause)
+				public HavingParameterTearOff(_FinancialStandardJournal.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter Amount

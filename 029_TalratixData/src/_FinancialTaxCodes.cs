@@ -418,9 +418,9 @@ public abstract class _FinancialTaxCodes : DataEntity
 			#region HavingParameterTearOff Class
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 		

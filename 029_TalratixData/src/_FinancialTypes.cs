@@ -1532,9 +1532,9 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				private _FinancialTypes.HavingClause havingClause;
-				public HavingParameterTearOff(_FinancialTypes.HavingClause aggregateClause)
+				public HavingParameterTearOff(_FinancialTypes.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				public Talratix.Data.Core.HavingParameter AccountNumber
 				{

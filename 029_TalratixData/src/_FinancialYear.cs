@@ -616,9 +616,9 @@ namespace Talratix.Data
             /// </summary>
             public class HavingParameterTearOff
 		    {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
 			    {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
 			    }
 
                 #region Properties

@@ -1209,11 +1209,11 @@ namespace Talratix.Data
 	        public class HavingParameterTearOff
 	        {
 		        /// <summary>
-		        /// The argument is a HavingClause despite its name, and it is kept as havingClause.
+		        /// The HavingClause that owns this tear-off.
 		        /// </summary>
-		        public HavingParameterTearOff(HavingClause aggregateClause)
+		        public HavingParameterTearOff(HavingClause havingClause)
 		        {
-			        this.havingClause = aggregateClause;
+			        this.havingClause = havingClause;
 		        }
 
 		        private HavingClause havingClause;

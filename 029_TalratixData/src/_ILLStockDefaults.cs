@@ -1596,9 +1596,9 @@ namespace Talratix.Data
 			{
 				private _ILLStockDefaults.HavingClause havingClause;
 
-				public HavingParameterTearOff(_ILLStockDefaults.HavingClause aggregateClause)
+				public HavingParameterTearOff(_ILLStockDefaults.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter Alert

@@ -1092,9 +1092,9 @@ sqlCmd.AppendLine("PICTURE_NO = ?");
 			/// </summary>
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter BorrowerId

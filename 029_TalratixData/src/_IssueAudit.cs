@@ -1230,12 +1230,11 @@ namespace Talratix.Data
             public class HavingParameterTearOff
             {
                 /// <summary>
-                /// The argument is named aggregateClause but holds the HavingClause that owns this
-                /// object.
+                /// The HavingClause that owns this tear-off.
                 /// </summary>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public HavingParameter BorrowerBarcode

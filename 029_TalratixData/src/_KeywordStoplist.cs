@@ -302,9 +302,9 @@ public abstract class _KeywordStoplist : Talratix.Data.Core.DataEntity
         {
             HavingClause havingClause;
 
-            public HavingParameterTearOff(HavingClause aggregateClause)
+            public HavingParameterTearOff(HavingClause havingClause)
             {
-                this.havingClause = aggregateClause;
+                this.havingClause = havingClause;
             }
 
             public Talratix.Data.Core.HavingParameter StopWord

@@ -379,9 +379,9 @@ namespace Talratix.Data
             public class HavingParameterTearOff
             {
                 private _LibraryLocations.HavingClause havingClause;
-                public HavingParameterTearOff(_LibraryLocations.HavingClause aggregateClause)
+                public HavingParameterTearOff(_LibraryLocations.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 /// <summary>

@@ -435,9 +435,9 @@ namespace Talratix.Data
 
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_LoadedApps.HavingClause aggregateClause)
+				public HavingParameterTearOff(_LoadedApps.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter Name

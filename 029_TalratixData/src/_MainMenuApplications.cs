@@ -1291,11 +1291,11 @@ namespace Talratix.Data
             public class HavingParameterTearOff
             {
                 /// <summary>
-                /// The argument is the owning HavingClause, despite its name.
+                /// The HavingClause that owns this tear-off.
                 /// </summary>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public HavingParameter Filename

@@ -1325,9 +1325,9 @@ namespace Talratix.Data
 		
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(_MemoTypes.HavingClause aggregateClause)
+                public HavingParameterTearOff(_MemoTypes.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
 			

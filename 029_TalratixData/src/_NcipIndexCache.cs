@@ -542,9 +542,9 @@ namespace Talratix.Data
 				}
 
 				private HavingClause _havingClause;
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this._havingClause = aggregateClause;
+					this._havingClause = havingClause;
 				}
 				#endregion
 			}

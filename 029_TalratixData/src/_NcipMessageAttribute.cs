@@ -633,11 +633,11 @@ namespace Talratix.Data
 				
 				private _NcipMessageAttribute.HavingClause havingClause;
 				/// <summary>
-				/// The argument is the owning HavingClause despite its name.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(_NcipMessageAttribute.HavingClause aggregateClause)
+				public HavingParameterTearOff(_NcipMessageAttribute.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public HavingParameter Attribute

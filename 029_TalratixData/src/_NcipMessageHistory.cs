@@ -1749,11 +1749,11 @@ namespace Talratix.Data
 			{
 				private HavingClause havingClause;
 				/// <summary>
-				/// The argument is a HavingClause, despite its name.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 		

@@ -454,9 +454,9 @@ namespace Talratix.Data
 			#region HavingParameterTearOff Class
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				private _NcipMessages.HavingClause havingClause;
 			

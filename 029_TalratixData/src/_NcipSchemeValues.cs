@@ -444,9 +444,9 @@ namespace Talratix.Data
 				/// <summary>
 				/// The argument is stored as the having clause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(_NcipSchemeValues.HavingClause aggregateClause)
+				public HavingParameterTearOff(_NcipSchemeValues.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 								#region Oracle & OleDb

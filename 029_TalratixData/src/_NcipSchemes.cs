@@ -364,9 +364,9 @@ namespace Talratix.Data
             // TearOff's
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(_NcipSchemes.HavingClause aggregateClause)
+                public HavingParameterTearOff(_NcipSchemes.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 private _NcipSchemes.HavingClause havingClause;

@@ -1221,13 +1221,13 @@ namespace Talratix.Data
 
 
             /// <summary>
-            /// The parameter is named aggregateClause but holds the HavingClause owner.
+            /// Adds HAVING parameters to the owning HavingClause's query.
             /// </summary>
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 #region HavingParameterTearOff Members

@@ -600,12 +600,11 @@ namespace Talratix.Data
 			
 				private HavingClause havingClause;
 				/// <summary>
-				/// The parameter is named aggregateClause but holds the HavingClause this tear-off
-				/// adds its parameters to.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}	
 
 				public Talratix.Data.Core.HavingParameter Id

@@ -1088,11 +1088,11 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				/// <summary>
-				/// The argument is the owning HavingClause, despite its name.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(_NcipXpathParams.HavingClause aggregateClause)
+				public HavingParameterTearOff(_NcipXpathParams.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				private _NcipXpathParams.HavingClause havingClause;

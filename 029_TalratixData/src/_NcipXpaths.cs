@@ -1739,9 +1739,9 @@ namespace Talratix.Data
 				/// The argument is the HavingClause that owns this tear-off. It is stored as
 				/// havingClause.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter ChoiceGroupIsOptional

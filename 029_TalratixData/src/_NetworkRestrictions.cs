@@ -1472,9 +1472,9 @@ namespace Talratix.Data
             {
                 private HavingClause havingClause;
 
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public Talratix.Data.Core.HavingParameter Day

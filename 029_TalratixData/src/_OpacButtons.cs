@@ -1589,11 +1589,11 @@ namespace Talratix.Data
                 private HavingClause havingClause;
 
                 /// <summary>
-                /// The argument is the owning HavingClause, despite its name.
+                /// The HavingClause that owns this tear-off.
                 /// </summary>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public HavingParameter  ButtonName

@@ -1394,12 +1394,11 @@ namespace Talratix.Data
                 HavingClause havingClause;
 
                 /// <summary>
-                /// The argument is the HavingClause that owns this tear-off, whatever its name
-                /// says.
+                /// The HavingClause that owns this tear-off.
                 /// </summary>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 #region HavingParameterTearOff Methods

@@ -837,9 +837,9 @@ namespace Talratix.Data
 
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(_OpacMessages.HavingClause aggregateClause)
+                public HavingParameterTearOff(_OpacMessages.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
 				/// <summary>

@@ -676,9 +676,9 @@ namespace Talratix.Data
 		#region HavingParameterTearOff
 		public class HavingParameterTearOff
 		{
-			public HavingParameterTearOff(HavingClause aggregateClause)
+			public HavingParameterTearOff(HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 
 			public Talratix.Data.Core.HavingParameter Command

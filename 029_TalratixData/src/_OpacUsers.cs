@@ -1036,9 +1036,9 @@ namespace Talratix.Data
 	 
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_OpacUsers.HavingClause aggregateClause)
+				public HavingParameterTearOff(_OpacUsers.HavingClause havingClause)
 				{
-					havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 	
 				public Talratix.Data.Core.HavingParameter CDRom

@@ -848,8 +848,8 @@ namespace Talratix.Data
 			/// </summary>
 			public class HavingParameterTearOff{
 				private HavingClause havingClause;
-				public HavingParameterTearOff(HavingClause aggregateClause) {
-					this.havingClause = aggregateClause;
+				public HavingParameterTearOff(HavingClause havingClause) {
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter ID {

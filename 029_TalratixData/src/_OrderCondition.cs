@@ -394,9 +394,9 @@ namespace Talratix.Data
             public class HavingParameterTearOff
             {
                 #region Constructors
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
                 #endregion
 

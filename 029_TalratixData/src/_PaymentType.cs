@@ -294,9 +294,9 @@ namespace  Talratix.Data
 			#region HavingParameterTearOff Class
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_PaymentType.HavingClause aggregateClause)
+				public HavingParameterTearOff(_PaymentType.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter Name

@@ -513,9 +513,9 @@ namespace Talratix.Data
 		public class HavingParameterTearOff
 		{
 		
-			public HavingParameterTearOff(_PeriodicalList.HavingClause aggregateClause)
+			public HavingParameterTearOff(_PeriodicalList.HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 
 		

@@ -1210,8 +1210,8 @@ p = cmd.Parameters.Add(ParametersOracle.PrintId);
       /// Every read creates a new HavingParameter and registers it on the entity's Query.
       /// </summary>
       public class HavingParameterTearOff {
-        public HavingParameterTearOff(HavingClause aggregateClause) {
-          this.havingClause = aggregateClause;
+        public HavingParameterTearOff(HavingClause havingClause) {
+          this.havingClause = havingClause;
         }
 
         public HavingParameter ReportLineNumber {

@@ -376,9 +376,9 @@ namespace Talratix.Data
 			{
 				#region Constructor...
 				
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this._havingClause = aggregateClause;
+					this._havingClause = havingClause;
 				}
 				
 				#endregion

@@ -269,9 +269,9 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				private _ReportOrder.HavingClause havingClause;
-				public HavingParameterTearOff(_ReportOrder.HavingClause aggregateClause)
+				public HavingParameterTearOff(_ReportOrder.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				public Talratix.Data.Core.HavingParameter ColumnName
 				{

@@ -556,9 +556,9 @@ namespace Talratix.Data
 			#region HavingParameterTearOff Class
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 private HavingClause havingClause;

@@ -580,9 +580,9 @@ namespace Talratix.Data
 			#region HavingParameterTearOff Nested Class
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_Sip2MasterFields.HavingClause aggregateClause)
+				public HavingParameterTearOff(_Sip2MasterFields.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			#region HavingParameterTearOffProperties
 				public Talratix.Data.Core.HavingParameter Description

@@ -443,9 +443,9 @@ public abstract class _Sip2MasterMessages : DataEntity
 		#region HavingParameterTearOff Class
 		public class HavingParameterTearOff 
 		{
-			public HavingParameterTearOff(HavingClause aggregateClause)
+			public HavingParameterTearOff(HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 		
 			public Core.HavingParameter Description

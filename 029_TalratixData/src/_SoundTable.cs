@@ -543,9 +543,9 @@ namespace Talratix.Data
 			#region HavingParameterTearOff
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
         public Core.HavingParameter Activated

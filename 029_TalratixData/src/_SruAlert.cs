@@ -1227,12 +1227,12 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				/// <summary>
-				/// Public constructor HavingParameterTearOff(HavingClause aggregateClause)
+				/// Public constructor HavingParameterTearOff(HavingClause havingClause)
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
 					// The argument is a HavingClause despite its name.
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				/// <summary>

@@ -591,9 +591,9 @@ namespace Talratix.Data
 			{
 				private _SruDeletedRecords.HavingClause havingClause;
 
-				public HavingParameterTearOff(_SruDeletedRecords.HavingClause aggregateClause)
+				public HavingParameterTearOff(_SruDeletedRecords.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter Id

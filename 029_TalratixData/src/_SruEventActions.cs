@@ -588,9 +588,9 @@ namespace Talratix.Data
           #region HavingParameterTearOff Class
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(_SruEventActions.HavingClause aggregateClause)
+                public HavingParameterTearOff(_SruEventActions.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public Talratix.Data.Core.HavingParameter ActionId

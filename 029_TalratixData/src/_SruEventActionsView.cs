@@ -401,9 +401,9 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				#region HavingParameterTearOff Class
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-						this.havingClause = aggregateClause;
+						this.havingClause = havingClause;
 				}
 				
 				public Talratix.Data.Core.HavingParameter ActionUri

@@ -1025,9 +1025,9 @@ namespace Talratix.Data
 			
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(Talratix.Data._SruTargetHoldingTags.HavingClause aggregateClause)
+				public HavingParameterTearOff(Talratix.Data._SruTargetHoldingTags.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				/// <summary>

@@ -1935,9 +1935,9 @@ namespace Talratix.Data
 
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_SruTransaction.HavingClause aggregateClause)
+				public HavingParameterTearOff(_SruTransaction.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter CatalogueId

@@ -2171,11 +2171,11 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				/// <summary>
-				/// The argument is a HavingClause despite its name.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			
 				public HavingParameter BorrowerBarcode

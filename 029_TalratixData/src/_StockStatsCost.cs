@@ -1309,8 +1309,8 @@ namespace Talratix.Data {
 
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause) {
-					this.havingClause = aggregateClause;
+				public HavingParameterTearOff(HavingClause havingClause) {
+					this.havingClause = havingClause;
 				}	
 				private HavingClause havingClause;
 

@@ -1077,14 +1077,13 @@ namespace Talratix.Data
             private HavingParameter havingTheoryCount = null;
 
             /// <summary>
-            /// Each read adds a new having term; HavingClause keeps only the first per column. The
-            /// constructor argument is named aggregateClause but holds the HavingClause.
+            /// Each read adds a new having term; HavingClause keeps only the first per column.
             /// </summary>
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 private HavingClause havingClause;

@@ -575,11 +575,11 @@ namespace Talratix.Data
 			
 			public class HavingParameterTearOff
 			{
-				private HavingClause aggregateClause;
+				private HavingClause havingClause;
 				
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
                 {
-					this.aggregateClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			
 				public Talratix.Data.Core.HavingParameter CallFrom
@@ -588,9 +588,8 @@ namespace Talratix.Data
 					{
 						Talratix.Data.Core.HavingParameter havingParameterCallFrom = new Talratix.Data.Core.HavingParameter(ColumnNames.CallFrom);
 						
-						// Every read adds another having parameter to the query. The field is
-						// named aggregateClause but holds the HavingClause.
-						this.aggregateClause.entity.Query.AddHavingParameter(havingParameterCallFrom);
+						// Every read adds another having parameter to the query.
+						this.havingClause.entity.Query.AddHavingParameter(havingParameterCallFrom);
 						
 						return havingParameterCallFrom;
 					}
@@ -602,7 +601,7 @@ namespace Talratix.Data
 					{
 						Talratix.Data.Core.HavingParameter havingParameterCallTo = new Talratix.Data.Core.HavingParameter(ColumnNames.CallTo);
 						
-						this.aggregateClause.entity.Query.AddHavingParameter(havingParameterCallTo);
+						this.havingClause.entity.Query.AddHavingParameter(havingParameterCallTo);
 						
 						return havingParameterCallTo;
 					}
@@ -614,7 +613,7 @@ namespace Talratix.Data
 					{
 						Talratix.Data.Core.HavingParameter havingParameterCode = new Talratix.Data.Core.HavingParameter(ColumnNames.Code);
 						
-						this.aggregateClause.entity.Query.AddHavingParameter(havingParameterCode);
+						this.havingClause.entity.Query.AddHavingParameter(havingParameterCode);
 						
 						return havingParameterCode;
 					}
@@ -626,7 +625,7 @@ namespace Talratix.Data
 					{
 						Talratix.Data.Core.HavingParameter havingParameterDescription = new Talratix.Data.Core.HavingParameter(ColumnNames.Description);
 						
-						this.aggregateClause.entity.Query.AddHavingParameter(havingParameterDescription);
+						this.havingClause.entity.Query.AddHavingParameter(havingParameterDescription);
 						
 						return havingParameterDescription;
 					}
@@ -638,7 +637,7 @@ namespace Talratix.Data
 					{
 						Talratix.Data.Core.HavingParameter havingParameterId = new Talratix.Data.Core.HavingParameter(ColumnNames.Id);
 						
-						this.aggregateClause.entity.Query.AddHavingParameter(havingParameterId);
+						this.havingClause.entity.Query.AddHavingParameter(havingParameterId);
 						
 						return havingParameterId;
 					}

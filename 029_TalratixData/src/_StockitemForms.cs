@@ -574,9 +574,9 @@ public abstract class _StockitemForms : DataEntity
             
         public class HavingParameterTearOff
         {
-            public HavingParameterTearOff(HavingClause aggregateClause)
+            public HavingParameterTearOff(HavingClause havingClause)
             {
-                this.havingClause = aggregateClause;
+                this.havingClause = havingClause;
             }
 
             public HavingParameter AllowLoan

@@ -622,8 +622,8 @@ namespace Talratix.Data {
 			/// Each property read creates a new HavingParameter and adds it to the query.
 			/// </summary>
 			public class HavingParameterTearOff {
-				public HavingParameterTearOff(_StockitemHistory.HavingClause aggregateClause) {
-					this.havingClause = aggregateClause;
+				public HavingParameterTearOff(_StockitemHistory.HavingClause havingClause) {
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter BorrowerBarcode {

@@ -921,11 +921,11 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				/// <summary>
-				/// The argument is kept as the owning having clause despite its name.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
 				}
 				public HavingParameter BorrowerBarcode
 				{

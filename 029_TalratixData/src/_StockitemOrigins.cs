@@ -788,9 +788,9 @@ namespace Talratix.Data
             {
                 private _StockitemOrigins.HavingClause havingClause;
 
-                public HavingParameterTearOff(_StockitemOrigins.HavingClause aggregateClause)
+                public HavingParameterTearOff(_StockitemOrigins.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public Talratix.Data.Core.HavingParameter AllowDepreciation

@@ -1368,10 +1368,10 @@ namespace Talratix.Data
                 /// Initializes a new instance of the 
                 /// <see cref="T:HavingParameterTearOff"/> class.
                 /// </summary>
-                /// <param name="aggregateClause">The having clause.</param>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                /// <param name="havingClause">The having clause.</param>
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 #region ForLoan

@@ -1321,12 +1321,11 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				/// <summary>
-				/// The argument is stored as the HAVING clause even though its parameter name says
-				/// aggregate.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(_StockitemReviews.HavingClause aggregateClause)
+				public HavingParameterTearOff(_StockitemReviews.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			
 				public Talratix.Data.Core.HavingParameter BorrowerBarcode

@@ -364,9 +364,9 @@ namespace Talratix.Data
             #region HavingParameter TearOff's
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(_StockitemStatsGroups.HavingClause aggregateClause)
+                public HavingParameterTearOff(_StockitemStatsGroups.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 /// <summary>

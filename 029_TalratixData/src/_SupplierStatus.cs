@@ -767,9 +767,9 @@
 				private HavingClause.HavingParameterTearOff tearOff;
 				public class HavingParameterTearOff
 				{
-					public HavingParameterTearOff(HavingClause aggregateClause)
+					public HavingParameterTearOff(HavingClause havingClause)
 					{
-						this.havingClause = aggregateClause;
+						this.havingClause = havingClause;
 					}
 
 				public HavingParameter Code

@@ -772,9 +772,9 @@ namespace Talratix.Data
 			/// </summary>
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_TagItemDefaults.HavingClause aggregateClause)
+				public HavingParameterTearOff(_TagItemDefaults.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public Talratix.Data.Core.HavingParameter Length

@@ -1149,9 +1149,9 @@ namespace Talratix.Data
                 /// The argument is the owning HavingClause, held so each tear-off read reaches the
                 /// entity's query.
                 /// </summary>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public HavingParameter Brief

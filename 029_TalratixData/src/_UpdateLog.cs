@@ -876,11 +876,11 @@ namespace Talratix.Data
 			{
 				private HavingClause havingClause;
 				/// <summary>
-				/// The argument is the owning HavingClause, despite the parameter's name.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)  
+				public HavingParameterTearOff(HavingClause havingClause)  
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public HavingParameter TalratixVersion

@@ -1485,9 +1485,9 @@ namespace Talratix.Data
 			/// </summary>
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public HavingParameter Message

@@ -866,14 +866,13 @@ namespace Talratix.Data
 
             #region HavingParameterTearOff Class
             /// <summary>
-            /// Each read creates and registers a new HAVING parameter with no caching. The
-            /// constructor argument is named aggregateClause but holds the HavingClause.
+            /// Each read creates and registers a new HAVING parameter with no caching.
             /// </summary>
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
                 public HavingParameter Datetime
                 {

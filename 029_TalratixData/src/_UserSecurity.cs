@@ -773,13 +773,13 @@ namespace Talratix.Data {
 			/// </summary>
 			public class HavingParameterTearOff {
 
-                public HavingParameterTearOff(HavingClause aggregateClause) {
-					this.aggregateClause = aggregateClause;
+                public HavingParameterTearOff(HavingClause havingClause) {
+					this.havingClause = havingClause;
 				}
 				public HavingParameter Name {
 					get {
 						HavingParameter parameter = new HavingParameter(_UserSecurity.ColumnNames.Name);
-						this.aggregateClause.entity.Query.AddHavingParameter(parameter);
+						this.havingClause.entity.Query.AddHavingParameter(parameter);
 						
 						return parameter;
 					}
@@ -787,7 +787,7 @@ namespace Talratix.Data {
 				public HavingParameter Security {
 					get {
 						HavingParameter parameter = new HavingParameter(_UserSecurity.ColumnNames.Security);
-						this.aggregateClause.entity.Query.AddHavingParameter(parameter);
+						this.havingClause.entity.Query.AddHavingParameter(parameter);
 						
 						return parameter;
 					}
@@ -795,13 +795,13 @@ namespace Talratix.Data {
 				public HavingParameter Type {
 					get {
 						HavingParameter parameter = new HavingParameter(_UserSecurity.ColumnNames.Type);
-						this.aggregateClause.entity.Query.AddHavingParameter(parameter);
+						this.havingClause.entity.Query.AddHavingParameter(parameter);
 						
 						return parameter;
 					}
 				}
 				
-				private HavingClause aggregateClause;
+				private HavingClause havingClause;
 			}
 			#endregion
 		

@@ -454,9 +454,9 @@ namespace Talratix.Data
 			}
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				public HavingParameter WebApplication
 				{

@@ -563,9 +563,9 @@ namespace Talratix.Data
             {
                 private HavingClause havingClause;
                 
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
                 
                 public Talratix.Data.Core.HavingParameter Code

@@ -556,9 +556,9 @@ namespace Talratix.Data
             {
                 private _WebButtonPermissions.HavingClause havingClause;
 
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                }
 
 				public Talratix.Data.Core.HavingParameter AllowUse

@@ -1076,9 +1076,9 @@ namespace Talratix.Data
             public class HavingParameterTearOff
             {
                 private _WebButtons.HavingClause havingClause;
-                public HavingParameterTearOff(_WebButtons.HavingClause aggregateClause)
+                public HavingParameterTearOff(_WebButtons.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public Talratix.Data.Core.HavingParameter ApplicationCode

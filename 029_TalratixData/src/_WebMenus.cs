@@ -416,9 +416,9 @@ namespace Talratix.Data
 			{
 				#region Constructors
 
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			
 				#endregion

@@ -623,11 +623,11 @@ namespace Talratix.Data
             public class HavingParameterTearOff
             {
                 /// <summary>
-                /// The argument is a HavingClause despite its name.
+                /// The HavingClause that owns this tear-off.
                 /// </summary>
-                public HavingParameterTearOff(_WebMessages.HavingClause aggregateClause)
+                public HavingParameterTearOff(_WebMessages.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
         		
                 public Talratix.Data.Core.HavingParameter ApplicationCode

@@ -1100,8 +1100,8 @@ namespace Talratix.Data {
             public class HavingParameterTearOff {
                 private _Z3950Attributes.HavingClause havingClause;
 
-                public HavingParameterTearOff(_Z3950Attributes.HavingClause aggregateClause) {
-                    this.havingClause = aggregateClause;
+                public HavingParameterTearOff(_Z3950Attributes.HavingClause havingClause) {
+                    this.havingClause = havingClause;
                 }
 
                 public HavingParameter Attribute1 {

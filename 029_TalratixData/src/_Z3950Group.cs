@@ -986,9 +986,9 @@ namespace Talratix.Data
 			/// </summary>
 			public class HavingParameterTearOff
 			{				
-				public HavingParameterTearOff(_Z3950Group.HavingClause aggregateClause)
+				public HavingParameterTearOff(_Z3950Group.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public Talratix.Data.Core.HavingParameter Description

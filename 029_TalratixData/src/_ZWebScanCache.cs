@@ -1456,9 +1456,9 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				public HavingParameter AttributeID

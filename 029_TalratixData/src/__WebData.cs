@@ -1097,8 +1097,7 @@ namespace Talratix.Data
 
     #region HavingParameter Class
     /// <summary>
-    /// Works like AggregateClause for HAVING conditions. The tear-off's constructor argument is
-    /// named aggregateClause but holds a HavingClause.
+    /// Works like AggregateClause for HAVING conditions.
     /// </summary>
     public class HavingClause
     {
@@ -1175,9 +1174,9 @@ namespace Talratix.Data
 
       public class HavingParameterTearOff
       {
-        public HavingParameterTearOff(HavingClause aggregateClause)
+        public HavingParameterTearOff(HavingClause havingClause)
         {
-          this.havingClause = aggregateClause;
+          this.havingClause = havingClause;
         }
 
         public HavingParameter Date
