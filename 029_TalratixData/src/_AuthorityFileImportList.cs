@@ -236,9 +236,9 @@ namespace Talratix.Data
 				for (int i = 0; i < parms.Length; i++)
 				{
 					string tmpCol = parms[i].Name;
-					// Despite the variable name, this holds the DB column name, e.g. "AFIL_DATE"
+					// This holds the DB column name, e.g. "AFIL_DATE"
 					// for "Date".
-					string tmpColFriendly = this.GetColumnDBName(tmpCol);
+					string dbName = this.GetColumnDBName(tmpCol);
 					// Each Parameters property returns a new OleDbParameter, so reading its size,
 					// precision and scale here has no effect on the parameters used by the
 					// commands.
@@ -249,7 +249,7 @@ namespace Talratix.Data
 					int tmpColScale = tmpParm.Scale;
 					Dictionary<string, string> tmpColCodes = this.GetCodeColumn(tmpCol);
 					CodeValues tmpColValues = new CodeValues();
-					Column tmpColumn = new Column(tmpColFriendly, tmpCol, tmpColType, tmpColSize, tmpColPrec, tmpColScale, tmpColCodes, tmpColValues);
+					Column tmpColumn = new Column(dbName, tmpCol, tmpColType, tmpColSize, tmpColPrec, tmpColScale, tmpColCodes, tmpColValues);
 					columns.Add(tmpColumn);
 				}
 			}
@@ -270,7 +270,7 @@ namespace Talratix.Data
 				for (int i = 0; i < parms.Length; i++)
 				{
 					string tmpCol = parms[i].Name;
-					string tmpColFriendly = this.GetColumnDBName(tmpCol);
+					string dbName = this.GetColumnDBName(tmpCol);
 					OleDbParameter tmpParm = (OleDbParameter)parms[i].GetValue(null, null);
 					string tmpColType = tmpParm.DbType.ToString();
 					int tmpColSize = tmpParm.Size;
@@ -278,7 +278,7 @@ namespace Talratix.Data
 					int tmpColScale = tmpParm.Scale;
 					Dictionary<string, string> tmpColCodes = this.GetCodeColumn(tmpCol);
 					CodeValues tmpColValues = this.GetCodeColumnData(tmpCol, tmpColCodes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-					Column tmpColumn = new Column(tmpColFriendly, tmpCol, tmpColType, tmpColSize, tmpColPrec, tmpColScale, tmpColCodes, tmpColValues);
+					Column tmpColumn = new Column(dbName, tmpCol, tmpColType, tmpColSize, tmpColPrec, tmpColScale, tmpColCodes, tmpColValues);
 					columns.Add(tmpColumn);
 				}
 			}

@@ -190,9 +190,8 @@ namespace Talratix.Data
 				for (int col = 0; col < fields.Length; col++)
 				{
 					string colName = fields[col].Name;
-					// Holds the database column name, e.g. "BCW_BOR_BAR_NO", even though the
-					// variable is named friendlyName.
-					string friendlyName = GetColumnDBName(colName);
+					// Holds the database column name, e.g. "BCW_BOR_BAR_NO".
+					string dbName = GetColumnDBName(colName);
 					OleDbParameter fieldValue = (OleDbParameter)fields[col].GetValue(null, null);
 
 					string DataType = fieldValue.DbType.ToString();
@@ -201,7 +200,7 @@ namespace Talratix.Data
 					int Scale = fieldValue.Scale;
 					Dictionary<string, string> CodeColumnNamess = GetCodeColumn(colName);
 					CodeValues codeValues = new Talratix.Data.Core.CodeValues();
-					Talratix.Data.Core.Column Column = new Talratix.Data.Core.Column(friendlyName, colName, DataType, Length, Precision, Scale, CodeColumnNamess, codeValues);
+					Talratix.Data.Core.Column Column = new Talratix.Data.Core.Column(dbName, colName, DataType, Length, Precision, Scale, CodeColumnNamess, codeValues);
 
 					column.Add(Column);
 				}
@@ -222,7 +221,7 @@ namespace Talratix.Data
 				for (int col = 0; col < fields.Length; col++)
 				{
 					string colName = fields[col].Name;
-					string friendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					OleDbParameter fieldValue = (OleDbParameter)fields[col].GetValue(null, null);
 
 					string DataType = fieldValue.DbType.ToString();
@@ -233,7 +232,7 @@ namespace Talratix.Data
 					// Opens connections for code lookups when CodeColumns is set. GetTable skips
 					// this and gives empty code values.
 					CodeValues codeValues = GetCodeColumnData(colName, CodeColumnNamess, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-					Talratix.Data.Core.Column Column = new Talratix.Data.Core.Column(friendlyName, colName, DataType, Length, Precision, Scale, CodeColumnNamess, codeValues);
+					Talratix.Data.Core.Column Column = new Talratix.Data.Core.Column(dbName, colName, DataType, Length, Precision, Scale, CodeColumnNamess, codeValues);
 
 					column.Add(Column);
 				}

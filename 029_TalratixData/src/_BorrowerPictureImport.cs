@@ -162,15 +162,14 @@ namespace Talratix.Data
 		{
 			System.Collections.Generic.List<Talratix.Data.Core.Column> columns = new System.Collections.Generic.List<Talratix.Data.Core.Column>();
 			
-			// Columns are listed in the order reflection returns the Parameters properties. Note
-			// that the name passed as friendlyName is actually the database column name.
+			// Columns are listed in the order reflection returns the Parameters properties.
 			System.Reflection.PropertyInfo[] parameters = typeof(Parameters).GetProperties();
 			if(parameters.Length > 0)
 			{
 				for(int i = 0; i < parameters.Length; i++)
 				{
 					string colName = parameters[i].Name;
-					string friendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					
 					// Each read of a Parameters property builds a new OleDbParameter, so it is
 					// used only to read the type, size, precision and scale.
@@ -184,7 +183,7 @@ namespace Talratix.Data
 					
 					Talratix.Data.Core.CodeValues emptyCodeValues = new Talratix.Data.Core.CodeValues();
 					
-					Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(friendlyName, colName, dataType, DataSize, precision, scale, codeColumn, emptyCodeValues);
+					Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(dbName, colName, dataType, DataSize, precision, scale, codeColumn, emptyCodeValues);
 					columns.Add(col);
 				}
 			}
@@ -205,7 +204,7 @@ namespace Talratix.Data
 				for(int i = 0; i < parameters.Length; i++)
 				{
 					string colName = parameters[i].Name;
-					string friendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					
 					System.Data.OleDb.OleDbParameter oledbParameter = (System.Data.OleDb.OleDbParameter)parameters[i].GetValue(null, null);
 					string dataType = oledbParameter.DbType.ToString();
@@ -218,7 +217,7 @@ namespace Talratix.Data
 					Talratix.Data.Core.CodeValues codeValues = GetCodeColumnData(colName, codeColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 					
 					
-					Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(friendlyName, colName, dataType, DataSize, precision, scale, codeColumn, codeValues);
+					Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(dbName, colName, dataType, DataSize, precision, scale, codeColumn, codeValues);
 					columns.Add(col);
 				}
 			}

@@ -203,7 +203,7 @@ namespace Talratix.Data
           string colName = _ParameterPI[j].Name;
           // Parameter property names match ColumnNames, so this gives the database name, e.g. Code
           // gives BS_TYPE.
-          string friendlyName = GetColumnDBName(colName);
+          string dbName = GetColumnDBName(colName);
           OleDbParameter para = (OleDbParameter)_ParameterPI[j].GetValue(null, null);
           string dataType = para.DbType.ToString();
           int length = para.Size;
@@ -211,7 +211,7 @@ namespace Talratix.Data
           int scale = para.Scale;
           Dictionary<string, string> codeValues = GetCodeColumn(colName);
           CodeValues cs = new CodeValues();
-          Column myColumn = new Column(friendlyName, colName, dataType, length, precision, scale, codeValues, cs);
+          Column myColumn = new Column(dbName, colName, dataType, length, precision, scale, codeValues, cs);
           myColumns.Add(myColumn);
         }
       }
@@ -236,7 +236,7 @@ namespace Talratix.Data
         for (int j = 0; j < _ParameterPI.Length; j++)
         {
           string colName = _ParameterPI[j].Name;
-          string friendlyName = GetColumnDBName(colName);
+          string dbName = GetColumnDBName(colName);
           OleDbParameter para = (OleDbParameter)_ParameterPI[j].GetValue(null, null);
           string dataType = para.DbType.ToString();
           int length = para.Size;
@@ -250,7 +250,7 @@ namespace Talratix.Data
               connectionStringLIB,
               connectionStringLOCAL,
               connectionStringSTATS);
-          Column myColumn = new Column(friendlyName, colName, dataType, length, precision, scale, codeValues, cs);
+          Column myColumn = new Column(dbName, colName, dataType, length, precision, scale, codeValues, cs);
           myColumns.Add(myColumn);
         }
       }

@@ -1205,11 +1205,11 @@ CREATE TABLE "CATDISPLAY_TAGS" (
             {
                 for (int colIndex = 0; colIndex < props.Length; colIndex++)
                 {
-                    //get column name and friendly name
+                    //get column name and database name
                     string name = props[colIndex].Name;
-                    // Despite the variable name, this holds the database column name, for example
+                    // This holds the database column name, for example
                     // "CT_LINE2" for "Line2Title".
-                    string friendly = GetColumnDBName(name);
+                    string dbName = GetColumnDBName(name);
                     //get parameter definition
                     OleDbParameter param = (OleDbParameter)props[colIndex].GetValue(null, null);
                     // VarWChar parameters report DbType String, so every column here is described
@@ -1225,7 +1225,7 @@ CREATE TABLE "CATDISPLAY_TAGS" (
                     // from the database.
                     CodeValues codevalues = new CodeValues();
                     //create new column instance
-                    Column col = new Column(friendly, name, type, size, precision, scale, codes, codevalues);
+                    Column col = new Column(dbName, name, type, size, precision, scale, codes, codevalues);
                     cols.Add(col);
                 }
             }
@@ -1251,9 +1251,9 @@ CREATE TABLE "CATDISPLAY_TAGS" (
             {
                 for (int colIndex = 0; colIndex < props.Length; colIndex++)
                 {
-                    //get column name and friendly name
+                    //get column name and database name
                     string name = props[colIndex].Name;
-                    string friendly = GetColumnDBName(name);
+                    string dbName = GetColumnDBName(name);
                     //get parameter definition
                     OleDbParameter param = (OleDbParameter)props[colIndex].GetValue(null, null);
                     string type = param.DbType.ToString();
@@ -1266,7 +1266,7 @@ CREATE TABLE "CATDISPLAY_TAGS" (
                     // least one code. Otherwise an empty CodeValues is stored.
                     CodeValues codevalues = GetCodeColumnData(name, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
                     //create new column instance
-                    Column col = new Column(friendly, name, type, size, precision, scale, codes, codevalues);
+                    Column col = new Column(dbName, name, type, size, precision, scale, codes, codevalues);
                     cols.Add(col);
                 }
             }

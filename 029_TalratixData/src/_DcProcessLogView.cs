@@ -969,9 +969,9 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++)
                 {
 					string colName = properties[i].Name;
-					// The value passed as friendlyName is the database name from ColumnNames, for
+					// The value passed as dbName is the database name from ColumnNames, for
 					// example "STATUS" for StatusCode.
-					string friendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 
 					OleDbParameter param = (OleDbParameter)properties[i].GetValue(null, null);
 					string dbType = param.DbType.ToString();
@@ -981,7 +981,7 @@ namespace Talratix.Data
 					Dictionary<string, string> codes = GetCodeColumn(colName);
 					CodeValues cvs = new CodeValues();
 
-					Column col = new Column(friendlyName, colName, dbType, sizeOf, precision, scale, codes, cvs);
+					Column col = new Column(dbName, colName, dbType, sizeOf, precision, scale, codes, cvs);
 					cols.Add(col);
 				}
 			}
@@ -1003,7 +1003,7 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++)
                 {
 					string colName = properties[i].Name;
-					string friendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 
 					OleDbParameter param = (OleDbParameter)properties[i].GetValue(null, null);
 					string dbType = param.DbType.ToString();
@@ -1013,7 +1013,7 @@ namespace Talratix.Data
 					Dictionary<string, string> codes = GetCodeColumn(colName);
 					CodeValues cvs = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-					Column col = new Column(friendlyName, colName, dbType, sizeOf, precision, scale,codes, cvs);
+					Column col = new Column(dbName, colName, dbType, sizeOf, precision, scale,codes, cvs);
 					cols.Add(col);
 				}
 			}

@@ -745,7 +745,7 @@ namespace Talratix.Data
                     string colName = properties[i].Name;
                     // The value passed as the friendly name is the database name, for example
                     // "FILE_ITEM" for the property "RecordId".
-                    string colFriendlyName = this.GetColumnDBName(colName);
+                    string dbName = this.GetColumnDBName(colName);
                     // Every read of the property builds a new parameter, so Size is 25 for
                     // RecordId and 0 for the integer columns.
                     OleDbParameter oleParameter = (OleDbParameter)properties[i].GetValue(null, null);
@@ -760,7 +760,7 @@ namespace Talratix.Data
                     // queries them.
                     Talratix.Data.Core.CodeValues codeValues = new Talratix.Data.Core.CodeValues();
 
-                    Talratix.Data.Core.Column tmpColumn = new Talratix.Data.Core.Column(colFriendlyName, colName, colType, colLength, colPrecision, colScale, codes, codeValues);
+                    Talratix.Data.Core.Column tmpColumn = new Talratix.Data.Core.Column(dbName, colName, colType, colLength, colPrecision, colScale, codes, codeValues);
                     columns.Add(tmpColumn);
                 }
             }
@@ -777,7 +777,7 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++)
 				{
 					string colName = properties[i].Name;
-					string colFriendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					OleDbParameter oleParameter = (OleDbParameter)properties[i].GetValue(null, null);
 
 					string colType = oleParameter.DbType.ToString();
@@ -790,7 +790,7 @@ namespace Talratix.Data
 					// The four connection strings are only used in that case.
 					Talratix.Data.Core.CodeValues codeValues = this.GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-					Talratix.Data.Core.Column tmpColumn = new Talratix.Data.Core.Column(colFriendlyName, colName, colType, colLength, colPrecision, colScale, codes, codeValues);
+					Talratix.Data.Core.Column tmpColumn = new Talratix.Data.Core.Column(dbName, colName, colType, colLength, colPrecision, colScale, codes, codeValues);
 					columns.Add(tmpColumn);
 				}
 			}

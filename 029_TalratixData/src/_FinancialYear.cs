@@ -926,9 +926,9 @@ namespace Talratix.Data
             if (myProps.Length > 0) {
                 for (int i = 0; i < myProps.Length; i++) {
                     string propName = myProps[i].Name;
-                    // Despite its name, friendlyName holds the DB column name here, for example
+                    // dbName holds the DB column name here, for example
                     // "FY_YEAR" for property "Year".
-                    string friendlyName = this.GetColumnDBName(propName);
+                    string dbName = this.GetColumnDBName(propName);
                     OleDbParameter parameter = (OleDbParameter)myProps[i].GetValue(null, null);
                     // The type reported is the DbType that OleDbParameter derives from its
                     // OleDbType, not the OleDbType itself.
@@ -938,7 +938,7 @@ namespace Talratix.Data
                     int scale = parameter.Scale;
                     Dictionary<string, string> codes = this.GetCodeColumn(propName);
                     CodeValues cv = new CodeValues();
-                    Column col = new Column(friendlyName, propName, datatype, size, precision, scale, codes, cv);                    
+                    Column col = new Column(dbName, propName, datatype, size, precision, scale, codes, cv);                    
                     cols.Add(col);
                 }
             }
@@ -956,7 +956,7 @@ namespace Talratix.Data
             if (myProps.Length > 0) {
                 for (int i = 0; i < myProps.Length; i++) {
                     string propName = myProps[i].Name;
-                    string friendlyName = this.GetColumnDBName(propName);
+                    string dbName = this.GetColumnDBName(propName);
                     OleDbParameter parameter = (OleDbParameter)myProps[i].GetValue(null, null);
                     string datatype = parameter.DbType.ToString();
                     int size = parameter.Size;
@@ -964,7 +964,7 @@ namespace Talratix.Data
                     int scale = parameter.Scale;
                     Dictionary<string, string> codes = this.GetCodeColumn(propName);
                     CodeValues cv = this.GetCodeColumnData(propName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Column col = new Column(friendlyName, propName, datatype, size, precision, scale, codes, cv);
+                    Column col = new Column(dbName, propName, datatype, size, precision, scale, codes, cv);
                     cols.Add(col);
                 }
             }

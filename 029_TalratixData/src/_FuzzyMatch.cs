@@ -924,7 +924,7 @@ namespace Talratix.Data
 				{
 					string colName = storedProcedureParameters[i].Name;
 
-					string friendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 
 					OleDbParameter param = (OleDbParameter)storedProcedureParameters[i].GetValue(null, null);
 
@@ -937,7 +937,7 @@ namespace Talratix.Data
 					Dictionary<string, string> codes =  this.GetCodeColumn(colName);
 					CodeValues codeValues = new CodeValues();
 
-					Column column = new Column(friendlyName, colName, dataType, size, precision, scale, codes, codeValues);
+					Column column = new Column(dbName, colName, dataType, size, precision, scale, codes, codeValues);
 
 					schemaValues.Add(column);
 				}
@@ -966,7 +966,7 @@ namespace Talratix.Data
 				{
 					string colName = storedProcedureParameters[i].Name;
 
-					string friendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 
 					OleDbParameter param = (OleDbParameter)storedProcedureParameters[i].GetValue(null, null);
 
@@ -978,7 +978,7 @@ namespace Talratix.Data
 					
 					CodeValues codeValues = this.GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 				
-					Column column = new Column(friendlyName, colName, dataType, size, precision, scale, codes, codeValues);
+					Column column = new Column(dbName, colName, dataType, size, precision, scale, codes, codeValues);
 
 					schemaValues.Add(column);
 				}

@@ -2197,7 +2197,7 @@ namespace Talratix.Data
                 for (int i = 0; i < propArray.Length; i++)
                 {
                     string colName = propArray[i].Name;
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     // Each getter returns a new parameter, so reading its type, size, precision
                     // and scale here does not touch any command.
                     OleDbParameter p = (OleDbParameter)propArray[i].GetValue(null, null);
@@ -2207,7 +2207,7 @@ namespace Talratix.Data
                     int valueScale = p.Scale;
                     Dictionary<string, string> codes = GetCodeColumn(colName);
                     CodeValues codeValues = new CodeValues();
-                    Column column = new Column(friendlyName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
+                    Column column = new Column(dbName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
                     listColumn.Add(column);
                 }
             }
@@ -2233,7 +2233,7 @@ namespace Talratix.Data
                 for (int i = 0; i < propArray.Length; i++)
                 {
                     string colName = propArray[i].Name;
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter p = (OleDbParameter)propArray[i].GetValue(null, null);
                     string valueType = p.DbType.ToString();
                     int valueLength = p.Size;
@@ -2241,7 +2241,7 @@ namespace Talratix.Data
                     int valueScale = p.Scale;
                     Dictionary<string, string> codes = GetCodeColumn(colName);
                     CodeValues codeValues = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Column column = new Column(friendlyName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
+                    Column column = new Column(dbName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
                     listColumn.Add(column);
                 }
             }

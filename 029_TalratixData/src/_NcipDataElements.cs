@@ -188,7 +188,7 @@ namespace Talratix.Data
 				for ( int i = 0; i <  piParams.Length; i++)
 				{
 					string colName = piParams[i].Name;
-					string colFriendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					// Each getter returns a new parameter, and only its type, size, precision and
 					// scale are read here.
 					OleDbParameter param = (OleDbParameter)piParams[i].GetValue(null, null);
@@ -198,7 +198,7 @@ namespace Talratix.Data
 					int scale = param.Scale;
 					Dictionary<string, string> codes = GetCodeColumn(colName);
 					CodeValues cvs = new CodeValues();
-					Column col = new Column(colFriendlyName, colName, @dataType, size, precsion, scale, codes, cvs);
+					Column col = new Column(dbName, colName, @dataType, size, precsion, scale, codes, cvs);
 					columns.Add(col);
 				}
 			}
@@ -214,7 +214,7 @@ namespace Talratix.Data
 				for ( int i = 0; i <  piParams.Length; i++)
 				{
 					string colName = piParams[i].Name;
-					string colFriendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					OleDbParameter param = (OleDbParameter)piParams[i].GetValue(null, null);
 					string dataType = param.DbType.ToString();
 					int size = param.Size;
@@ -224,7 +224,7 @@ namespace Talratix.Data
 					// Unlike GetTable, this loads the code values through the four connection
 					// strings.
 					CodeValues cvs = this.GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-					Column col = new Column(colFriendlyName, colName, @dataType, size, precsion, scale, codes, cvs);
+					Column col = new Column(dbName, colName, @dataType, size, precsion, scale, codes, cvs);
 					columns.Add(col);
 				}
 			}

@@ -627,7 +627,7 @@ namespace Talratix.Data
 					// dbCol here is the property name, such as "Value". The lookup after it
 					// returns the matching database column name.
 					string dbCol = param[i].Name;
-					string friendlyName = this.GetColumnDBName(dbCol);
+					string dbName = this.GetColumnDBName(dbCol);
 					
 					OleDbParameter pa = (OleDbParameter)param[i].GetValue(null, null);
 					string dbType = pa.DbType.ToString();
@@ -637,7 +637,7 @@ namespace Talratix.Data
 					Dictionary<string, string> codes = this.GetCodeColumn(dbCol);
 					CodeValues codeValues = new CodeValues();
 					
-					Column col = new Column(friendlyName, dbCol, dbType , size, precision, scale, codes, codeValues);
+					Column col = new Column(dbName, dbCol, dbType , size, precision, scale, codes, codeValues);
 					cols.Add(col);
 
 				}
@@ -673,7 +673,7 @@ namespace Talratix.Data
                 for (int i = 0; i < param.Length; i++)
                 {
                     string dbCol = param[i].Name;
-                    string friendlyName = this.GetColumnDBName(dbCol);
+                    string dbName = this.GetColumnDBName(dbCol);
 
                     OleDbParameter pa = (OleDbParameter)param[i].GetValue(null, null);
                     string dbType = pa.DbType.ToString();
@@ -683,7 +683,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codes = this.GetCodeColumn(dbCol);
                     CodeValues codeValues = GetCodeColumnData(dbCol, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-                    Column col = new Column(friendlyName, dbCol, dbType, size, precision, scale, codes, codeValues);
+                    Column col = new Column(dbName, dbCol, dbType, size, precision, scale, codes, codeValues);
                     cols.Add(col);
 
                 }

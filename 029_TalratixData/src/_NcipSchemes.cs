@@ -629,9 +629,8 @@ namespace Talratix.Data
                 {
                     string colName = member.Name;
                     // colName holds the friendly property name here, for example "Name". The
-                    // lookup therefore yields the database column "NS_COMMON_NAME", despite the
-                    // variable name friendlyName.
-                    string friendlyName = GetColumnDBName(colName);
+                    // lookup therefore yields the database column "NS_COMMON_NAME".
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter param = (OleDbParameter)member.GetValue(null, null);
                     // DbType is the value the OLE DB parameter derives from its OleDbType. For
                     // example, VarWChar is reported as String and Integer as Int32.
@@ -642,7 +641,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codeColumns = GetCodeColumn(colName);
                     CodeValues codes = new CodeValues();
 
-                    Column column = new Column(friendlyName, colName, type, size, precision, scale, codeColumns, codes);
+                    Column column = new Column(dbName, colName, type, size, precision, scale, codeColumns, codes);
                     columns.Add(column);
                 }
             }
@@ -667,7 +666,7 @@ namespace Talratix.Data
                 foreach (var member in members)
                 {
                     string colName = member.Name;
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter param = (OleDbParameter)member.GetValue(null, null);
                     string type = param.DbType.ToString();
                     int size = param.Size;
@@ -676,7 +675,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codeColumns = GetCodeColumn(colName);
                     CodeValues codes = GetCodeColumnData(colName, codeColumns, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
                     
-                    Column column = new Column(friendlyName, colName, type, size, precision, scale, codeColumns, codes);
+                    Column column = new Column(dbName, colName, type, size, precision, scale, codeColumns, codes);
                     columns.Add(column);
                 }
             }

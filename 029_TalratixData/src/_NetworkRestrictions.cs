@@ -253,9 +253,9 @@ namespace Talratix.Data
                 for (int i = 0; i < properties.Length; i++)
                 {
                     string name = properties[i].Name;
-                    // Despite the variable name, this holds the database name such as "NET_DAY",
+                    // This holds the database name such as "NET_DAY",
                     // found from the property name.
-                    string friendlyName = GetColumnDBName(name);
+                    string dbName = GetColumnDBName(name);
 
                     // The static getter is read with a null target; every Parameters property must
                     // be static and return an OleDbParameter, or this cast fails.
@@ -269,7 +269,7 @@ namespace Talratix.Data
                     // loads them from the database.
                     Talratix.Data.Core.CodeValues values = new Talratix.Data.Core.CodeValues();
 
-                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyName, name, dataType, length, precision, scale, codeColumn, values);
+                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(dbName, name, dataType, length, precision, scale, codeColumn, values);
 
                     columns.Add(column);
                 }
@@ -294,7 +294,7 @@ namespace Talratix.Data
                 for (int i = 0; i < properties.Length; i++)
                 {
                     string name = properties[i].Name;
-                    string friendlyName = GetColumnDBName(name);
+                    string dbName = GetColumnDBName(name);
 
                     System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
                     string dataType = param.DbType.ToString();
@@ -304,7 +304,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codeColumn = GetCodeColumn(name);
                     Talratix.Data.Core.CodeValues values = GetCodeColumnData(name, codeColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyName, name, dataType, length, precision, scale, codeColumn, values);
+                    Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(dbName, name, dataType, length, precision, scale, codeColumn, values);
 
                     columns.Add(column);
                 }

@@ -286,7 +286,7 @@ namespace Talratix.Data
                     string colName = items[i].Name;
                     // The first Column argument receives the database column name, for example
                     // ButtonName gives OB_BUTTON_NAME.
-                    string friendlyName = this.GetColumnDBName(colName);
+                    string dbName = this.GetColumnDBName(colName);
                     // Each getter returns a new parameter, so reading it here has no effect on any
                     // command.
                     OleDbParameter parameter = (OleDbParameter)items[i].GetValue(null, null);
@@ -298,7 +298,7 @@ namespace Talratix.Data
                     byte scale = parameter.Scale;
                     Dictionary<string, string> codes = GetCodeColumn(colName);
                     CodeValues codeValues = new CodeValues();
-                    Column column = new Column(friendlyName, colName, dataType, size, precision, scale, codes, codeValues);
+                    Column column = new Column(dbName, colName, dataType, size, precision, scale, codes, codeValues);
                     columnList.Add(column);
                 }
             }
@@ -327,7 +327,7 @@ namespace Talratix.Data
                 for (int i = 0; i < items.Length; i++)
                 {
                     string colName = items[i].Name;
-                    string friendlyName = this.GetColumnDBName(colName);
+                    string dbName = this.GetColumnDBName(colName);
                     OleDbParameter parameter = (OleDbParameter)items[i].GetValue(null, null);
                     string dataType = parameter.DbType.ToString();
                     int size = parameter.Size;
@@ -335,7 +335,7 @@ namespace Talratix.Data
                     byte scale = parameter.Scale;
                     Dictionary<string, string> codes = GetCodeColumn(colName);
                     CodeValues codeValues = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Column column = new Column(friendlyName, colName, dataType, size, precision, scale, codes, codeValues);
+                    Column column = new Column(dbName, colName, dataType, size, precision, scale, codes, codeValues);
                     columnList.Add(column);
                 }
             }

@@ -898,10 +898,9 @@ namespace Talratix.Data
 				for (int i = 0; i < pis.Length; i++)
 				{
 					string colName = pis[i].Name;
-					// GetColumnDBName returns the database column name, such as "OP_COMMAND", even
-					// though the variable is named for the friendly name. The Column receives it
-					// in the same position as in GetTable.
-					string friendlyColName = GetColumnDBName(colName);
+					// GetColumnDBName returns the database column name, such as "OP_COMMAND". The
+					// Column receives it in the same position as in GetTable.
+					string dbName = GetColumnDBName(colName);
 					System.Data.OleDb.OleDbParameter parameter = (System.Data.OleDb.OleDbParameter)pis[i].GetValue(null, null);
 					string dataType = parameter.DbType.ToString();
 					int size = parameter.Size;
@@ -912,7 +911,7 @@ namespace Talratix.Data
 					// connection strings, so it can touch the databases when code columns are
 					// enabled.
 					CodeValues codeValues = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyColName, colName, dataType, size, precision, scale, codes, codeValues);
+					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(dbName, colName, dataType, size, precision, scale, codes, codeValues);
 					columns.Add(column);
 				}
 			}

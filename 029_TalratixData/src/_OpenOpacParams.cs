@@ -454,9 +454,8 @@ namespace Talratix.Data
 				for (int i = 0; i < pInfos.Length; i++)
 				{
 					string colName = pInfos[i].Name;
-					// Despite the variable name, this yields the database name, for example "Key"
-					// gives "OOP_KEY". It is passed to Column as the friendly name.
-					string friendlyName = this.GetColumnDBName(colName);
+					// This yields the database name, for example "Key" gives "OOP_KEY".
+					string dbName = this.GetColumnDBName(colName);
 					// The cast assumes every Parameters property returns an OleDbParameter. The
 					// Oracle parameter set is not used for the description.
 					OleDbParameter param = (OleDbParameter)pInfos[i].GetValue(null, null);
@@ -466,7 +465,7 @@ namespace Talratix.Data
 					int scale = param.Scale;
 					Dictionary<string, string> codes = this.GetCodeColumn(colName);
 					CodeValues codeValues = new CodeValues();
-					Column col = new Column(friendlyName, colName, dataType, length, precision, scale, codes, codeValues);
+					Column col = new Column(dbName, colName, dataType, length, precision, scale, codes, codeValues);
 					columns.Add(col);
 				}
 			}
@@ -483,7 +482,7 @@ namespace Talratix.Data
 				for (int i = 0; i < pInfos.Length; i++)
 				{
 					string colName = pInfos[i].Name;
-					string friendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					OleDbParameter param = (OleDbParameter)pInfos[i].GetValue(null, null);
 					string dataType = param.DbType.ToString();
 					int length = param.Size;
@@ -491,7 +490,7 @@ namespace Talratix.Data
 					int scale = param.Scale;
 					Dictionary<string, string> codes = this.GetCodeColumn(colName);
 					CodeValues codeValues = this.GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-					Column col = new Column(friendlyName, colName, dataType, length, precision, scale, codes, codeValues);
+					Column col = new Column(dbName, colName, dataType, length, precision, scale, codes, codeValues);
 					columns.Add(col);
 				}
 			}

@@ -193,7 +193,7 @@ namespace Talratix.Data
 				for (int i = 0; i < propInfos.Length; i++)
 				{
 					string colName = propInfos[i].Name;
-					string friendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					// Every property of Parameters is an OleDbParameter, so the cast succeeds for
 					// each one.
 					OleDbParameter paramType = propInfos[i].GetValue(null, null) as OleDbParameter;
@@ -203,7 +203,7 @@ namespace Talratix.Data
 					int scale = paramType.Scale;
 					Dictionary<string, string> codes = this.GetCodeColumn(colName);
 					CodeValues codeList = new CodeValues();
-					Column newCol = new Column(friendlyName, colName, dataType, size, precision, scale, codes, codeList);
+					Column newCol = new Column(dbName, colName, dataType, size, precision, scale, codes, codeList);
 
 					columns.Add(newCol);
 				}
@@ -227,7 +227,7 @@ namespace Talratix.Data
 				for (int i = 0; i < propInfos.Length; i++)
 				{
 					string colName = propInfos[i].Name;
-					string friendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					OleDbParameter paramType = propInfos[i].GetValue(null, null) as OleDbParameter;
 					string dataType = paramType.DbType.ToString();
 					int size = paramType.Size;
@@ -235,7 +235,7 @@ namespace Talratix.Data
 					int scale = paramType.Scale;
 					Dictionary<string, string> codes = this.GetCodeColumn(colName);
 					CodeValues codeList = this.GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-					Column newCol = new Column(friendlyName, colName, dataType, size, precision, scale, codes, codeList);
+					Column newCol = new Column(dbName, colName, dataType, size, precision, scale, codes, codeList);
 
 					columns.Add(newCol);
 				}

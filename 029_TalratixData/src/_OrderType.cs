@@ -173,9 +173,9 @@ namespace Talratix.Data
 				{
 					string name = properties[i].Name;
 
-					// Despite the variable name, this holds the database column name from
+					// This holds the database column name from
 					// GetColumnDBName.
-					string friendlyName = GetColumnDBName(name);
+					string dbName = GetColumnDBName(name);
 					OleDbParameter param = (OleDbParameter)properties[i].GetValue(null,null);
 
 					string type = param.DbType.ToString();
@@ -186,7 +186,7 @@ namespace Talratix.Data
 					Dictionary<string, string> codes = GetCodeColumn(name);
 					CodeValues codeValues = new CodeValues();
 
-					Column column = new Column(friendlyName, name, type, size, precision, scale, codes, codeValues);
+					Column column = new Column(dbName, name, type, size, precision, scale, codes, codeValues);
 					columns.Add(column);
 				}
 			}
@@ -209,7 +209,7 @@ namespace Talratix.Data
 				{
 					string name = properties[i].Name;
 
-					string friendlyName = GetColumnDBName(name);
+					string dbName = GetColumnDBName(name);
 					OleDbParameter param = (OleDbParameter)properties[i].GetValue(null,null);
 
 					string type = param.DbType.ToString();
@@ -221,7 +221,7 @@ namespace Talratix.Data
 					// Unlike GetTable, this may open the four connections to load the code data.
 					CodeValues codeValues = GetCodeColumnData(name, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-					Column column = new Column(friendlyName, name, type, size, precision, scale, codes, codeValues);
+					Column column = new Column(dbName, name, type, size, precision, scale, codes, codeValues);
 					columns.Add(column);	
 				}
 			}

@@ -3954,7 +3954,7 @@ namespace Talratix.Data
 		            var colName = propInfo[i].Name;
 		            // GetColumnDBName maps the property name to the database column name. For
 		            // example, BorrowerBarcode becomes RES_BOR_NO.
-		            var colNameFriendly = GetColumnDBName(colName);
+		            var dbName = GetColumnDBName(colName);
 		            // The OLE DB parameter is used for type, size, precision and scale even when
 		            // the connection is Oracle. The two parameter classes must agree on sizes for
 		            // this description to hold for both.
@@ -3968,7 +3968,7 @@ namespace Talratix.Data
 		            // that fills it.
 		            var codeValues = new CodeValues();
 		            
-		            var col = new Column(colNameFriendly, colName, colType, colSize, colPrecision, colScale, codes, codeValues);
+		            var col = new Column(dbName, colName, colType, colSize, colPrecision, colScale, codes, codeValues);
 		            colList.Add(col);
 		        }
             }
@@ -3997,7 +3997,7 @@ namespace Talratix.Data
 		        for(int i = 0; i < propInfo.Length; i++)
 		        {
 		            var colName = propInfo[i].Name;
-		            var colNameFriendly = GetColumnDBName(colName);
+		            var dbName = GetColumnDBName(colName);
 		            var colParam = (System.Data.OleDb.OleDbParameter)propInfo[i].GetValue(null, null);
 		            var colType = colParam.DbType.ToString();
 		            var colSize = colParam.Size;
@@ -4006,7 +4006,7 @@ namespace Talratix.Data
 		            var codes = GetCodeColumn(colName);
 		            var codeValues = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 		            
-		            var col = new Column(colNameFriendly, colName, colType, colSize, colPrecision, colScale, codes, codeValues);
+		            var col = new Column(dbName, colName, colType, colSize, colPrecision, colScale, codes, codeValues);
 		            colList.Add(col);
 		        }
             }

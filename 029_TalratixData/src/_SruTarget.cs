@@ -846,14 +846,14 @@ namespace Talratix.Data
       if (pis.Length > 0)
       {
         string colName;
-        string friendlyName;
+        string dbName;
         for (int idx = 0; idx < pis.Length; idx++)
         {
           Column col;
           colName = pis[idx].Name;
           // Column is given the upper-case database name in this argument, for example
           // "LIBRARYGROUPCODE" for LibraryGroupCode.
-          friendlyName = GetColumnDBName(colName);
+          dbName = GetColumnDBName(colName);
           // The static getter is invoked to read type, size, precision and scale. Each call builds
           // a new parameter, so nothing is shared with any command.
           OleDbParameter prm = (OleDbParameter)pis[idx].GetValue(null, null);
@@ -865,7 +865,7 @@ namespace Talratix.Data
           // This variant leaves code values empty and never opens a connection.
           // GetTableAndCodeValues is the one that loads them.
           CodeValues codeValues = new CodeValues();
-          col = new Column(friendlyName, colName, datatype, size, precision, scale, codes, codeValues);
+          col = new Column(dbName, colName, datatype, size, precision, scale, codes, codeValues);
           sruTargetColumns.Add(col);
         }
       }
@@ -885,12 +885,12 @@ namespace Talratix.Data
       if (pis.Length > 0)
       {
         string colName;
-        string friendlyName;
+        string dbName;
         for (int idx = 0; idx < pis.Length; idx++)
         {
           Column col;
           colName = pis[idx].Name;
-          friendlyName = GetColumnDBName(colName);
+          dbName = GetColumnDBName(colName);
           OleDbParameter prm = (OleDbParameter)pis[idx].GetValue(null, null);
           string datatype = prm.DbType.ToString();
           int size = prm.Size;
@@ -900,7 +900,7 @@ namespace Talratix.Data
           // Code values are only loaded when CodeColumns is true and the column has codes.
           // Otherwise an empty CodeValues is attached, just as in GetTable.
           CodeValues codeValues = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-          col = new Column(friendlyName, colName, datatype, size, precision, scale, codes, codeValues);
+          col = new Column(dbName, colName, datatype, size, precision, scale, codes, codeValues);
           sruTargetColumns.Add(col);
         }
       }

@@ -166,7 +166,7 @@ namespace Talratix.Data
 			if ( props.Length > 0 ) { 
 				for(int i = 0; i < props.Length; i++) {
 					string colName = props[i].Name;
-					string colFriendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					System.Data.OleDb.OleDbParameter data = (System.Data.OleDb.OleDbParameter)props[i].GetValue(null, null);
 					string typeString = data.DbType.ToString();
 					int size = data.Size;
@@ -175,7 +175,7 @@ namespace Talratix.Data
 					System.Collections.Generic.Dictionary<string,string> codes = this.GetCodeColumn(colName);
 					Talratix.Data.Core.CodeValues cvs = new Talratix.Data.Core.CodeValues();
 					
-					Talratix.Data.Core.Column c1 = new Talratix.Data.Core.Column(colFriendlyName, colName, typeString, size, precision, scale, codes, cvs);
+					Talratix.Data.Core.Column c1 = new Talratix.Data.Core.Column(dbName, colName, typeString, size, precision, scale, codes, cvs);
 					cols.Add(c1);
 				}
 			}
@@ -197,7 +197,7 @@ namespace Talratix.Data
 			if ( props.Length > 0 ) { 
 				for(int i = 0; i < props.Length; i++) {
 					string colName = props[i].Name;
-					string colFriendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					System.Data.OleDb.OleDbParameter data = (System.Data.OleDb.OleDbParameter)props[i].GetValue(null, null);
 					string typeString = data.DbType.ToString();
 					int size = data.Size;
@@ -206,7 +206,7 @@ namespace Talratix.Data
 					System.Collections.Generic.Dictionary<string,string> codes = this.GetCodeColumn(colName);
 					Talratix.Data.Core.CodeValues cvs = this.GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 					
-					Talratix.Data.Core.Column c1 = new Talratix.Data.Core.Column(colFriendlyName, colName, typeString, size, precision, scale, codes, cvs);
+					Talratix.Data.Core.Column c1 = new Talratix.Data.Core.Column(dbName, colName, typeString, size, precision, scale, codes, cvs);
 					cols.Add(c1);
 				}
 			}

@@ -170,8 +170,8 @@ namespace Talratix.Data
 				{
 					string colName = properties[i].Name;
 					// The second argument to Column is the property name and the first is its
-					// database name, so here friendlyColName holds the database column name.
-					string friendlyColName = this.GetColumnDBName( colName );
+					// database name, so here dbName holds the database column name.
+					string dbName = this.GetColumnDBName( colName );
 					
 					// Each property getter builds a new parameter, so reading its size and type
 					// here never changes the ones used by the commands.
@@ -183,7 +183,7 @@ namespace Talratix.Data
 					System.Collections.Generic.Dictionary<string, string> codes = this.GetCodeColumn( colName );
 					Talratix.Data.Core.CodeValues codeValues = new Talratix.Data.Core.CodeValues();
 
-					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyColName, colName, dataType, size, precision, scale, codes, codeValues);
+					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(dbName, colName, dataType, size, precision, scale, codes, codeValues);
 					columns.Add( column );
 				}
 			}
@@ -206,7 +206,7 @@ namespace Talratix.Data
 				for( int i = 0; i < properties.Length; i++ )
 				{
 					string colName = properties[i].Name;
-					string friendlyColName = this.GetColumnDBName( colName );
+					string dbName = this.GetColumnDBName( colName );
 					
 					System.Data.OleDb.OleDbParameter paramater = ( System.Data.OleDb.OleDbParameter )properties[i].GetValue( null, null );
 					string dataType = paramater.DbType.ToString();
@@ -216,7 +216,7 @@ namespace Talratix.Data
 					System.Collections.Generic.Dictionary<string, string> codes = this.GetCodeColumn( colName );
 					Talratix.Data.Core.CodeValues codeValues = this.GetCodeColumnData( colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS );
 
-					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(friendlyColName, colName, dataType, size, precision, scale, codes, codeValues);
+					Talratix.Data.Core.Column column = new Talratix.Data.Core.Column(dbName, colName, dataType, size, precision, scale, codes, codeValues);
 					columns.Add( column );
 				}
 			}

@@ -579,9 +579,9 @@ namespace Talratix.Data
 				for(int i = 0; i < propertyInfos.Length; i++)
 				{
 					string colName = propertyInfos[i].Name;
-					// Here colFriendlyName holds the database name, for example "TG_GROUP_NO" for
+					// Here dbName holds the database name, for example "TG_GROUP_NO" for
 					// "Code".
-					string colFriendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					OleDbParameter colParam = (OleDbParameter)propertyInfos[i].GetValue(null, null);
 					string dbType = colParam.DbType.ToString();
 					int size = colParam.Size;
@@ -590,7 +590,7 @@ namespace Talratix.Data
 					Dictionary<string, string> codes = this.GetCodeColumn(colName);
 					CodeValues codeValues = new CodeValues();
 					
-					Column col = new Column(colFriendlyName, colName, dbType, size, precision, scale, codes, codeValues);
+					Column col = new Column(dbName, colName, dbType, size, precision, scale, codes, codeValues);
 					columns.Add(col);
 				}
 			}
@@ -613,7 +613,7 @@ namespace Talratix.Data
 				for(int i = 0; i < propertyInfos.Length; i++)
 				{
 					string colName = propertyInfos[i].Name;
-					string colFriendlyName = this.GetColumnDBName(colName);
+					string dbName = this.GetColumnDBName(colName);
 					OleDbParameter colParam = (OleDbParameter)propertyInfos[i].GetValue(null, null);
 					string dbType = colParam.DbType.ToString();
 					int size = colParam.Size;
@@ -624,7 +624,7 @@ namespace Talratix.Data
 					// named by the connection strings.
 					CodeValues codeValues = GetCodeColumnData(colName, codes,connectionStringCAT,connectionStringLIB,connectionStringLOCAL,connectionStringSTATS);
 					
-					Column col = new Column(colFriendlyName, colName, dbType, size, precision, scale, codes, codeValues);
+					Column col = new Column(dbName, colName, dbType, size, precision, scale, codes, codeValues);
 					columns.Add(col);
 				}
 			}

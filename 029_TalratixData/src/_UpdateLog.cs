@@ -1119,7 +1119,7 @@ namespace Talratix.Data
                 for(int i=0 ; i < fields.Length ; i++)
                 {
                     string name = fields[i].Name;
-                    string friendlyName = GetColumnDBName(name);
+                    string dbName = GetColumnDBName(name);
                     // The cast holds only because every Parameters property returns an
                     // OleDbParameter. Adding a property of another type would throw here.
                     OleDbParameter param =  (OleDbParameter)fields[i].GetValue(null, null);
@@ -1134,7 +1134,7 @@ namespace Talratix.Data
                     // the values.
                     CodeValues codeValues = new CodeValues();
                                 
-                    Column c = new Column(friendlyName, name, dataType, maxLength, precision, scale, codes, codeValues);
+                    Column c = new Column(dbName, name, dataType, maxLength, precision, scale, codes, codeValues);
                     columns.Add(c);
                 }      
             }
@@ -1161,7 +1161,7 @@ namespace Talratix.Data
                 {
                     string name = fields[i].Name;
                     
-                    string friendlyName = GetColumnDBName(name);
+                    string dbName = GetColumnDBName(name);
                     
                     OleDbParameter param =  (OleDbParameter)fields[i].GetValue(null, null);
                     string dataType = param.DbType.ToString();
@@ -1173,7 +1173,7 @@ namespace Talratix.Data
                     // Empty unless code columns are on and the column has codes.
                     CodeValues codeValues = GetCodeColumnData(name, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
                                 
-                    Column c = new Column(friendlyName, name, dataType, maxLength, precision, scale, codes, codeValues);
+                    Column c = new Column(dbName, name, dataType, maxLength, precision, scale, codes, codeValues);
                     columns.Add(c);
                 }      
             }

@@ -802,10 +802,10 @@ namespace Talratix.Data
                     
                     string colName = colProps[x].Name;
                     
-                    // colName is the property name, such as "User". friendlyColName receives the
+                    // colName is the property name, such as "User". dbName receives the
                     // database name, such as "WBA_USER_NAME". These two values are what get passed
                     // into Column.
-                    string friendlyColName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     
                     // Get the parameter
                     
@@ -829,7 +829,7 @@ namespace Talratix.Data
     		        
     		        // Create an talratix.Data.Core.Column and pass it all of the meta data
     		        
-                    Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(friendlyColName, colName, dbType, precision, length, scale, codes, codeValues);
+                    Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(dbName, colName, dbType, precision, length, scale, codes, codeValues);
     		        columns.Add(col);
                 }
             }
@@ -870,7 +870,7 @@ namespace Talratix.Data
                 {
                     string colName = colProps[x].Name;
                     
-                    string friendlyColName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     
     		        OleDbParameter parameter = (OleDbParameter)colProps[x].GetValue(null, null);
     		        
@@ -886,7 +886,7 @@ namespace Talratix.Data
     		        // so with the constructor's settings no database work happens here.
     		        Talratix.Data.Core.CodeValues codeValues = this.GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
     		        
-                    Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(friendlyColName, colName, dbType, precision, length, scale, codes, codeValues);
+                    Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(dbName, colName, dbType, precision, length, scale, codes, codeValues);
     		        columns.Add(col);
                 }
             }

@@ -152,7 +152,7 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++)
 				{
 					string colName = properties[i].Name;
-					string friendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					OleDbParameter dParameter = (OleDbParameter)properties[i].GetValue(null, null);	
 	
 					string type = dParameter.DbType.ToString();
@@ -162,7 +162,7 @@ namespace Talratix.Data
 					Dictionary<string, string> codes = this.GetCodeColumn(colName);
 					CodeValues colvalues = new CodeValues();
 															
-					Column col = new Column(friendlyName, colName, type, size, precision, scale, codes, colvalues);
+					Column col = new Column(dbName, colName, type, size, precision, scale, codes, colvalues);
 					columns.Add(col);
 				}
 			}
@@ -182,7 +182,7 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++)
 				{
 					string colName = properties[i].Name;
-					string friendlyName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					OleDbParameter dParameter = (OleDbParameter)properties[i].GetValue(null, null);
 
 					string type = dParameter.DbType.ToString();
@@ -193,7 +193,7 @@ namespace Talratix.Data
 					CodeValues colvalues = GetCodeColumnData(colName, codes, 
 							connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-					Column col = new Column(friendlyName, colName, type, size, precision, scale, codes, colvalues);
+					Column col = new Column(dbName, colName, type, size, precision, scale, codes, colvalues);
 					columns.Add(col);
 				}
 			}

@@ -161,9 +161,9 @@ namespace Talratix.Data
                 {
                     string colName = propertyinfo[i].Name;
 
-                    // The variable named friendlyName actually receives the DB column name, e.g.
+                    // dbName receives the DB column name, e.g.
                     // "ZSL_GROUP_NO" for GroupId.
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
 
                     // Each property getter creates a new parameter, so reading its type, size,
                     // precision and scale has no effect on any command.
@@ -177,7 +177,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codesList = this.GetCodeColumn(colName);
                     CodeValues codes = new CodeValues();
 
-                    Column column = new Column(friendlyName, colName, dbDataType, size, precision, scale, codesList, codes);
+                    Column column = new Column(dbName, colName, dbDataType, size, precision, scale, codesList, codes);
                     tableColumns.Add(column);
                 }
             }
@@ -199,7 +199,7 @@ namespace Talratix.Data
                 for (int i = 0; i < propertyinfo.Length; i++)
                 {
                     string colName = propertyinfo[i].Name;
-                    string friendlyName = this.GetColumnDBName(colName);
+                    string dbName = this.GetColumnDBName(colName);
 
                     // get the parameter for the values
                     OleDbParameter col = (OleDbParameter)propertyinfo[i].GetValue(null, null);
@@ -212,7 +212,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codesList = this.GetCodeColumn(colName);
                     CodeValues codes = this.GetCodeColumnData(colName, codesList, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-                    Column column = new Column(friendlyName, colName, dbDataType, size, precision, scale, codesList, codes);
+                    Column column = new Column(dbName, colName, dbDataType, size, precision, scale, codesList, codes);
                     tableColumns.Add(column);
                 }
             }

@@ -177,9 +177,9 @@ namespace Talratix.Data
                 for (int i = 0; i < props.Length; i++)
                 {
                     string colName = props[i].Name;
-                    // Despite the variable name this holds the database name, e.g. "Date" becomes
+                    // This holds the database name, e.g. "Date" becomes
                     // "ZPC_DATETIME".
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter p = (OleDbParameter)props[i].GetValue(null, null);
                     string dataType = p.DbType.ToString();
                     int size = p.Size;
@@ -188,7 +188,7 @@ namespace Talratix.Data
                     int scale = p.Scale;
                     System.Collections.Generic.Dictionary<string,string> codes= GetCodeColumn(colName);
                     CodeValues cv = new CodeValues();
-                    Core.Column c = new Core.Column(friendlyName, colName, dataType, size, precision, scale, codes, cv);
+                    Core.Column c = new Core.Column(dbName, colName, dataType, size, precision, scale, codes, cv);
                     colList.Add(c);
                 }
             }
@@ -208,7 +208,7 @@ namespace Talratix.Data
                 for (int i = 0; i < props.Length; i++)
                 {
                     string colName = props[i].Name;
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter p = (OleDbParameter)props[i].GetValue(null, null);
                     string dataType = p.DbType.ToString();
                     int size = p.Size;
@@ -216,7 +216,7 @@ namespace Talratix.Data
                     int scale = p.Scale;
                     System.Collections.Generic.Dictionary<string,string> codes= GetCodeColumn(colName);
                     CodeValues cv = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Core.Column c = new Core.Column(friendlyName, colName, dataType, size, precision, scale, codes, cv);
+                    Core.Column c = new Core.Column(dbName, colName, dataType, size, precision, scale, codes, cv);
                     colList.Add(c);
                 }
             }
