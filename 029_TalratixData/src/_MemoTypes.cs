@@ -265,9 +265,9 @@ namespace Talratix.Data
                 for (int i = 0; i < parameterList.Length; i++)
                 {
                     string colName = parameterList[i].Name;
-                    // Despite the variable's name, this holds the database name, for example
+                    // This holds the database name, for example
                     // "LM_TYPE" for the property "Code".
-                    string colFriendName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter parameter = (OleDbParameter)parameterList[i].GetValue(null, null);
                     string colDbType = parameter.DbType.ToString();
                     int colSize = parameter.Size;
@@ -277,7 +277,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codeListTemp = GetCodeColumn(colName);
                     CodeValues codeValuesList = new CodeValues();
 
-                    Column colTemp = new Column(colFriendName, colName, colDbType, colSize, colPrecision, colScale, codeListTemp, codeValuesList);
+                    Column colTemp = new Column(dbName, colName, colDbType, colSize, colPrecision, colScale, codeListTemp, codeValuesList);
                     cols.Add(colTemp);
                 }
             }
@@ -304,7 +304,7 @@ namespace Talratix.Data
                 for (int i = 0; i < parameterList.Length; i++)
                 {
                     string colName = parameterList[i].Name;
-                    string colFriendName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter parameter = (OleDbParameter)parameterList[i].GetValue(null, null);
                     string colDbType = parameter.DbType.ToString();
                     int colSize = parameter.Size;
@@ -314,7 +314,7 @@ namespace Talratix.Data
                     Dictionary<string, string> codeList = GetCodeColumn(colName);
                     CodeValues codeValuesList = GetCodeColumnData(colName, codeList, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-                    Column colTemp = new Column(colFriendName, colName, colDbType, colSize, colPrecision, colScale, codeList, codeValuesList);
+                    Column colTemp = new Column(dbName, colName, colDbType, colSize, colPrecision, colScale, codeList, codeValuesList);
                     cols.Add(colTemp);
                 }
             }

@@ -270,26 +270,26 @@ namespace Talratix.Data
 					{
 						Talratix.Data.Core.Column column = seletedTable.Columns[i];
 						
-						// Despite its name, allSame becomes true when at least one code differs
+						// codesDiffer becomes true when at least one code differs
 						// from its description, so a description column is added only when it
 						// would show something other than the code itself.
-						bool allSame = false;
+						bool codesDiffer = false;
 						// The friendly-name check relies on the rename loop above having already
 						// run, since DataTable columns hold friendly names from that point on.
 						if ((column.CodeValues.Codes.Count > 0) && (this.DataTable.Columns.Contains(seletedTable.Columns[i].FriendlyName)))
 						{
-							allSame = false;
+							codesDiffer = false;
 							foreach(System.Collections.Generic.KeyValuePair<string, string> item in column.CodeValues.Codes)
 							{
 								if (!item.Key.Equals(item.Value))
 								{
-									allSame = true;
+									codesDiffer = true;
 									break;
 								}
 							}
 							
 							
-							if (allSame)
+							if (codesDiffer)
 							{
 								DataColumn nCol = new DataColumn((column.FriendlyName + "Desc"), System.Type.GetType("System.String"));
 								this.DataTable.Columns.Add(nCol);

@@ -1231,7 +1231,6 @@ namespace Talratix.Data
 				/// </summary>
 				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					// The argument is a HavingClause despite its name.
 					this.havingClause = havingClause;
 				}
 

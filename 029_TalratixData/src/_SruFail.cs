@@ -145,7 +145,7 @@ namespace Talratix.Data
                 for (int i = 0; i < properties.Length; i++)
                 {
                     string colName = properties[i].Name;
-                    string colFriendltName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     // Each Parameters getter returns a new parameter, so reading its metadata here
                     // has no effect on commands.
                     System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
@@ -157,7 +157,7 @@ namespace Talratix.Data
                     System.Collections.Generic.Dictionary<string, string> codeCols = GetCodeColumn(colName);
                     Talratix.Data.Core.CodeValues cValues = new Talratix.Data.Core.CodeValues();
                     
-                    Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(colFriendltName, colName, columnType, size, precision, scale, codeCols, cValues);
+                    Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(dbName, colName, columnType, size, precision, scale, codeCols, cValues);
                     
                     listOfColumns.Add(col);
                 }
@@ -185,7 +185,7 @@ namespace Talratix.Data
 				for (int i = 0; i < properties.Length; i++)
 				{
 					string colName = properties[i].Name;
-					string colFriendltName = GetColumnDBName(colName);
+					string dbName = GetColumnDBName(colName);
 					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)properties[i].GetValue(null, null);
 					string columnType = param.DbType.ToString();
 					int size = param.Size;
@@ -195,7 +195,7 @@ namespace Talratix.Data
 					System.Collections.Generic.Dictionary<string, string> codeCols = GetCodeColumn(colName);
 					Talratix.Data.Core.CodeValues cValues = GetCodeColumnData(colName, codeCols, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-					Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(colFriendltName, colName, columnType, size, precision, scale, codeCols, cValues);
+					Talratix.Data.Core.Column col = new Talratix.Data.Core.Column(dbName, colName, columnType, size, precision, scale, codeCols, cValues);
 
 					listOfColumns.Add(col);
 				}
