@@ -775,10 +775,10 @@ namespace Talratix.Data
 					for (int c = 0; c < seletedTable.Columns.Count; c++)
 					{
 						Column col = seletedTable.Columns[c];
-						bool allKeysEqual = false;
+						bool codesDiffer = false;
 						if (col.CodeValues.Codes.Count > 0 && this.DataTable.Columns.Contains(seletedTable.Columns[c].FriendlyName))
 						{
-							allKeysEqual = false;
+							codesDiffer = false;
 							foreach (KeyValuePair<string, string> data in col.CodeValues.Codes)
 							{
 								// The flag turns true as soon as one code differs from its
@@ -786,12 +786,12 @@ namespace Talratix.Data
 								// description says more than the code itself.
 								if (!data.Key.Equals(data.Value))
 								{
-									allKeysEqual = true;
+									codesDiffer = true;
 									break;
 								}
 							}
 
-							if (allKeysEqual)
+							if (codesDiffer)
 							{
 								// The name is the friendly column plus "Desc", for example
 								// "LibraryGroupCodeDesc". The row loop below relies on that

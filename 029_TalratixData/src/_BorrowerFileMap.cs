@@ -320,13 +320,13 @@ namespace Talratix.Data
                     for (int i = 0; i < seletedTable.Columns.Count; i++)
                     {
                         var col = seletedTable.Columns[i];
-                        var match = false;
+                        var codesDiffer = false;
 
                         // A column gets a description only if it has code values and is present in
                         // the loaded data under its property name.
                         if (col.CodeValues.Codes.Count > 0 && this.DataTable.Columns.Contains(seletedTable.Columns[i].FriendlyName))
                         {
-                            match = false;
+                            codesDiffer = false;
                             foreach (var item in col.CodeValues.Codes)
                             {
                                 // A description column is added only if at least one code differs
@@ -334,11 +334,11 @@ namespace Talratix.Data
                                 // would just repeat the code.
                                 if (!item.Key.Equals(item.Value))
                                 {
-                                    match = true;
+                                    codesDiffer = true;
                                     break;
                                 }
                             }
-                            if (match == true)
+                            if (codesDiffer == true)
                             {
                                 // The description column is the property name plus "Desc", so
                                 // Column gets ColumnDesc. Stripping the last four characters below

@@ -648,12 +648,11 @@ namespace Talratix.Data
                     for (int c = 0; c < seletedTable.Columns.Count; c++)
                     {
                         Column col = seletedTable.Columns[c];
-                        bool same = false;
+                        bool codesDiffer = false;
                         // A Desc column is added only when the column has codes, is present in the
                         // data table, and has at least one code whose description differs from the
                         // code itself. If every code equals its description, the Desc column would
-                        // only repeat the code, so none is added. The flag name "same" means the
-                        // opposite of what it tracks.
+                        // only repeat the code, so none is added.
                         if (col.CodeValues.Codes.Count > 0)
                         {
                             if (DataTable.Columns.Contains(seletedTable.Columns[c].FriendlyName))
@@ -662,12 +661,12 @@ namespace Talratix.Data
                                 {
                                     if (!code.Key.Equals(code.Value))
                                     {
-                                        same = true;
+                                        codesDiffer = true;
                                         break;
                                     }
                                 }
                             }
-                            if (same)
+                            if (codesDiffer)
                             {
                                 // For example, a column named Status gets a new string column
                                 // named StatusDesc. Calling this method twice would try to add

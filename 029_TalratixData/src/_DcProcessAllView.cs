@@ -830,7 +830,7 @@ namespace Talratix.Data
 					for (int j=0; j< seletedTable.Columns.Count; j++)
 					{
 						Talratix.Data.Core.Column c = seletedTable.Columns[j];
-						bool isDataSame = false;
+						bool codesDiffer = false;
 						// Only columns whose code values were actually loaded get a description
 						// column. With metadata from GetTable every CodeValues is empty, so no
 						// description column is added.
@@ -840,7 +840,7 @@ namespace Talratix.Data
 							// description column is added for data that is not there.
 							if (this.DataTable.Columns.Contains(seletedTable.Columns[j].FriendlyName))	
 							{
-								isDataSame = false;
+								codesDiffer = false;
 								// The flag ends up true as soon as one code differs from its text.
 								// If every code equals its text, a description column would add
 								// nothing, so none is created.
@@ -848,11 +848,11 @@ namespace Talratix.Data
 								{
 									if (!kvp.Key.Equals(kvp.Value))
 									{
-										isDataSame = true;
+										codesDiffer = true;
 										break;
 									}
 								}
-								if (isDataSame) //get descriptions from keys
+								if (codesDiffer) //get descriptions from keys
 								{
 									// The new column name is the property name plus "Desc", for
 									// example "FinTransactionTypeDesc". The fill loop below

@@ -3254,13 +3254,13 @@ namespace Talratix.Data
 					for(int i = 0; i < seletedTable.Columns.Count; i++)
 					{
 						Talratix.Data.Core.Column codeColumn = seletedTable.Columns[i];
-						bool skip = false;
+						bool codesDiffer = false;
 						// A column gets a description only if its lookup returned at least one
 						// entry and the renamed data table actually holds that column. Columns
 						// that were not selected, or whose lookup came back empty, are left alone.
 						if(codeColumn.CodeValues.Codes.Count > 0 && this.DataTable.Columns.Contains(seletedTable.Columns[i].FriendlyName))
 						{
-							skip = false;
+							codesDiffer = false;
 							// The flag ends up true when at least one code differs from its
 							// description. If every key equals its value, as when codes are
 							// already readable text, no "Desc" column is added, because it would
@@ -3269,12 +3269,12 @@ namespace Talratix.Data
 							{
 								if(!pair.Key.Equals(pair.Value))
 								{
-									skip = true;
+									codesDiffer = true;
 									break;
 								}
 							}
 
-							if(skip)
+							if(codesDiffer)
 							{
 								// The description column is named after the friendly name with
 								// "Desc" appended, for example "Location" becomes "LocationDesc".

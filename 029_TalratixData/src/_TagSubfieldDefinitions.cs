@@ -397,22 +397,22 @@ namespace Talratix.Data {
 					for (int i = 0; i < seletedTable.Columns.Count; i++)
 					{
 						Column column = seletedTable.Columns[i];
-						bool missingCodes = false;
+						bool codesDiffer = false;
 						// A Desc column is only worth adding when at least one code differs from
 						// its value. If every key equals its value, the description would just
 						// repeat the code.
 						if (column.CodeValues.Codes.Count > 0 && this.DataTable.Columns.Contains(seletedTable.Columns[i].FriendlyName))
 						{
-							missingCodes = false;
+							codesDiffer = false;
 							foreach (KeyValuePair<string, string> c in column.CodeValues.Codes)
 							{
 								if (!c.Key.Equals(c.Value))
 								{
-									missingCodes = true;
+									codesDiffer = true;
 									break;
 								}
 							}
-							if (missingCodes)
+							if (codesDiffer)
 							{
 								// The "Desc" suffix is four characters long, and the fill loop
 								// below strips exactly four characters to find the source column.

@@ -337,13 +337,13 @@ namespace Talratix.Data
                     for (int colIndex = 0; colIndex < seletedTable.Columns.Count; colIndex++)
                     {
                         Talratix.Data.Core.Column clm = seletedTable.Columns[colIndex];
-                        bool allNumbers = false;
+                        bool codesDiffer = false;
                         // A column is described only when it has code values and the data table
                         // already holds it under its friendly name, which is why the renaming loop
                         // has to run first.
                         if (clm.CodeValues.Codes.Count > 0 && DataTable.Columns.Contains(seletedTable.Columns[colIndex].FriendlyName))
                         {
-                            allNumbers = false;
+                            codesDiffer = false;
                             foreach (KeyValuePair<string, string> kvp in clm.CodeValues.Codes)
                             {
                                 // The flag is set as soon as one code differs from its value; a
@@ -351,11 +351,11 @@ namespace Talratix.Data
                                 // column, since the description would only repeat the code.
                                 if (!kvp.Key.Equals(kvp.Value))
                                 {
-                                    allNumbers = true;
+                                    codesDiffer = true;
                                     break;
                                 }
                             }
-                            if (allNumbers)
+                            if (codesDiffer)
                             {
                                 DataColumn dcc = new DataColumn(clm.FriendlyName + "Desc", Type.GetType("System.String"));
                                 DataTable.Columns.Add(dcc);
