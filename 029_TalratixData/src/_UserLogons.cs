@@ -343,15 +343,15 @@ namespace Talratix.Data
                                     Table seletedTable)
         {
             //change DB column name to friendly  name
-            string colDBName = string.Empty;
+            string colName = string.Empty;
             // Renaming must come first. The later Contains test and the "Desc" lookup use property
             // names such as "LocationCode", not "UL_LOCATION".
             for (int i = 0; i < this.DataTable.Columns.Count; i++)
             {
-                colDBName = GetColumnFriendlyName(this.DataTable.Columns[i].ColumnName);
-                if (!string.IsNullOrEmpty(colDBName))
+                colName = GetColumnFriendlyName(this.DataTable.Columns[i].ColumnName);
+                if (!string.IsNullOrEmpty(colName))
                 {
-                    this.DataTable.Columns[i].ColumnName = colDBName;
+                    this.DataTable.Columns[i].ColumnName = colName;
                 }
             }
 
@@ -416,36 +416,36 @@ namespace Talratix.Data
                             DataRow currRow = this.DataTable.Rows[r];
                             for (int c = 0; c < this.DataTable.Columns.Count; c++)
                             {
-                                colDBName = this.DataTable.Columns[c].ColumnName;
+                                colName = this.DataTable.Columns[c].ColumnName;
                                 // Any column whose name ends with "Desc" is checked. Columns that
                                 // have no entry in codeValues are left untouched by the null test
                                 // below.
-                                if (colDBName.EndsWith("Desc"))
+                                if (colName.EndsWith("Desc"))
                                 {
                                     CodeValues codeValue = codeValues.Find(delegate(CodeValues cv)
                                         {
                                             // Matching ignores case.
-                                            return cv.CodeColumn.ToUpper().Equals(colDBName.ToUpper());
+                                            return cv.CodeColumn.ToUpper().Equals(colName.ToUpper());
                                         });
                                     if (codeValue != null)
                                     {
                                         // Removes the 4-character "Desc" suffix to get back the
                                         // code column, for example "LocationCodeDesc" (16 chars)
                                         // gives "LocationCode".
-                                        lookupColDesc = colDBName.Remove(colDBName.Length - 4);
+                                        lookupColDesc = colName.Remove(colName.Length - 4);
                                         try
                                         {
                                             // A DBNull code fails the string cast, and a code
                                             // missing from the lookup makes the dictionary throw.
                                             // Both end up in the catch.
                                             lookupColValue = (string)currRow[lookupColDesc];
-                                            currRow[colDBName] = codeValue.Codes[lookupColValue];
+                                            currRow[colName] = codeValue.Codes[lookupColValue];
                                         }
                                         catch
                                         {
                                             // The fallback copies the raw code, or DBNull, so the
                                             // row still shows a value when no name is found.
-                                            currRow[colDBName] = currRow[lookupColDesc];
+                                            currRow[colName] = currRow[lookupColDesc];
                                         }
                                     }
                                 }

@@ -980,15 +980,15 @@ namespace Talratix.Data
         /// </summary>
         public int SetCodeColumns(bool addCodes, string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS, Table seletedTable)
         {
-            string tempDbName = string.Empty;
+            string friendlyName = string.Empty;
             for (int i = 0; i < base.DataTable.Columns.Count; i++)
             {
                 // Columns that are not in ColumnDBNames keep their database names, because an
                 // empty lookup result skips the rename.
-                tempDbName = GetColumnFriendlyName(base.DataTable.Columns[i].ColumnName);
-                if (!string.IsNullOrEmpty(tempDbName))
+                friendlyName = GetColumnFriendlyName(base.DataTable.Columns[i].ColumnName);
+                if (!string.IsNullOrEmpty(friendlyName))
                 {
-                    base.DataTable.Columns[i].ColumnName = tempDbName;
+                    base.DataTable.Columns[i].ColumnName = friendlyName;
                 }
             }
             if (CodeColumns)
