@@ -56,7 +56,7 @@ INSERT INTO OPERATOR (OPER_NAME, OPER_LOCATION, OPER_FIXED_LOC) VALUES ('ADMIN',
 INSERT INTO FIN_TYPES (FIN_TYPE, FIN_DESC, FIN_CR_DB) VALUES ('SUNDRY', 'Sundry charge', 'DB'), ('ADJUST', 'Balance adjustment', 'DB');
 
 -- SIP2
--- The SIP2 server (036 TalratixSIP2Service): a kiosk on 127.0.0.1 is served by instance 1 as user
+-- The SIP2 server (TalratixSIP2Service): a kiosk on 127.0.0.1 is served by instance 1 as user
 -- SIP2 of location MAIN. Each request the instance answers, and its reply, is a message of the instance; a reply's
 -- fields say where each value comes from (field TYPE: 0 database table and columns, 1 parameters, 2 the request's
 -- field, 3 a constant, 4 an action, 5 the server itself). ParametersToCheck lists the parameters a reply needs to
@@ -163,11 +163,11 @@ INSERT INTO LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) VALUES ('MAIN', 'POP_SERVER
     ('MAIN', 'POP_PASSWORD', 'talratix'), ('MAIN', 'POP_ALERT_LEVEL', 'B'), ('MAIN', 'POP_ALERT_EMAIL', 'vdxalert@localhost'),
     ('MAIN', 'SMTP_SERVER', '127.0.0.1'), ('MAIN', 'SMTP_REQUIRE_LOGIN', 'N'), ('MAIN', 'SMTP_SENDER_ADDRESS', 'talratix@localhost');
 
--- SMTP e-mail test (020): location MAIN sends its e-mail through SMTP (EMAIL_CLIENT S).
+-- SMTP e-mail test (SMTPEmailTest): location MAIN sends its e-mail through SMTP (EMAIL_CLIENT S).
 INSERT INTO LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) VALUES ('MAIN', 'EMAIL_CLIENT', 'S');
 
 -- OPEN
--- The OPEN web service (037 TalratixOPENService) works as operator ADMIN at location MAIN (scripts/TalratixConfig.xml);
+-- The OPEN web service (TalratixOPENService) works as operator ADMIN at location MAIN (scripts/TalratixConfig.xml);
 -- MAIN is a location where borrowers are valid, so GetAllLocations lists it. The catalogue export takes each field
 -- from the MARC tags (and subfield) set here.
 INSERT INTO LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) VALUES ('MAIN', 'VALID_BOR', 'Y');

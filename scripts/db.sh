@@ -31,6 +31,6 @@ if [ "$TALRATIX_DB_FRESH" = 1 ] || [ "$(cat $data/loaded.md5 2>/dev/null)" != "$
   cat db/schema.sql db/settings.sql | sql -U talratix -d talratix -f - >/dev/null
   echo "$sum" > $data/loaded.md5
 fi
-# The backup tool (001/015/016) creates and restores databases: its login needs CREATEDB (SQL Server's dbcreator);
+# The backup tool (RensaVik, OblaVik, LorviLix) creates and restores databases: its login needs CREATEDB (SQL Server's dbcreator);
 # its log truncation is a CHECKPOINT, which needs pg_checkpoint.
 sql -d postgres -c "alter role talratix createdb" -c "grant pg_checkpoint to talratix"

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Local mail servers for the VDX e-mail service (014/018), its runs and tests, on 127.0.0.1 only: exim4 takes SMTP on
+# Local mail servers for the VDX e-mail service (Talratix.VDXILLEmail, AlveRel), its runs and tests, on 127.0.0.1 only: exim4 takes SMTP on
 # port 25 and delivers local mail (user@localhost) to ~/Maildir; dovecot serves those Maildirs over POP3 on port 110
 # (the ports VDXEmailToILL and SmtpSettings use). Mailboxes (password talratix): vdxill, where the ILL request
 # e-mails arrive, and vdxalert, where the alert e-mails go. Run by scripts/setup.sh; quick once all is up.

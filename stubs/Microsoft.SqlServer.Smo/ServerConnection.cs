@@ -16,7 +16,7 @@ namespace Microsoft.SqlServer.Management.Common
     {
         private const string MaintenanceDatabase = "postgres";
 
-        // The query 015 CheckRecovery sends, the database name a literal with its quotes doubled.
+        // The query OblaVik's CheckRecovery sends, the database name a literal with its quotes doubled.
         private static readonly Regex RecoveryModelQuery = new Regex(
             @"^SELECT recovery_model_desc FROM sys\.databases where name = N'((?:[^']|'')*)'$", RegexOptions.IgnoreCase);
 

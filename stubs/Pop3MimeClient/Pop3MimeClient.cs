@@ -1,5 +1,5 @@
 // Stands in for the third-party Pop3MimeClient (a POP3 client that reads each e-mail into a MailMessage), with
-// only the members the VDX e-mail processing (014) calls; the POP3 and MIME work is handed on to MailKit.
+// only the members the VDX e-mail processing (Talratix.VDXILLEmail) calls; the POP3 and MIME work is handed on to MailKit.
 using System;
 using System.Collections.Generic;
 using MailKit.Net.Pop3;

@@ -1,6 +1,6 @@
-// Stands in for SMTPMailerLib.SMTPMailerCom, the Windows COM SMTP mailer component that 020
+// Stands in for SMTPMailerLib.SMTPMailerCom, the Windows COM SMTP mailer component that
 // SMTPEmailTest can send through; there is no COM here and no package registry serves it. Only the
-// members 020 calls are here, written from those calls, sending through System.Net.Mail. System.Net.Mail
+// members SMTPEmailTest calls are here, written from those calls, sending through System.Net.Mail. System.Net.Mail
 // has one secure transport, STARTTLS, so both "SSL" and "TLS" ask for it.
 using System;
 using System.Collections.Generic;

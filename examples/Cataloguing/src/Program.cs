@@ -11,7 +11,7 @@ using Talratix.Utilities;
 namespace Cataloguing
 {
     /// <summary>
-    /// An example of the cataloguing library (002 Talratix.Cataloguing over 007 Talratix.Marc), used as its caller,
+    /// An example of the cataloguing library (Talratix.Cataloguing over Talratix.Marc), used as its caller,
     /// the cataloguing client, uses it: on system AM of App_Data\TalratixConfig.xml beside the program, as operator
     /// ADMIN of location MAIN (library group MAIN).
     ///   Cataloguing.exe [catalogue id] TAG FIELD   opens the catalogue record (a new one without an id), inserts the

@@ -7,7 +7,7 @@ using Xunit;
 namespace Talratix.Tests.Circulation
 {
     /// <summary>
-    /// Loans, renewals, reservations and returns as the SIP2 server (010) and the OPEN service (009)
+    /// Loans, renewals, reservations and returns as the SIP2 server (Talratix.SIP2.Parameters) and the OPEN service (Talratix.OpenWebservices)
     /// drive them, at location CTL: borrower type CTB may hold 2 loans, form CTF lends for 14 days,
     /// renews once and fines 0.50 a day; the library is closed 14 days from today, and reserve
     /// memos are written when an item must be fetched from the shelf or is back for its reserver.

@@ -6,7 +6,7 @@ using Xunit;
 namespace Talratix.Tests.InterLibraryLoans
 {
     /// <summary>
-    /// ILL requests as the VDX e-mail service (014) makes them, with the ILL defaults of db/settings.sql (form and
+    /// ILL requests as the VDX e-mail service (Talratix.VDXILLEmail) makes them, with the ILL defaults of db/settings.sql (form and
     /// stats code ILL, no borrower required): requesting library ILLA, collection at ILLB, borrower type ILB may
     /// reserve ILL items.
     /// </summary>
