@@ -2662,11 +2662,11 @@ namespace Talratix.Data
 			public class HavingParameterTearOff
 			{
 				/// <summary>
-				/// The argument is a HavingClause even though it is named aggregateClause.
+				/// The HavingClause that owns this tear-off.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 				#region Action

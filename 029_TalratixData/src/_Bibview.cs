@@ -936,14 +936,13 @@ namespace Talratix.Data
 			}
 
 			/// <summary>
-			/// Every read adds a new having parameter to the query. The constructor argument is a
-			/// HavingClause despite its name.
+			/// Every read adds a new having parameter to the query.
 			/// </summary>
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				public Talratix.Data.Core.HavingParameter CatalogueDate

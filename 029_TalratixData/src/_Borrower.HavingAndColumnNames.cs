@@ -701,9 +701,9 @@ namespace Talratix.Data
 				/// getters dereference it on every read, so a null clause passed here only fails
 				/// later, on the first property access.
 				/// </summary>
-				public HavingParameterTearOff(_Borrower.HavingClause aggregateClause)
+				public HavingParameterTearOff(_Borrower.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 			

@@ -563,9 +563,9 @@ namespace Talratix.Data
 				/// The clause passed in supplies the entity whose Query receives every parameter
 				/// made here, so it must belong to the entity being queried.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			
 				/// <summary>

@@ -1247,9 +1247,9 @@ namespace Talratix.Data
                 /// The argument is the HavingClause that owns this tear-off. Its entity decides
                 /// which query receives the parameters.
                 /// </summary>
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 /// <summary>

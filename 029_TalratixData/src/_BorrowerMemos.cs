@@ -1015,9 +1015,9 @@ namespace Talratix.Data
 		    {
 			    #region Constructor
 			
-			    public HavingParameterTearOff(HavingClause aggregateClause)
+			    public HavingParameterTearOff(HavingClause havingClause)
 			    {
-				    this.havingClause = aggregateClause;
+				    this.havingClause = havingClause;
 			    }
 			
 			    #endregion

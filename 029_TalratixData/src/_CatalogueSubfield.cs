@@ -751,9 +751,9 @@ namespace Talratix.Data
             {
                 private HavingClause havingClause;
 
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 
                 public HavingParameter Subfield

@@ -1480,9 +1480,9 @@ public class WhereClause
 		{
 			#region Constructors
 
-			public HavingParameterTearOff(_CatalogueTag.HavingClause aggregateClause)
+			public HavingParameterTearOff(_CatalogueTag.HavingClause havingClause)
 			{
-				this.havingClause = aggregateClause;
+				this.havingClause = havingClause;
 			}
 			#endregion
 

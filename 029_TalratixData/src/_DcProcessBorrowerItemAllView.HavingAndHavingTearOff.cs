@@ -562,12 +562,12 @@ namespace Talratix.Data
 				/// column property is read. The constructor stores the reference and checks
 				/// nothing, so a missing entity surfaces only on first property access.
 				/// </summary>
-				public HavingParameterTearOff(_DcProcessBorrowerItemAllView.HavingClause aggregateClause)
+				public HavingParameterTearOff(_DcProcessBorrowerItemAllView.HavingClause havingClause)
 				{
 					// The reference is kept rather than the query itself. Each property therefore
 					// looks up entity.Query at read time and attaches to whichever query the
 					// entity holds then.
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			
 				/// <summary>

@@ -549,9 +549,9 @@ namespace Talratix.Data
 				/// The clause passed in must not be null, and its entity must already have a Query
 				/// when any getter is read. Otherwise the registration step dereferences a null.
 				/// </summary>
-				public HavingParameterTearOff(_DcProcessBorrowerItemView.HavingClause aggregateClause )
+				public HavingParameterTearOff(_DcProcessBorrowerItemView.HavingClause havingClause )
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				/// <summary>

@@ -849,14 +849,13 @@ namespace Talratix.Data
 			private HavingParameterTearOff tearOff;
 			
 			/// <summary>
-			/// Each read creates and registers a new having condition. The constructor argument is
-			/// the having clause despite its parameter name.
+			/// Each read creates and registers a new having condition.
 			/// </summary>
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				
 						

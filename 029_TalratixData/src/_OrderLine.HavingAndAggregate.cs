@@ -560,9 +560,9 @@ namespace Talratix.Data
 				/// entity and its Query. Every parameter it creates is registered on that entity's
 				/// query and on no other.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
 				}
 					
 				public HavingParameter Acccount

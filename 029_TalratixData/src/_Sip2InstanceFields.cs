@@ -453,9 +453,9 @@ namespace Talratix.Data
             public class HavingParameterTearOff
             {
                 private HavingClause havingClause;
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
                 #region HavingParameterTearOff Members
 

@@ -331,9 +331,9 @@ namespace Talratix.Data
 
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_Sip2InstanceMessages.HavingClause aggregateClause)
+				public HavingParameterTearOff(_Sip2InstanceMessages.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 				public HavingParameter InstanceID 
 				{

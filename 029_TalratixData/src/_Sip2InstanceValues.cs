@@ -1218,14 +1218,13 @@ namespace Talratix.Data
             private HavingParameter valueType = null;
           
             /// <summary>
-            /// Each read creates a new having parameter and registers it. The constructor argument
-            /// is stored as the having clause, whatever its name says.
+            /// Each read creates a new having parameter and registers it.
             /// </summary>
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
                 {
-                    this.havingClause= aggregateClause;
+                    this.havingClause= havingClause;
                 }
                 public HavingParameter FieldName
                 {

@@ -865,9 +865,9 @@ namespace Talratix.Data
 			#region HavingParameter TearOff's
             public class HavingParameterTearOff
 			{
-                public HavingParameterTearOff(HavingClause aggregateClause)
+                public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
                 public Talratix.Data.Core.HavingParameter ClientAddress

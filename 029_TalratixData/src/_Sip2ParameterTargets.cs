@@ -977,9 +977,9 @@ namespace Talratix.Data
 
 			public class HavingParameterTearOff
 			{
-				public HavingParameterTearOff(_Sip2ParameterTargets.HavingClause aggregateClause)
+				public HavingParameterTearOff(_Sip2ParameterTargets.HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 
 				private _Sip2ParameterTargets.HavingClause havingClause;

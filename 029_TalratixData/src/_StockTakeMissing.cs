@@ -343,9 +343,9 @@ namespace Talratix.Data
             #region HavingParameterTearOff Class
             public class HavingParameterTearOff
             {
-                public HavingParameterTearOff(_StockTakeMissing.HavingClause aggregateClause)
+                public HavingParameterTearOff(_StockTakeMissing.HavingClause havingClause)
                 {
-                    this.havingClause = aggregateClause;
+                    this.havingClause = havingClause;
                 }
 				
                 public HavingParameter Date

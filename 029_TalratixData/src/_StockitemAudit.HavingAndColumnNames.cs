@@ -623,9 +623,9 @@ namespace Talratix.Data
 				/// The clause passed in decides which entity's query receives the parameters. It is
 				/// stored once and never replaced.
 				/// </summary>
-				public HavingParameterTearOff(HavingClause aggregateClause)
+				public HavingParameterTearOff(HavingClause havingClause)
 				{
-					this.havingClause = aggregateClause;
+					this.havingClause = havingClause;
 				}
 			
 				#region HavingParameter TearOff's
