@@ -2197,7 +2197,7 @@ namespace Talratix.Data
                 for (int i = 0; i < propArray.Length; i++)
                 {
                     string colName = propArray[i].Name;
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     // Each getter returns a new parameter, so reading its type, size, precision
                     // and scale here does not touch any command.
                     OleDbParameter p = (OleDbParameter)propArray[i].GetValue(null, null);
@@ -2207,7 +2207,7 @@ namespace Talratix.Data
                     int valueScale = p.Scale;
                     Dictionary<string, string> codes = GetCodeColumn(colName);
                     CodeValues codeValues = new CodeValues();
-                    Column column = new Column(friendlyName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
+                    Column column = new Column(dbName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
                     listColumn.Add(column);
                 }
             }
@@ -2233,7 +2233,7 @@ namespace Talratix.Data
                 for (int i = 0; i < propArray.Length; i++)
                 {
                     string colName = propArray[i].Name;
-                    string friendlyName = GetColumnDBName(colName);
+                    string dbName = GetColumnDBName(colName);
                     OleDbParameter p = (OleDbParameter)propArray[i].GetValue(null, null);
                     string valueType = p.DbType.ToString();
                     int valueLength = p.Size;
@@ -2241,7 +2241,7 @@ namespace Talratix.Data
                     int valueScale = p.Scale;
                     Dictionary<string, string> codes = GetCodeColumn(colName);
                     CodeValues codeValues = GetCodeColumnData(colName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
-                    Column column = new Column(friendlyName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
+                    Column column = new Column(dbName, colName, valueType, valueLength, valuePrecision, valueScale, codes, codeValues);
                     listColumn.Add(column);
                 }
             }
@@ -2288,17 +2288,17 @@ namespace Talratix.Data
 		/// </summary>
 		public int SetCodeColumns(bool addCodes, string connectionStringCAT, string connectionStringLIB, string connectionStringLOCAL, string connectionStringSTATS, Table seletedTable)
 		{			
-			string friendlyName1 = string.Empty;
+			string friendlyName = string.Empty;
 
 			// Renames the loaded columns from database names to property names through
 			// ColumnDBNames. Names with no entry there are left as they are.
 			for (int i = 0; i < this.DataTable.Columns.Count; i++)
 			{
-				friendlyName1 = this.GetColumnFriendlyName(this.DataTable.Columns[i].ColumnName);
+				friendlyName = this.GetColumnFriendlyName(this.DataTable.Columns[i].ColumnName);
 
-				if (!string.IsNullOrEmpty(friendlyName1))
+				if (!string.IsNullOrEmpty(friendlyName))
 				{
-					this.DataTable.Columns[i].ColumnName = friendlyName1;
+					this.DataTable.Columns[i].ColumnName = friendlyName;
 				}
 			}
             

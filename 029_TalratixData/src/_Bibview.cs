@@ -1226,11 +1226,11 @@ namespace Talratix.Data
 					// Each static getter returns a new OleDbParameter. Size, Precision and Scale
 					// are whatever its constructor set: 0 for the integer and date columns, and
 					// the stated length for text, e.g. 501 for Data.
-					System.Data.OleDb.OleDbParameter prop = (System.Data.OleDb.OleDbParameter)propsDb[loop].GetValue(null, null);
-					string colDataType = prop.DbType.ToString();
-					int colSize = prop.Size;
-					int colPrecision = prop.Precision;
-					int colScale = prop.Scale;
+					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)propsDb[loop].GetValue(null, null);
+					string colDataType = param.DbType.ToString();
+					int colSize = param.Size;
+					int colPrecision = param.Precision;
+					int colScale = param.Scale;
 					Dictionary<string, string> codes = this.GetCodeColumn(internalName);
 					Core.CodeValues codeVals = new Core.CodeValues();
 					Core.Column col = new Core.Column(colName, internalName, colDataType, colSize, colPrecision, colScale, codes, codeVals);
@@ -1260,11 +1260,11 @@ namespace Talratix.Data
 				{
 					string internalName = propsDb[loop].Name;
 					string colName = this.GetColumnDBName(internalName);
-					System.Data.OleDb.OleDbParameter prop = (System.Data.OleDb.OleDbParameter)propsDb[loop].GetValue(null, null);
-					string colDataType = prop.DbType.ToString();
-					int colSize = prop.Size;
-					int colPrecision = prop.Precision;
-					int colScale = prop.Scale;
+					System.Data.OleDb.OleDbParameter param = (System.Data.OleDb.OleDbParameter)propsDb[loop].GetValue(null, null);
+					string colDataType = param.DbType.ToString();
+					int colSize = param.Size;
+					int colPrecision = param.Precision;
+					int colScale = param.Scale;
 					Dictionary<string, string> codes = this.GetCodeColumn(internalName);
 					// Unlike GetTable, this call queries the code tables. A new _BibviewCodeValues
 					// is built for every column that has codes, so each such column opens its own
@@ -1468,8 +1468,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@CATDATE", System.Data.OleDb.OleDbType.DBTimeStamp);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@CATDATE", System.Data.OleDb.OleDbType.DBTimeStamp);
+					return param;
 				}
 			}
 
@@ -1477,8 +1477,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@CATID", System.Data.OleDb.OleDbType.Integer);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@CATID", System.Data.OleDb.OleDbType.Integer);
+					return param;
 				}
 			}
 
@@ -1486,8 +1486,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@CATOPER", System.Data.OleDb.OleDbType.VarWChar, 25);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@CATOPER", System.Data.OleDb.OleDbType.VarWChar, 25);
+					return param;
 				}
 			}
 
@@ -1495,8 +1495,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@CATSEQUENCE", System.Data.OleDb.OleDbType.Integer);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@CATSEQUENCE", System.Data.OleDb.OleDbType.Integer);
+					return param;
 				}
 			}
 
@@ -1504,8 +1504,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@INDICATOR1", System.Data.OleDb.OleDbType.VarWChar, 1);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@INDICATOR1", System.Data.OleDb.OleDbType.VarWChar, 1);
+					return param;
 				}
 			}
 
@@ -1513,8 +1513,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@INDICATOR2", System.Data.OleDb.OleDbType.VarWChar, 1);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@INDICATOR2", System.Data.OleDb.OleDbType.VarWChar, 1);
+					return param;
 				}
 			}
 
@@ -1522,8 +1522,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@LIBRARYGROUP", System.Data.OleDb.OleDbType.VarWChar, 30);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@LIBRARYGROUP", System.Data.OleDb.OleDbType.VarWChar, 30);
+					return param;
 				}
 			}
 
@@ -1531,8 +1531,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@MARCDATA", System.Data.OleDb.OleDbType.VarWChar, 501);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@MARCDATA", System.Data.OleDb.OleDbType.VarWChar, 501);
+					return param;
 				}
 			}
 
@@ -1540,8 +1540,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					System.Data.OleDb.OleDbParameter prop = new System.Data.OleDb.OleDbParameter("@TAGNO", System.Data.OleDb.OleDbType.Integer);
-					return prop;
+					System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@TAGNO", System.Data.OleDb.OleDbType.Integer);
+					return param;
 				}
 			}
 		}	
@@ -1555,8 +1555,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATDATE", Oracle.ManagedDataAccess.Client.OracleDbType.Date);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATDATE", Oracle.ManagedDataAccess.Client.OracleDbType.Date);
+					return param;
 				}
 			}
 
@@ -1564,8 +1564,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATID", Oracle.ManagedDataAccess.Client.OracleDbType.Int32);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATID", Oracle.ManagedDataAccess.Client.OracleDbType.Int32);
+					return param;
 				}
 			}
 
@@ -1573,8 +1573,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATOPER", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 25);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATOPER", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 25);
+					return param;
 				}
 			}
 
@@ -1582,8 +1582,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATSEQUENCE", Oracle.ManagedDataAccess.Client.OracleDbType.Int32);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@CATSEQUENCE", Oracle.ManagedDataAccess.Client.OracleDbType.Int32);
+					return param;
 				}
 			}
 
@@ -1591,8 +1591,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@INDICATOR1", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 1);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@INDICATOR1", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 1);
+					return param;
 				}
 			}
 
@@ -1600,8 +1600,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@INDICATOR2", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 1);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@INDICATOR2", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 1);
+					return param;
 				}
 			}
 
@@ -1609,8 +1609,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@LIBRARYGROUP", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 30);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@LIBRARYGROUP", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 30);
+					return param;
 				}
 			}
 
@@ -1618,8 +1618,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@MARCDATA", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 501);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@MARCDATA", Oracle.ManagedDataAccess.Client.OracleDbType.NVarchar2, 501);
+					return param;
 				}
 			}
 
@@ -1627,8 +1627,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					Oracle.ManagedDataAccess.Client.OracleParameter prop = new Oracle.ManagedDataAccess.Client.OracleParameter("@TAGNO", Oracle.ManagedDataAccess.Client.OracleDbType.Int32);
-					return prop;
+					Oracle.ManagedDataAccess.Client.OracleParameter param = new Oracle.ManagedDataAccess.Client.OracleParameter("@TAGNO", Oracle.ManagedDataAccess.Client.OracleDbType.Int32);
+					return param;
 				}
 			}
 		}

@@ -1275,11 +1275,11 @@ namespace Talratix.Data
 			{
 				for(int i = 0; i < props.Length; i++)
 				{
-					string colDBName = props[i].Name;
+					string colName = props[i].Name;
 					// props[i].Name is the friendly name, such as "BorrowerId", and this returns
 					// the database name "BM_BOR_NO". The two values are passed to Column in that
 					// order.
-					string colFriendly = GetColumnDBName(colDBName);
+					string dbName = GetColumnDBName(colName);
 					
 					OleDbParameter parameter = (OleDbParameter)props[i].GetValue(null, null);
 					// The type reported is the DbType derived from the OleDbType, not the
@@ -1289,11 +1289,11 @@ namespace Talratix.Data
 					int colPrecision = parameter.Precision;
     				int colScale = parameter.Scale;
     				
-    				Dictionary<string, string> codes = GetCodeColumn(colDBName);
+    				Dictionary<string, string> codes = GetCodeColumn(colName);
     				
     				CodeValues codeValues = new CodeValues();
 			            
-    				Column column = new Column(colFriendly, colDBName, dataType, dataLength, colPrecision, colScale, codes, codeValues);
+    				Column column = new Column(dbName, colName, dataType, dataLength, colPrecision, colScale, codes, codeValues);
     				columns.Add(column);
 				}
 			}
@@ -1319,8 +1319,8 @@ namespace Talratix.Data
 			{
 				for(int i = 0; i < props.Length; i++)
 				{
-					string colDBName = props[i].Name;
-					string colFriendly = GetColumnDBName(colDBName);
+					string colName = props[i].Name;
+					string dbName = GetColumnDBName(colName);
 					
 					OleDbParameter parameter = (OleDbParameter)props[i].GetValue(null, null);
 					string dataType = parameter.DbType.ToString();
@@ -1328,12 +1328,12 @@ namespace Talratix.Data
 					int colPrecision = parameter.Precision;
     				int colScale = parameter.Scale;
     				
-    				Dictionary<string, string> codes = GetCodeColumn(colDBName);
+    				Dictionary<string, string> codes = GetCodeColumn(colName);
     				
-    				CodeValues codeValues = GetCodeColumnData(colDBName, codes,
+    				CodeValues codeValues = GetCodeColumnData(colName, codes,
 			            connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 			            
-    				Column column = new Column(colFriendly, colDBName, dataType, dataLength, colPrecision, colScale, codes, codeValues);
+    				Column column = new Column(dbName, colName, dataType, dataLength, colPrecision, colScale, codes, codeValues);
     				columns.Add(column);
 				}
 			}

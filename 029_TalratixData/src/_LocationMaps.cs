@@ -1030,8 +1030,8 @@ namespace Talratix.Data
                     {
                         // The lookup reads from the LIB_LOCATIONS table using the LOCAL connection
                         // string.
-                        _LocationMaps_CodesLookup lup = new _LocationMaps_CodesLookup("LIB_LOCATIONS");
-                        this.locationCodeValues = lup.GetLookup(this.GetConnectString("LOCAL"), _LocationMaps._LocationMapsCodes.LocationCode["ColumnDb"], _LocationMaps._LocationMapsCodes.LocationCode["ColumnDescDb"]);
+                        _LocationMaps_CodesLookup lookup = new _LocationMaps_CodesLookup("LIB_LOCATIONS");
+                        this.locationCodeValues = lookup.GetLookup(this.GetConnectString("LOCAL"), _LocationMaps._LocationMapsCodes.LocationCode["ColumnDb"], _LocationMaps._LocationMapsCodes.LocationCode["ColumnDescDb"]);
                     }
 					
                     return this.locationCodeValues;

@@ -1434,8 +1434,8 @@ namespace Talratix.Data
                 {
                     if(this.locationCodeValues == null)
                         {
-                            _LocationReportSMTP_CodesLookup jt = new _LocationReportSMTP_CodesLookup("LIB_LOCATIONS");
-                            locationCodeValues = jt.GetLookup(GetConnectString("LOCAL"), _LocationReportSMTPCodes.LocationCode["ColumnDb"], _LocationReportSMTPCodes.LocationCode["ColumnDescDb"]);
+                            _LocationReportSMTP_CodesLookup lookup = new _LocationReportSMTP_CodesLookup("LIB_LOCATIONS");
+                            locationCodeValues = lookup.GetLookup(GetConnectString("LOCAL"), _LocationReportSMTPCodes.LocationCode["ColumnDb"], _LocationReportSMTPCodes.LocationCode["ColumnDescDb"]);
                         }
                         return locationCodeValues;
                 }

@@ -996,8 +996,8 @@ namespace Talratix.Data
 			{
 				for (int i = 0; i < props.Length; i++)
 				{
-					string ispropName = props[i].Name;
-					string friendlyName = GetColumnDBName(ispropName);
+					string propName = props[i].Name;
+					string dbName = GetColumnDBName(propName);
   
 					// The property getter builds a new OleDbParameter, so reading its metadata has
 					// no effect on any command.
@@ -1006,10 +1006,10 @@ namespace Talratix.Data
 					int size = param.Size;
 					int precision = param.Precision;
 					int scale = param.Scale;
-					Dictionary<string, string> dbParameters = GetCodeColumn(ispropName);
+					Dictionary<string, string> dbParameters = GetCodeColumn(propName);
 
 					CodeValues cValues = new CodeValues();
-					Column column = new Column(friendlyName, ispropName, dbType, size, precision, scale, dbParameters, cValues);
+					Column column = new Column(dbName, propName, dbType, size, precision, scale, dbParameters, cValues);
 					cols.Add(column);
 				}
 			}
@@ -1035,23 +1035,23 @@ namespace Talratix.Data
 			{
 				for (int i = 0; i < props.Length; i++)
 				{
-					string ispropName = props[i].Name;
-					string friendlyName = GetColumnDBName(ispropName);
+					string propName = props[i].Name;
+					string dbName = GetColumnDBName(propName);
 
 					OleDbParameter param = (OleDbParameter)props[i].GetValue(null, null);
 					string dbType = param.DbType.ToString();
 					int size = param.Size;
 					int precision = param.Precision;
 					int scale = param.Scale;
-					Dictionary<string, string> dbParameters = GetCodeColumn(ispropName);
-					CodeValues cValues = GetCodeColumnData( ispropName, 
+					Dictionary<string, string> dbParameters = GetCodeColumn(propName);
+					CodeValues cValues = GetCodeColumnData( propName, 
 															dbParameters,
 															connectionStringCAT,
 															connectionStringLIB,
 															connectionStringLOCAL,
 															connectionStringSTATS);
 
-                    Column column = new Column(friendlyName, ispropName, dbType, size, precision, scale, dbParameters, cValues);
+                    Column column = new Column(dbName, propName, dbType, size, precision, scale, dbParameters, cValues);
 					cols.Add(column);
 				}
 			}

@@ -897,12 +897,12 @@ namespace Talratix.Data
         {
             OleDbCommand cmd = new OleDbCommand();
 			
-			StringBuilder column = new StringBuilder();
-			column.AppendLine("Insert Into " + this.Table);
-			column.AppendLine("(SF_EXCLUDE, SF_FORM, SF_INCLUDE, SF_TAG)");
-			column.AppendLine("Values");
-			column.AppendLine("(?, ?, ?, ?)");
-			cmd.CommandText = column.ToString();
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Insert Into " + this.Table);
+			sb.AppendLine("(SF_EXCLUDE, SF_FORM, SF_INCLUDE, SF_TAG)");
+			sb.AppendLine("Values");
+			sb.AppendLine("(?, ?, ?, ?)");
+			cmd.CommandText = sb.ToString();
 
 			OleDbParameter param = null;
 
@@ -933,18 +933,18 @@ namespace Talratix.Data
         {
             OleDbCommand cmd = new OleDbCommand();
 			
-			StringBuilder column = new StringBuilder();
-			column.AppendLine("Update " + this.Table);
-			column.AppendLine("Set ");
-			column.AppendLine("SF_EXCLUDE = ?,");
-			column.AppendLine("SF_FORM = ?,");
-			column.AppendLine("SF_INCLUDE = ?,");
-			column.AppendLine("SF_TAG = ?");
-			column.AppendLine("Where");
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Update " + this.Table);
+			sb.AppendLine("Set ");
+			sb.AppendLine("SF_EXCLUDE = ?,");
+			sb.AppendLine("SF_FORM = ?,");
+			sb.AppendLine("SF_INCLUDE = ?,");
+			sb.AppendLine("SF_TAG = ?");
+			sb.AppendLine("Where");
 			// This fifth marker is filled by the last parameter added below. Adding or moving a
 			// Set column means moving the key parameter too.
-			column.AppendLine("SF_FORM = ?");
-			cmd.CommandText = column.ToString();
+			sb.AppendLine("SF_FORM = ?");
+			cmd.CommandText = sb.ToString();
 
 			OleDbParameter param = null;
 
@@ -978,11 +978,11 @@ namespace Talratix.Data
         {
             OleDbCommand cmd = new OleDbCommand();
 			
-			StringBuilder column = new StringBuilder();
-			column.AppendLine("Delete From " + this.Table);
-			column.AppendLine("Where");
-			column.AppendLine("SF_FORM = ?");
-			cmd.CommandText = column.ToString();
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Delete From " + this.Table);
+			sb.AppendLine("Where");
+			sb.AppendLine("SF_FORM = ?");
+			cmd.CommandText = sb.ToString();
 
 			OleDbParameter param = null;
 
@@ -1029,14 +1029,14 @@ namespace Talratix.Data
         {
             OracleCommand cmd = new OracleCommand();
 			
-            StringBuilder column = new StringBuilder();
-			column.AppendLine("Insert Into " + this.Table);
-			column.AppendLine("(SF_EXCLUDE, SF_FORM, SF_INCLUDE, SF_TAG)");
-			column.AppendLine("Values");
+            StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Insert Into " + this.Table);
+			sb.AppendLine("(SF_EXCLUDE, SF_FORM, SF_INCLUDE, SF_TAG)");
+			sb.AppendLine("Values");
 			// The :1 to :4 markers bind in the order the parameters are added, so that order must
 			// match the column list.
-			column.AppendLine("(:1, :2, :3, :4)");
-			cmd.CommandText = column.ToString();
+			sb.AppendLine("(:1, :2, :3, :4)");
+			cmd.CommandText = sb.ToString();
 
 			OracleParameter param = null;
 
@@ -1063,16 +1063,16 @@ namespace Talratix.Data
         {
             OracleCommand cmd = new OracleCommand();
 			
-			StringBuilder column = new StringBuilder();
-			column.AppendLine("Update " + this.Table);
-			column.AppendLine("Set ");
-			column.AppendLine("SF_EXCLUDE = :1,");
-			column.AppendLine("SF_FORM = :2,");
-			column.AppendLine("SF_INCLUDE = :3,");
-			column.AppendLine("SF_TAG = :4");
-			column.AppendLine("Where");
-			column.AppendLine("SF_FORM = :5");
-			cmd.CommandText = column.ToString();
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Update " + this.Table);
+			sb.AppendLine("Set ");
+			sb.AppendLine("SF_EXCLUDE = :1,");
+			sb.AppendLine("SF_FORM = :2,");
+			sb.AppendLine("SF_INCLUDE = :3,");
+			sb.AppendLine("SF_TAG = :4");
+			sb.AppendLine("Where");
+			sb.AppendLine("SF_FORM = :5");
+			cmd.CommandText = sb.ToString();
 
 			OracleParameter param = null;
 
@@ -1105,11 +1105,11 @@ namespace Talratix.Data
         {
             OracleCommand cmd = new OracleCommand();
 			
-			StringBuilder column = new StringBuilder();
-			column.AppendLine("Delete From " + this.Table);
-			column.AppendLine("Where");
-			column.AppendLine("SF_FORM = :1");
-			cmd.CommandText = column.ToString();
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("Delete From " + this.Table);
+			sb.AppendLine("Where");
+			sb.AppendLine("SF_FORM = :1");
+			cmd.CommandText = sb.ToString();
 
 			OracleParameter param = null;
 

@@ -490,15 +490,15 @@ namespace Talratix.Data
                     Dictionary<string, string> codes = this.GetCodeColumn(propName);
                     CodeValues codeValues = new CodeValues();
 
-                    Column cdg = new Column(colDBName, propName, dataType, maxLength, precision, scale, codes, codeValues);
+                    Column col = new Column(colDBName, propName, dataType, maxLength, precision, scale, codes, codeValues);
                     
-                    listColumns.Add(cdg);
+                    listColumns.Add(col);
                 }
             }
 
-            Table cdt = new Table("StockTakeMissing", "STK_CHECK_MISS", TalratixDatabase.LOCAL.ToString(), false, listColumns);
+            Table table = new Table("StockTakeMissing", "STK_CHECK_MISS", TalratixDatabase.LOCAL.ToString(), false, listColumns);
             
-            return cdt;
+            return table;
         }
 
 		/// <summary>
@@ -525,15 +525,15 @@ namespace Talratix.Data
                     Dictionary<string, string> codes = this.GetCodeColumn(propName);
 					CodeValues codeValues = this.GetCodeColumnData(propName, codes, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 
-                    Column cdg = new Column(colDBName, propName, dataType, maxLength, precision, scale, codes, codeValues);
+                    Column col = new Column(colDBName, propName, dataType, maxLength, precision, scale, codes, codeValues);
                     
-                    listColumns.Add(cdg);
+                    listColumns.Add(col);
                 }
             }
 
-            Table cdt = new Table("StockTakeMissing", "STK_CHECK_MISS", TalratixDatabase.LOCAL.ToString(), false, listColumns);
+            Table table = new Table("StockTakeMissing", "STK_CHECK_MISS", TalratixDatabase.LOCAL.ToString(), false, listColumns);
                      
-            return cdt;
+            return table;
         }
 
 		/// <summary>
