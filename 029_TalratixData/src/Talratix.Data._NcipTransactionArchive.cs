@@ -3263,7 +3263,7 @@ namespace Talratix.Data
 				{
 					// Precision 10 and scale 2 must match the Oracle template, and GetTable
 					// reports these values as the column's precision and scale.
-					return new OleDbParameter("@NC_RES_CHARGE", OleDbType.Decimal, 0){ Precision = ((System.Byte)(10)), Scale = ((System.Byte)(2))};
+					return new OleDbParameter("@NC_RES_CHARGE", OleDbType.Decimal, 0){ Precision = 10, Scale = 2};
 				}
 			}
 	
@@ -3494,7 +3494,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					return new OracleParameter("@NC_RES_CHARGE", OracleDbType.Decimal, 0){ Precision = ((System.Byte)(10)), Scale = ((System.Byte)(2))};
+					return new OracleParameter("@NC_RES_CHARGE", OracleDbType.Decimal, 0){ Precision = 10, Scale = 2};
 				}
 			}
 	
@@ -3636,8 +3636,8 @@ namespace Talratix.Data
                     OleDbParameter parameter = (OleDbParameter)pInfoList[i].GetValue(null, null);
                     string dbType = parameter.DbType.ToString();
                     int maxLenght = parameter.Size;
-                    int precission = (int)parameter.Precision;
-                    int scale = (int)parameter.Scale;
+                    int precission = parameter.Precision;
+                    int scale = parameter.Scale;
                     Dictionary<string, string> codeColumn = GetCodeColumn(fieldNAme);
                     CodeValues emptyCodeValues = new CodeValues();
 
@@ -3675,8 +3675,8 @@ namespace Talratix.Data
                     OleDbParameter parameter = (OleDbParameter)pInfoList[i].GetValue(null, null);
                     string dbType = parameter.DbType.ToString();
                     int maxLenght = parameter.Size;
-                    int precission = (int)parameter.Precision;
-                    int scale = (int)parameter.Scale;
+                    int precission = parameter.Precision;
+                    int scale = parameter.Scale;
                     Dictionary<string, string> codeColumn = GetCodeColumn(fieldNAme);
                     CodeValues codeValues = GetCodeColumnData(fieldNAme, codeColumn, connectionStringCAT, connectionStringLIB, connectionStringLOCAL, connectionStringSTATS);
 

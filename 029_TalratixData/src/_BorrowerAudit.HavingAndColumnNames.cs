@@ -28,7 +28,7 @@ namespace Talratix.Data
 				    // parameter and registers it with the query. Later reads return the cached
 				    // instance, so the column is added to this clause's query only once, however
 				    // often the property is read.
-				    if ((object) address3Id == null)
+				    if (address3Id == null)
 				    {
 				        address3Id = TearOff.Address3Id;
 				    }
@@ -41,7 +41,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) address3Text == null)
+				    if (address3Text == null)
 				    {
 				        address3Text = TearOff.Address3Text;
 				    }
@@ -54,7 +54,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) borrowerBarcode == null)
+				    if (borrowerBarcode == null)
 				    {
 				        borrowerBarcode = TearOff.BorrowerBarcode;
 				    }
@@ -67,7 +67,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) classCode == null)
+				    if (classCode == null)
 				    {
 				        classCode = TearOff.ClassCode;
 				    }
@@ -80,7 +80,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) date == null)
+				    if (date == null)
 				    {
 				        date = TearOff.Date;
 				    }
@@ -93,7 +93,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) dateOfBirth == null)
+				    if (dateOfBirth == null)
 				    {
 				        dateOfBirth = TearOff.DateOfBirth;
 				    }
@@ -106,7 +106,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) email == null)
+				    if (email == null)
 				    {
 				        email = TearOff.Email;
 				    }
@@ -119,7 +119,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) givenName == null)
+				    if (givenName == null)
 				    {
 				        givenName = TearOff.GivenName;
 				    }
@@ -132,7 +132,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) borrowerGroupCode == null)
+				    if (borrowerGroupCode == null)
 				    {
 				        borrowerGroupCode = TearOff.BorrowerGroupCode;
 				    }
@@ -145,7 +145,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) initials == null)
+				    if (initials == null)
 				    {
 				        initials = TearOff.Initials;
 				    }
@@ -158,7 +158,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) lastActiveDate == null)
+				    if (lastActiveDate == null)
 				    {
 				        lastActiveDate = TearOff.LastActiveDate;
 				    }
@@ -171,7 +171,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) libraryGroupCode == null)
+				    if (libraryGroupCode == null)
 				    {
 				        libraryGroupCode = TearOff.LibraryGroupCode;
 				    }
@@ -184,7 +184,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) locationCode == null)
+				    if (locationCode == null)
 				    {
 				        locationCode = TearOff.LocationCode;
 				    }
@@ -197,7 +197,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) useMobileForNotices == null)
+				    if (useMobileForNotices == null)
 				    {
 				        useMobileForNotices = TearOff.UseMobileForNotices;
 				    }
@@ -210,7 +210,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) mobileTelephone == null)
+				    if (mobileTelephone == null)
 				    {
 				        mobileTelephone = TearOff.MobileTelephone;
 				    }
@@ -223,7 +223,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) borrowerId == null)
+				    if (borrowerId == null)
 				    {
 				        borrowerId = TearOff.BorrowerId;
 				    }
@@ -236,7 +236,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) loansCount == null)
+				    if (loansCount == null)
 				    {
 				        loansCount = TearOff.LoansCount;
 				    }
@@ -249,7 +249,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) opacsCount == null)
+				    if (opacsCount == null)
 				    {
 				        opacsCount = TearOff.OpacsCount;
 				    }
@@ -262,7 +262,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) renewsCount == null)
+				    if (renewsCount == null)
 				    {
 				        renewsCount = TearOff.RenewsCount;
 				    }
@@ -275,7 +275,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) reservesCount == null)
+				    if (reservesCount == null)
 				    {
 				        reservesCount = TearOff.ReservesCount;
 				    }
@@ -288,7 +288,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) visitsCount == null)
+				    if (visitsCount == null)
 				    {
 				        visitsCount = TearOff.VisitsCount;
 				    }
@@ -301,7 +301,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) user == null)
+				    if (user == null)
 				    {
 				        user = TearOff.User;
 				    }
@@ -314,7 +314,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) amountOwing == null)
+				    if (amountOwing == null)
 				    {
 				        amountOwing = TearOff.AmountOwing;
 				    }
@@ -327,7 +327,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) pIN == null)
+				    if (pIN == null)
 				    {
 				        pIN = TearOff.PIN;
 				    }
@@ -340,7 +340,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) reference1 == null)
+				    if (reference1 == null)
 				    {
 				        reference1 = TearOff.Reference1;
 				    }
@@ -353,7 +353,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) reference2 == null)
+				    if (reference2 == null)
 				    {
 				        reference2 = TearOff.Reference2;
 				    }
@@ -366,7 +366,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) registrationDate == null)
+				    if (registrationDate == null)
 				    {
 				        registrationDate = TearOff.RegistrationDate;
 				    }
@@ -379,7 +379,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) securityLevel == null)
+				    if (securityLevel == null)
 				    {
 				        securityLevel = TearOff.SecurityLevel;
 				    }
@@ -392,7 +392,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) sex == null)
+				    if (sex == null)
 				    {
 				        sex = TearOff.Sex;
 				    }
@@ -405,7 +405,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) soundex == null)
+				    if (soundex == null)
 				    {
 				        soundex = TearOff.Soundex;
 				    }
@@ -418,7 +418,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) startLocationCode == null)
+				    if (startLocationCode == null)
 				    {
 				        startLocationCode = TearOff.StartLocationCode;
 				    }
@@ -431,7 +431,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) startMembershipDate == null)
+				    if (startMembershipDate == null)
 				    {
 				        startMembershipDate = TearOff.StartMembershipDate;
 				    }
@@ -444,7 +444,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) statusCode == null)
+				    if (statusCode == null)
 				    {
 				        statusCode = TearOff.StatusCode;
 				    }
@@ -457,7 +457,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) surname == null)
+				    if (surname == null)
 				    {
 				        surname = TearOff.Surname;
 				    }
@@ -470,7 +470,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) surnameKey == null)
+				    if (surnameKey == null)
 				    {
 				        surnameKey = TearOff.SurnameKey;
 				    }
@@ -483,7 +483,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) title == null)
+				    if (title == null)
 				    {
 				        title = TearOff.Title;
 				    }
@@ -496,7 +496,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) typeCode == null)
+				    if (typeCode == null)
 				    {
 				        typeCode = TearOff.TypeCode;
 				    }
@@ -509,7 +509,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) useEmailForNotices == null)
+				    if (useEmailForNotices == null)
 				    {
 				        useEmailForNotices = TearOff.UseEmailForNotices;
 				    }
@@ -522,7 +522,7 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    if ((object) allowSmartPhoneNotices == null)
+				    if (allowSmartPhoneNotices == null)
 				    {
 				        allowSmartPhoneNotices = TearOff.AllowSmartPhoneNotices;
 				    }

@@ -350,7 +350,7 @@ namespace Talratix.Data
                     // The cast to object makes this a plain reference check against null. It
                     // bypasses any == operator that WhereParameter may define, so the lazy fetch
                     // depends only on whether the field is unset.
-                    if ((object)this.type == null)
+                    if (this.type == null)
                     {
                         // The fetch runs only once per clause instance. Later reads return the
                         // cached parameter even if the tear-off would now return another one.
@@ -368,7 +368,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.address1Id == null)
+                    if (this.address1Id == null)
                     {
                         this.address1Id = TearOff.Address1Id;
                     }
@@ -381,7 +381,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.address1Text == null)
+                    if (this.address1Text == null)
                     {
                         this.address1Text = TearOff.Address1Text;
                     }
@@ -394,7 +394,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.address2Id == null)
+                    if (this.address2Id == null)
                     {
                         this.address2Id = TearOff.Address2Id;
                     }
@@ -407,7 +407,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.address2Text == null)
+                    if (this.address2Text == null)
                     {
                         this.address2Text = TearOff.Address2Text;
                     }
@@ -420,7 +420,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.address3Id == null)
+                    if (this.address3Id == null)
                     {
                         this.address3Id = TearOff.Address3Id;
                     }
@@ -433,7 +433,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.address3Text == null)
+                    if (this.address3Text == null)
                     {
                         this.address3Text = TearOff.Address3Text;
                     }
@@ -446,7 +446,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.borrowerBarcode == null)
+                    if (this.borrowerBarcode == null)
                     {
                         this.borrowerBarcode = TearOff.BorrowerBarcode;
                     }
@@ -459,7 +459,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.classCode == null)
+                    if (this.classCode == null)
                     {
                         this.classCode = TearOff.ClassCode;
                     }
@@ -476,7 +476,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.date == null)
+                    if (this.date == null)
                     {
                         this.date = TearOff.Date;
                     }
@@ -489,7 +489,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.dateOfBirth == null)
+                    if (this.dateOfBirth == null)
                     {
                         this.dateOfBirth = TearOff.DateOfBirth;
                     }
@@ -502,7 +502,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.email == null)
+                    if (this.email == null)
                     {
                         this.email = TearOff.Email;
                     }
@@ -515,7 +515,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.givenName == null)
+                    if (this.givenName == null)
                     {
                         this.givenName = TearOff.GivenName;
                     }
@@ -528,7 +528,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.borrowerGroupCode == null)
+                    if (this.borrowerGroupCode == null)
                     {
                         this.borrowerGroupCode = TearOff.BorrowerGroupCode;
                     }
@@ -541,7 +541,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.initials == null)
+                    if (this.initials == null)
                     {
                         this.initials = TearOff.Initials;
                     }
@@ -554,7 +554,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.lastActiveDate == null)
+                    if (this.lastActiveDate == null)
                     {
                         this.lastActiveDate = TearOff.LastActiveDate;
                     }
@@ -571,7 +571,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.libraryGroupCode == null)
+                    if (this.libraryGroupCode == null)
                     {
                         this.libraryGroupCode = TearOff.LibraryGroupCode;
                     }
@@ -584,7 +584,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.locationCode == null)
+                    if (this.locationCode == null)
                     {
                         this.locationCode = TearOff.LocationCode;
                     }
@@ -597,7 +597,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.useMobileForNotices == null)
+                    if (this.useMobileForNotices == null)
                     {
                         this.useMobileForNotices = TearOff.UseMobileForNotices;
                     }
@@ -610,7 +610,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.mobileTelephone == null)
+                    if (this.mobileTelephone == null)
                     {
                         this.mobileTelephone = TearOff.MobileTelephone;
                     }
@@ -627,7 +627,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.borrowerId == null)
+                    if (this.borrowerId == null)
                     {
                         this.borrowerId = TearOff.BorrowerId;
                     }
@@ -640,7 +640,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.loansCount == null)
+                    if (this.loansCount == null)
                     {
                         this.loansCount = TearOff.LoansCount;
                     }
@@ -653,7 +653,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.opacsCount == null)
+                    if (this.opacsCount == null)
                     {
                         this.opacsCount = TearOff.OpacsCount;
                     }
@@ -666,7 +666,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.renewsCount == null)
+                    if (this.renewsCount == null)
                     {
                         this.renewsCount = TearOff.RenewsCount;
                     }
@@ -679,7 +679,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.reservesCount == null)
+                    if (this.reservesCount == null)
                     {
                         this.reservesCount = TearOff.ReservesCount;
                     }
@@ -692,7 +692,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.visitsCount == null)
+                    if (this.visitsCount == null)
                     {
                         this.visitsCount = TearOff.VisitsCount;
                     }
@@ -705,7 +705,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.user == null)
+                    if (this.user == null)
                     {
                         this.user = TearOff.User;
                     }
@@ -718,7 +718,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.amountOwing == null)
+                    if (this.amountOwing == null)
                     {
                         this.amountOwing = TearOff.AmountOwing;
                     }
@@ -735,7 +735,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.pIN == null)
+                    if (this.pIN == null)
                     {
                         this.pIN = TearOff.PIN;
                     }
@@ -748,7 +748,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.reference1 == null)
+                    if (this.reference1 == null)
                     {
                         this.reference1 = TearOff.Reference1;
                     }
@@ -761,7 +761,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.reference2 == null)
+                    if (this.reference2 == null)
                     {
                         this.reference2 = TearOff.Reference2;
                     }
@@ -774,7 +774,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.registrationDate == null)
+                    if (this.registrationDate == null)
                     {
                         this.registrationDate = TearOff.RegistrationDate;
                     }
@@ -787,7 +787,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.securityLevel == null)
+                    if (this.securityLevel == null)
                     {
                         this.securityLevel = TearOff.SecurityLevel;
                     }
@@ -800,7 +800,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.sex == null)
+                    if (this.sex == null)
                     {
                         this.sex = TearOff.Sex;
                     }
@@ -813,7 +813,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.soundex == null)
+                    if (this.soundex == null)
                     {
                         this.soundex = TearOff.Soundex;
                     }
@@ -826,7 +826,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                    if ((object)this.startLocationCode == null)
+                    if (this.startLocationCode == null)
                     {
                         this.startLocationCode = TearOff.StartLocationCode;
                     }

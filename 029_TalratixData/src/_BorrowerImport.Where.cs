@@ -800,7 +800,7 @@ namespace Talratix.Data
 					// that WhereParameter may define is never called here. The cached field is
 					// filled once. After that the same parameter is returned, and it stays added
 					// to the query only once.
-					if((object)changeType == null)
+					if(changeType == null)
 					{
 						// This is the only place the tear-off is read for this column, so the
 						// query gets exactly one ChangeType condition however often this property
@@ -818,7 +818,7 @@ namespace Talratix.Data
 				{
 					// Same lazy pattern as ChangeType: the first read adds the ClassCode filter to
 					// the query, and later reads return that same parameter.
-					if((object)classCode == null)
+					if(classCode == null)
 					{
 						classCode = TearOff.ClassCode;
 					}
@@ -831,7 +831,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)complete == null)
+					if(complete == null)
 					{
 						complete = TearOff.Complete;
 					}
@@ -847,7 +847,7 @@ namespace Talratix.Data
 					// On the first read, the style test is run against the connection string
 					// current at that moment. The choice is then fixed for this cached parameter
 					// even if the connection string changes later.
-					if((object)dateModified == null)
+					if(dateModified == null)
 					{
 						dateModified = TearOff.DateModified;
 					}
@@ -860,7 +860,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)dateOfBirth == null)
+					if(dateOfBirth == null)
 					{
 						dateOfBirth = TearOff.DateOfBirth;
 					}
@@ -875,7 +875,7 @@ namespace Talratix.Data
 				{
 					// Field names follow the property name with its first letter lowered, as here
 					// with dPBarcode1.
-					if((object)dPBarcode1 == null)
+					if(dPBarcode1 == null)
 					{
 						dPBarcode1 = TearOff.DPBarcode1;
 					}
@@ -888,7 +888,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)dPBarcode2 == null)
+					if(dPBarcode2 == null)
 					{
 						dPBarcode2 = TearOff.DPBarcode2;
 					}
@@ -901,7 +901,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)dPBarcode3 == null)
+					if(dPBarcode3 == null)
 					{
 						dPBarcode3 = TearOff.DPBarcode3;
 					}
@@ -914,7 +914,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)email == null)
+					if(email == null)
 					{
 						email = TearOff.Email;
 					}
@@ -927,7 +927,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)given == null)
+					if(given == null)
 					{
 						given = TearOff.Given;
 					}
@@ -940,7 +940,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)borrowerGroupCode == null)
+					if(borrowerGroupCode == null)
 					{
 						borrowerGroupCode = TearOff.BorrowerGroupCode;
 					}
@@ -953,7 +953,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)initials == null)
+					if(initials == null)
 					{
 						initials = TearOff.Initials;
 					}
@@ -966,7 +966,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)locationCode == null)
+					if(locationCode == null)
 					{
 						locationCode = TearOff.LocationCode;
 					}
@@ -979,7 +979,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)useMobileForNotices == null)
+					if(useMobileForNotices == null)
 					{
 						useMobileForNotices = TearOff.UseMobileForNotices;
 					}
@@ -992,7 +992,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)mobileTelephone == null)
+					if(mobileTelephone == null)
 					{
 						mobileTelephone = TearOff.MobileTelephone;
 					}
@@ -1005,7 +1005,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)opacId == null)
+					if(opacId == null)
 					{
 						opacId = TearOff.OpacId;
 					}
@@ -1018,7 +1018,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)postcode1 == null)
+					if(postcode1 == null)
 					{
 						postcode1 = TearOff.Postcode1;
 					}
@@ -1031,7 +1031,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)postcode2 == null)
+					if(postcode2 == null)
 					{
 						postcode2 = TearOff.Postcode2;
 					}
@@ -1044,7 +1044,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)postcode3 == null)
+					if(postcode3 == null)
 					{
 						postcode3 = TearOff.Postcode3;
 					}
@@ -1058,7 +1058,7 @@ namespace Talratix.Data
 				get
 				{
 					// The backing field is pIN, the property name with its first letter lowered.
-					if((object)pIN == null)
+					if(pIN == null)
 					{
 						pIN = TearOff.PIN;
 					}
@@ -1075,7 +1075,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)reference1 == null)
+					if(reference1 == null)
 					{
 						reference1 = TearOff.Reference1;
 					}
@@ -1088,7 +1088,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)reference2 == null)
+					if(reference2 == null)
 					{
 						reference2 = TearOff.Reference2;
 					}
@@ -1101,7 +1101,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)registrationDate == null)
+					if(registrationDate == null)
 					{
 						registrationDate = TearOff.RegistrationDate;
 					}
@@ -1114,7 +1114,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)sex == null)
+					if(sex == null)
 					{
 						sex = TearOff.Sex;
 					}
@@ -1127,7 +1127,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)startLocationCode == null)
+					if(startLocationCode == null)
 					{
 						startLocationCode = TearOff.StartLocationCode;
 					}
@@ -1140,7 +1140,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)startMembershipDate == null)
+					if(startMembershipDate == null)
 					{
 						startMembershipDate = TearOff.StartMembershipDate;
 					}
@@ -1153,7 +1153,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)status == null)
+					if(status == null)
 					{
 						status = TearOff.Status;
 					}
@@ -1166,7 +1166,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)suburb1 == null)
+					if(suburb1 == null)
 					{
 						suburb1 = TearOff.Suburb1;
 					}
@@ -1179,7 +1179,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)suburb2 == null)
+					if(suburb2 == null)
 					{
 						suburb2 = TearOff.Suburb2;
 					}
@@ -1192,7 +1192,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)suburb3 == null)
+					if(suburb3 == null)
 					{
 						suburb3 = TearOff.Suburb3;
 					}
@@ -1205,7 +1205,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)surname == null)
+					if(surname == null)
 					{
 						surname = TearOff.Surname;
 					}
@@ -1218,7 +1218,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)telephone1 == null)
+					if(telephone1 == null)
 					{
 						telephone1 = TearOff.Telephone1;
 					}
@@ -1231,7 +1231,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)telephone2 == null)
+					if(telephone2 == null)
 					{
 						telephone2 = TearOff.Telephone2;
 					}
@@ -1244,7 +1244,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)telephone3 == null)
+					if(telephone3 == null)
 					{
 						telephone3 = TearOff.Telephone3;
 					}
@@ -1257,7 +1257,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)title == null)
+					if(title == null)
 					{
 						title = TearOff.Title;
 					}
@@ -1270,7 +1270,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)typeCode == null)
+					if(typeCode == null)
 					{
 						typeCode = TearOff.TypeCode;
 					}
@@ -1283,7 +1283,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)useEmailForNotices == null)
+					if(useEmailForNotices == null)
 					{
 						useEmailForNotices = TearOff.UseEmailForNotices;
 					}
@@ -1296,7 +1296,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)wardCode == null)
+					if(wardCode == null)
 					{
 						wardCode = TearOff.WardCode;
 					}
@@ -1309,7 +1309,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)externalId == null)
+					if(externalId == null)
 					{
 						externalId = TearOff.ExternalId;
 					}
@@ -1326,7 +1326,7 @@ namespace Talratix.Data
 			{
 				get
 				{
-					if((object)sequence == null)
+					if(sequence == null)
 					{
 						sequence = TearOff.Sequence;
 					}

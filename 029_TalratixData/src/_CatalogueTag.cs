@@ -1935,8 +1935,8 @@ public class WhereClause
 			{
 				OleDbParameter parameter = new OleDbParameter("@TAG_SECURITY", OleDbType.Decimal, 0);;
 				// Precision 2 with scale 0 allows whole numbers from -99 to 99.
-				parameter.Precision = ((System.Byte)(2));
-				parameter.Scale = ((System.Byte)(0));
+				parameter.Precision = 2;
+				parameter.Scale = 0;
 				return parameter;
 			}
 		}
@@ -2032,8 +2032,8 @@ public class WhereClause
 			{
 				OracleParameter parameter = new OracleParameter("@TAG_SECURITY", OracleDbType.Decimal);
 				// The range is the same as the OLE DB parameter, -99 to 99 with no decimal places.
-				parameter.Precision = ((System.Byte)(2));
-				parameter.Scale = ((System.Byte)(0));
+				parameter.Precision = 2;
+				parameter.Scale = 0;
 				return parameter;
 			}
 		}

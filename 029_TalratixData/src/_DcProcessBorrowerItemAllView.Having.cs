@@ -187,7 +187,7 @@ namespace Talratix.Data
                    // The cast to object makes this a reference test against null. Any == operator
                    // that HavingParameter defines is skipped, so the check only asks whether a
                    // parameter has been cached yet.
-                   if ((object)borrowerBarcode == null)
+                   if (borrowerBarcode == null)
                    {
                    // The parameter is read from TearOff only on the first call. After that the
                    // stored reference is returned, so every later read gets the same instance and
@@ -209,7 +209,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerClassCode == null)
+                   if (borrowerClassCode == null)
                    {
                    borrowerClassCode = TearOff.BorrowerClassCode;
                    }
@@ -224,7 +224,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerDateTime == null)
+                   if (borrowerDateTime == null)
                    {
                    borrowerDateTime = TearOff.BorrowerDateTime;
                    }
@@ -239,7 +239,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerDateOfBirth == null)
+                   if (borrowerDateOfBirth == null)
                    {
                    borrowerDateOfBirth = TearOff.BorrowerDateOfBirth;
                    }
@@ -254,7 +254,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerEmail == null)
+                   if (borrowerEmail == null)
                    {
                    borrowerEmail = TearOff.BorrowerEmail;
                    }
@@ -269,7 +269,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerGiven == null)
+                   if (borrowerGiven == null)
                    {
                    borrowerGiven = TearOff.BorrowerGiven;
                    }
@@ -284,7 +284,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerGroupCode == null)
+                   if (borrowerGroupCode == null)
                    {
                    borrowerGroupCode = TearOff.BorrowerGroupCode;
                    }
@@ -299,7 +299,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerMiddle == null)
+                   if (borrowerMiddle == null)
                    {
                    borrowerMiddle = TearOff.BorrowerMiddle;
                    }
@@ -314,7 +314,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerLastActiveDate == null)
+                   if (borrowerLastActiveDate == null)
                    {
                    borrowerLastActiveDate = TearOff.BorrowerLastActiveDate;
                    }
@@ -329,7 +329,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerLibGroupCode == null)
+                   if (borrowerLibGroupCode == null)
                    {
                    borrowerLibGroupCode = TearOff.BorrowerLibGroupCode;
                    }
@@ -344,7 +344,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerLocationCode == null)
+                   if (borrowerLocationCode == null)
                    {
                    borrowerLocationCode = TearOff.BorrowerLocationCode;
                    }
@@ -360,7 +360,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerUseMobile == null)
+                   if (borrowerUseMobile == null)
                    {
                    borrowerUseMobile = TearOff.BorrowerUseMobile;
                    }
@@ -375,7 +375,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerMobile == null)
+                   if (borrowerMobile == null)
                    {
                    borrowerMobile = TearOff.BorrowerMobile;
                    }
@@ -390,7 +390,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerNumberLoans == null)
+                   if (borrowerNumberLoans == null)
                    {
                    borrowerNumberLoans = TearOff.BorrowerNumberLoans;
                    }
@@ -405,7 +405,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerNumberOpacs == null)
+                   if (borrowerNumberOpacs == null)
                    {
                    borrowerNumberOpacs = TearOff.BorrowerNumberOpacs;
                    }
@@ -420,7 +420,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerNumberRenews == null)
+                   if (borrowerNumberRenews == null)
                    {
                    borrowerNumberRenews = TearOff.BorrowerNumberRenews;
                    }
@@ -435,7 +435,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerNumberReserves == null)
+                   if (borrowerNumberReserves == null)
                    {
                    borrowerNumberReserves = TearOff.BorrowerNumberReserves;
                    }
@@ -450,7 +450,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerNumberVisits == null)
+                   if (borrowerNumberVisits == null)
                    {
                    borrowerNumberVisits = TearOff.BorrowerNumberVisits;
                    }
@@ -466,7 +466,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerUserName == null)
+                   if (borrowerUserName == null)
                    {
                    borrowerUserName = TearOff.BorrowerUserName;
                    }
@@ -481,7 +481,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerOwing == null)
+                   if (borrowerOwing == null)
                    {
                    borrowerOwing = TearOff.BorrowerOwing;
                    }
@@ -496,7 +496,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerPin == null)
+                   if (borrowerPin == null)
                    {
                    borrowerPin = TearOff.BorrowerPin;
                    }
@@ -512,7 +512,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerRef1 == null)
+                   if (borrowerRef1 == null)
                    {
                    borrowerRef1 = TearOff.BorrowerRef1;
                    }
@@ -524,7 +524,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerRef2 == null)
+                   if (borrowerRef2 == null)
                    {
                    borrowerRef2 = TearOff.BorrowerRef2;
                    }
@@ -539,7 +539,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerRegistrationDate == null)
+                   if (borrowerRegistrationDate == null)
                    {
                    borrowerRegistrationDate = TearOff.BorrowerRegistrationDate;
                    }
@@ -551,7 +551,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerGender == null)
+                   if (borrowerGender == null)
                    {
                    borrowerGender = TearOff.BorrowerGender;
                    }
@@ -566,7 +566,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerStartLocation == null)
+                   if (borrowerStartLocation == null)
                    {
                    borrowerStartLocation = TearOff.BorrowerStartLocation;
                    }
@@ -581,7 +581,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerStartMembershipDate == null)
+                   if (borrowerStartMembershipDate == null)
                    {
                    borrowerStartMembershipDate = TearOff.BorrowerStartMembershipDate;
                    }
@@ -596,7 +596,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerStatusCode == null)
+                   if (borrowerStatusCode == null)
                    {
                    borrowerStatusCode = TearOff.BorrowerStatusCode;
                    }
@@ -608,7 +608,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerSurname == null)
+                   if (borrowerSurname == null)
                    {
                    borrowerSurname = TearOff.BorrowerSurname;
                    }
@@ -620,7 +620,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerTitle == null)
+                   if (borrowerTitle == null)
                    {
                    borrowerTitle = TearOff.BorrowerTitle;
                    }
@@ -635,7 +635,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerTypeCode == null)
+                   if (borrowerTypeCode == null)
                    {
                    borrowerTypeCode = TearOff.BorrowerTypeCode;
                    }
@@ -651,7 +651,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerUseEmail == null)
+                   if (borrowerUseEmail == null)
                    {
                    borrowerUseEmail = TearOff.BorrowerUseEmail;
                    }
@@ -666,7 +666,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)borrowerId == null)
+                   if (borrowerId == null)
                    {
                    borrowerId = TearOff.BorrowerId;
                    }
@@ -682,7 +682,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionAccountYear == null)
+                   if (financialTransactionAccountYear == null)
                    {
                    financialTransactionAccountYear = TearOff.FinancialTransactionAccountYear;
                    }
@@ -694,7 +694,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionAccountCode == null)
+                   if (financialTransactionAccountCode == null)
                    {
                    financialTransactionAccountCode = TearOff.FinancialTransactionAccountCode;
                    }
@@ -706,7 +706,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionAllocationCode == null)
+                   if (financialTransactionAllocationCode == null)
                    {
                    financialTransactionAllocationCode = TearOff.FinancialTransactionAllocationCode;
                    }
@@ -722,7 +722,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionBorrowerBarcode == null)
+                   if (financialTransactionBorrowerBarcode == null)
                    {
                    financialTransactionBorrowerBarcode = TearOff.FinancialTransactionBorrowerBarcode;
                    }
@@ -734,7 +734,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionComments == null)
+                   if (financialTransactionComments == null)
                    {
                    financialTransactionComments = TearOff.FinancialTransactionComments;
                    }
@@ -746,7 +746,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionCredit == null)
+                   if (financialTransactionCredit == null)
                    {
                    financialTransactionCredit = TearOff.FinancialTransactionCredit;
                    }
@@ -758,7 +758,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionCurrencyRate == null)
+                   if (financialTransactionCurrencyRate == null)
                    {
                    financialTransactionCurrencyRate = TearOff.FinancialTransactionCurrencyRate;
                    }
@@ -770,7 +770,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionCurrency == null)
+                   if (financialTransactionCurrency == null)
                    {
                    financialTransactionCurrency = TearOff.FinancialTransactionCurrency;
                    }
@@ -782,7 +782,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionDate == null)
+                   if (financialTransactionDate == null)
                    {
                    financialTransactionDate = TearOff.FinancialTransactionDate;
                    }
@@ -798,7 +798,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionDateModifed == null)
+                   if (financialTransactionDateModifed == null)
                    {
                    financialTransactionDateModifed = TearOff.FinancialTransactionDateModifed;
                    }
@@ -810,7 +810,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionInvoiceDate == null)
+                   if (financialTransactionInvoiceDate == null)
                    {
                    financialTransactionInvoiceDate = TearOff.FinancialTransactionInvoiceDate;
                    }
@@ -822,7 +822,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionInvoiceNumber == null)
+                   if (financialTransactionInvoiceNumber == null)
                    {
                    financialTransactionInvoiceNumber = TearOff.FinancialTransactionInvoiceNumber;
                    }
@@ -838,7 +838,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionItemBarcode == null)
+                   if (financialTransactionItemBarcode == null)
                    {
                    financialTransactionItemBarcode = TearOff.FinancialTransactionItemBarcode;
                    }
@@ -850,7 +850,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionLocationCode == null)
+                   if (financialTransactionLocationCode == null)
                    {
                    financialTransactionLocationCode = TearOff.FinancialTransactionLocationCode;
                    }
@@ -866,7 +866,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionMarkForDelete == null)
+                   if (financialTransactionMarkForDelete == null)
                    {
                    financialTransactionMarkForDelete = TearOff.FinancialTransactionMarkForDelete;
                    }
@@ -878,7 +878,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionMfdReference == null)
+                   if (financialTransactionMfdReference == null)
                    {
                    financialTransactionMfdReference = TearOff.FinancialTransactionMfdReference;
                    }
@@ -890,7 +890,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionName == null)
+                   if (financialTransactionName == null)
                    {
                    financialTransactionName = TearOff.FinancialTransactionName;
                    }
@@ -902,7 +902,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionUserName == null)
+                   if (financialTransactionUserName == null)
                    {
                    financialTransactionUserName = TearOff.FinancialTransactionUserName;
                    }
@@ -918,7 +918,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionPaid == null)
+                   if (financialTransactionPaid == null)
                    {
                    financialTransactionPaid = TearOff.FinancialTransactionPaid;
                    }
@@ -930,7 +930,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionPaymentType == null)
+                   if (financialTransactionPaymentType == null)
                    {
                    financialTransactionPaymentType = TearOff.FinancialTransactionPaymentType;
                    }
@@ -942,7 +942,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionQuantity == null)
+                   if (financialTransactionQuantity == null)
                    {
                    financialTransactionQuantity = TearOff.FinancialTransactionQuantity;
                    }
@@ -954,7 +954,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionReceiptNumber == null)
+                   if (financialTransactionReceiptNumber == null)
                    {
                    financialTransactionReceiptNumber = TearOff.FinancialTransactionReceiptNumber;
                    }
@@ -966,7 +966,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionReport == null)
+                   if (financialTransactionReport == null)
                    {
                    financialTransactionReport = TearOff.FinancialTransactionReport;
                    }
@@ -978,7 +978,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionSupplierCode == null)
+                   if (financialTransactionSupplierCode == null)
                    {
                    financialTransactionSupplierCode = TearOff.FinancialTransactionSupplierCode;
                    }
@@ -990,7 +990,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionTitle == null)
+                   if (financialTransactionTitle == null)
                    {
                    financialTransactionTitle = TearOff.FinancialTransactionTitle;
                    }
@@ -1005,7 +1005,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionId == null)
+                   if (financialTransactionId == null)
                    {
                    financialTransactionId = TearOff.FinancialTransactionId;
                    }
@@ -1017,7 +1017,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionTypeCode == null)
+                   if (financialTransactionTypeCode == null)
                    {
                    financialTransactionTypeCode = TearOff.FinancialTransactionTypeCode;
                    }
@@ -1033,7 +1033,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)financialTransactionValue == null)
+                   if (financialTransactionValue == null)
                    {
                    financialTransactionValue = TearOff.FinancialTransactionValue;
                    }
@@ -1049,7 +1049,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)paid == null)
+                   if (paid == null)
                    {
                    paid = TearOff.Paid;
                    }
@@ -1065,7 +1065,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)process == null)
+                   if (process == null)
                    {
                    process = TearOff.Process;
                    }
@@ -1077,7 +1077,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)processDescription == null)
+                   if (processDescription == null)
                    {
                    processDescription = TearOff.ProcessDescription;
                    }
@@ -1089,7 +1089,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)processId == null)
+                   if (processId == null)
                    {
                    processId = TearOff.ProcessId;
                    }
@@ -1104,7 +1104,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)runDate == null)
+                   if (runDate == null)
                    {
                    runDate = TearOff.RunDate;
                    }
@@ -1120,7 +1120,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemCallSet == null)
+                   if (stockItemCallSet == null)
                    {
                    stockItemCallSet = TearOff.StockItemCallSet;
                    }
@@ -1132,7 +1132,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemCatalogueId == null)
+                   if (stockItemCatalogueId == null)
                    {
                    stockItemCatalogueId = TearOff.StockItemCatalogueId;
                    }
@@ -1144,7 +1144,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemConvertValue == null)
+                   if (stockItemConvertValue == null)
                    {
                    stockItemConvertValue = TearOff.StockItemConvertValue;
                    }
@@ -1156,7 +1156,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemCost == null)
+                   if (stockItemCost == null)
                    {
                    stockItemCost = TearOff.StockItemCost;
                    }
@@ -1168,7 +1168,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemDateAccessioned == null)
+                   if (stockItemDateAccessioned == null)
                    {
                    stockItemDateAccessioned = TearOff.StockItemDateAccessioned;
                    }
@@ -1180,7 +1180,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemDateDue == null)
+                   if (stockItemDateDue == null)
                    {
                    stockItemDateDue = TearOff.StockItemDateDue;
                    }
@@ -1192,7 +1192,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemDateReceived == null)
+                   if (stockItemDateReceived == null)
                    {
                    stockItemDateReceived = TearOff.StockItemDateReceived;
                    }
@@ -1208,7 +1208,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemDatetime == null)
+                   if (stockItemDatetime == null)
                    {
                    stockItemDatetime = TearOff.StockItemDatetime;
                    }
@@ -1220,7 +1220,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemEdition == null)
+                   if (stockItemEdition == null)
                    {
                    stockItemEdition = TearOff.StockItemEdition;
                    }
@@ -1232,7 +1232,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemForLoan == null)
+                   if (stockItemForLoan == null)
                    {
                    stockItemForLoan = TearOff.StockItemForLoan;
                    }
@@ -1244,7 +1244,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemFormCode == null)
+                   if (stockItemFormCode == null)
                    {
                    stockItemFormCode = TearOff.StockItemFormCode;
                    }
@@ -1256,7 +1256,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIllDue == null)
+                   if (stockItemIllDue == null)
                    {
                    stockItemIllDue = TearOff.StockItemIllDue;
                    }
@@ -1268,7 +1268,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIllRenew == null)
+                   if (stockItemIllRenew == null)
                    {
                    stockItemIllRenew = TearOff.StockItemIllRenew;
                    }
@@ -1280,7 +1280,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIllSupplierCode == null)
+                   if (stockItemIllSupplierCode == null)
                    {
                    stockItemIllSupplierCode = TearOff.StockItemIllSupplierCode;
                    }
@@ -1295,7 +1295,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIsOnLoan == null)
+                   if (stockItemIsOnLoan == null)
                    {
                    stockItemIsOnLoan = TearOff.StockItemIsOnLoan;
                    }
@@ -1307,7 +1307,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIsOnOrder == null)
+                   if (stockItemIsOnOrder == null)
                    {
                    stockItemIsOnOrder = TearOff.StockItemIsOnOrder;
                    }
@@ -1319,7 +1319,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIsReserved == null)
+                   if (stockItemIsReserved == null)
                    {
                    stockItemIsReserved = TearOff.StockItemIsReserved;
                    }
@@ -1335,7 +1335,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIssuseDate == null)
+                   if (stockItemIssuseDate == null)
                    {
                    stockItemIssuseDate = TearOff.StockItemIssuseDate;
                    }
@@ -1351,7 +1351,7 @@ namespace Talratix.Data
             {
                 get
                 {
-                   if ((object)stockItemIssueDue == null)
+                   if (stockItemIssueDue == null)
                    {
                    stockItemIssueDue = TearOff.StockItemIssueDue;
                    }

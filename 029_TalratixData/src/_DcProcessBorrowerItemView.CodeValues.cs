@@ -28,8 +28,8 @@ namespace Talratix.Data
 						this.borrowerTypeCodeValues = 
 							tableLookup.GetLookup(
 							GetConnectString("LOCAL")
-							, (string) _DcProcessBorrowerItemViewCodes.BorrowerTypeCode["ColumnDb"]
-							, (string) _DcProcessBorrowerItemViewCodes.BorrowerTypeCode["ColumnDescDb"]);
+							, _DcProcessBorrowerItemViewCodes.BorrowerTypeCode["ColumnDb"]
+							, _DcProcessBorrowerItemViewCodes.BorrowerTypeCode["ColumnDescDb"]);
 
 					}
 					return this.borrowerTypeCodeValues;
@@ -50,8 +50,8 @@ namespace Talratix.Data
 						this.financialTransactionLocationCodeValues = 
 							tableLookup.GetLookup(
 							GetConnectString("LOCAL")
-							, (string) _DcProcessBorrowerItemViewCodes.FinancialTransactionLocationCode["ColumnDb"]
-							, (string) _DcProcessBorrowerItemViewCodes.FinancialTransactionLocationCode["ColumnDescDb"]);
+							, _DcProcessBorrowerItemViewCodes.FinancialTransactionLocationCode["ColumnDb"]
+							, _DcProcessBorrowerItemViewCodes.FinancialTransactionLocationCode["ColumnDescDb"]);
 
 					}
 					return this.financialTransactionLocationCodeValues;
@@ -71,8 +71,8 @@ namespace Talratix.Data
 						this.financialTransactionTypeCodeValues = 
 							tableLookup.GetLookup(
 							GetConnectString("LOCAL")
-							, (string) _DcProcessBorrowerItemViewCodes.FinancialTransactionTypeCode["ColumnDb"]
-							, (string) _DcProcessBorrowerItemViewCodes.FinancialTransactionTypeCode["ColumnDescDb"]);
+							, _DcProcessBorrowerItemViewCodes.FinancialTransactionTypeCode["ColumnDb"]
+							, _DcProcessBorrowerItemViewCodes.FinancialTransactionTypeCode["ColumnDescDb"]);
 
 					}
 					return this.financialTransactionTypeCodeValues;

@@ -1021,7 +1021,7 @@ namespace Talratix.Data
 										try
 										{
 											colKey = ((string)row[colValue]);
-											row[colDesc] = ((string)codeVal.Codes[colKey]);
+											row[colDesc] = codeVal.Codes[colKey];
 										}
 										catch { row[colDesc] = row[colValue]; }
 									}

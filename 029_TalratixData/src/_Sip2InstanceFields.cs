@@ -1266,7 +1266,7 @@ namespace Talratix.Data
 					aggregateClause = new AggregateClause(this);
 				}
 				
-				return aggregateClause as AggregateClause; 
+				return aggregateClause; 
 			}
 		}
 		#endregion
@@ -1282,7 +1282,7 @@ namespace Talratix.Data
                     havingClause = new HavingClause(this);
                 }
 
-                return havingClause as HavingClause;
+                return havingClause;
             }
         }
 		#endregion

@@ -1172,7 +1172,7 @@ namespace Talratix.Data
 		/// </summary>
 		protected override OleDbCommand CreateInsertCommand()
 		{
-			OleDbCommand cmd = new OleDbCommand("" , (OleDbConnection)null);
+			OleDbCommand cmd = new OleDbCommand("" , null);
 
 			StringBuilder SqlBuilder = new StringBuilder();
 			SqlBuilder.AppendLine("Insert Into " + this.Table);
@@ -1216,7 +1216,7 @@ namespace Talratix.Data
 		/// </summary>
 		protected override OleDbCommand CreateUpdateCommand()
 		{
-			OleDbCommand cmd = new OleDbCommand("" , (OleDbConnection)null);
+			OleDbCommand cmd = new OleDbCommand("" , null);
 
 			StringBuilder SqlBuilder = new StringBuilder();
 			SqlBuilder.AppendLine("Update " + this.Table);
@@ -1272,7 +1272,7 @@ namespace Talratix.Data
 		/// </summary>
 		protected override OleDbCommand CreateDeleteCommand()
 		{
-			OleDbCommand cmd = new OleDbCommand("" , (OleDbConnection)null);
+			OleDbCommand cmd = new OleDbCommand("" , null);
 			
 			StringBuilder SqlBuilder = new StringBuilder();
 			SqlBuilder.AppendLine("Delete From " + this.Table);
@@ -1299,7 +1299,7 @@ namespace Talratix.Data
 		/// </summary>
 		protected override Oracle.ManagedDataAccess.Client.OracleCommand CreateInsertCommandO()
 		{
-			Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand("" , (Oracle.ManagedDataAccess.Client.OracleConnection)null);
+			Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand("" , null);
 
 			StringBuilder SqlBuilder = new StringBuilder();
 			SqlBuilder.AppendLine("Insert Into " + this.Table);
@@ -1343,7 +1343,7 @@ namespace Talratix.Data
 		/// </summary>
 		protected override Oracle.ManagedDataAccess.Client.OracleCommand CreateUpdateCommandO()
 		{
-			Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand("" , (Oracle.ManagedDataAccess.Client.OracleConnection)null);
+			Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand("" , null);
 
 			StringBuilder SqlBuilder = new StringBuilder();
 			SqlBuilder.AppendLine("Update " + this.Table);
@@ -1393,7 +1393,7 @@ namespace Talratix.Data
 
 		protected override Oracle.ManagedDataAccess.Client.OracleCommand CreateDeleteCommandO()
 		{
-			Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand("" , (Oracle.ManagedDataAccess.Client.OracleConnection)null);
+			Oracle.ManagedDataAccess.Client.OracleCommand cmd = new Oracle.ManagedDataAccess.Client.OracleCommand("" , null);
 			
 			StringBuilder SqlBuilder = new StringBuilder();
 			SqlBuilder.AppendLine("Delete From " + this.Table);

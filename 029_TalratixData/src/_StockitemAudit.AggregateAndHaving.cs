@@ -43,7 +43,7 @@ namespace Talratix.Data {
 					// operator AggregateParameter may overload to build query expressions, which
 					// could otherwise treat a null comparison as a clause to build rather than a
 					// plain test.
-					if((object)this.type == null) {
+					if(this.type == null) {
 						this.type = TearOff.Type;
 					}
 					return type;
@@ -55,7 +55,7 @@ namespace Talratix.Data {
 				get {
 					// Reference check through object, as in Type, so an overloaded == on the
 					// parameter type cannot affect the caching.
-					if((object)this.catalogueId == null) {
+					if(this.catalogueId == null) {
 						// Same pattern as Type: first access registers the parameter once, and
 						// later accesses reuse it.
 						this.catalogueId = TearOff.CatalogueId;
@@ -67,7 +67,7 @@ namespace Talratix.Data {
 			private AggregateParameter convertValue;
 			public AggregateParameter ConvertValue {
 				get {
-					if((object)this.convertValue == null) {
+					if(this.convertValue == null) {
 						this.convertValue = TearOff.ConvertValue;
 					}
 					return convertValue;
@@ -79,7 +79,7 @@ namespace Talratix.Data {
 				get {
 					// Cost and OriginalCost are separate columns, each with its own cached
 					// parameter. Aggregating one does not register the other.
-					if((object)this.cost == null) {
+					if(this.cost == null) {
 						this.cost = TearOff.Cost;
 					}
 					return cost;
@@ -89,7 +89,7 @@ namespace Talratix.Data {
 			private AggregateParameter dateAccessioned;
 			public AggregateParameter DateAccessioned {
 				get {
-					if((object)this.dateAccessioned == null) {
+					if(this.dateAccessioned == null) {
 						this.dateAccessioned = TearOff.DateAccessioned;
 					}
 					return dateAccessioned;
@@ -99,7 +99,7 @@ namespace Talratix.Data {
 			private AggregateParameter dateDue;
 			public AggregateParameter DateDue {
 				get {
-					if((object)this.dateDue == null) {
+					if(this.dateDue == null) {
 						this.dateDue = TearOff.DateDue;
 					}
 					return dateDue;
@@ -109,7 +109,7 @@ namespace Talratix.Data {
 			private AggregateParameter dateReceived;
 			public AggregateParameter DateReceived {
 				get {
-					if((object)this.dateReceived == null) {
+					if(this.dateReceived == null) {
 						this.dateReceived = TearOff.DateReceived;
 					}
 					return dateReceived;
@@ -119,7 +119,7 @@ namespace Talratix.Data {
 			private AggregateParameter date;
 			public AggregateParameter Date {
 				get {
-					if((object)this.date == null) {
+					if(this.date == null) {
 						this.date = TearOff.Date;
 					}
 					return date;
@@ -129,7 +129,7 @@ namespace Talratix.Data {
 			private AggregateParameter description;
 			public AggregateParameter Description {
 				get {
-					if((object)this.description == null) {
+					if(this.description == null) {
 						this.description = TearOff.Description;
 					}
 					return description;
@@ -139,7 +139,7 @@ namespace Talratix.Data {
 			private AggregateParameter edition;
 			public AggregateParameter Edition {
 				get {
-					if((object)this.edition == null) {
+					if(this.edition == null) {
 						this.edition = TearOff.Edition;
 					}
 					return edition;
@@ -149,7 +149,7 @@ namespace Talratix.Data {
 			private AggregateParameter forLoan;
 			public AggregateParameter ForLoan {
 				get {
-					if((object)this.forLoan == null) {
+					if(this.forLoan == null) {
 						this.forLoan = TearOff.ForLoan;
 					}
 					return forLoan;
@@ -159,7 +159,7 @@ namespace Talratix.Data {
 			private AggregateParameter formCode;
 			public AggregateParameter FormCode {
 				get {
-					if((object)this.formCode == null) {
+					if(this.formCode == null) {
 						this.formCode = TearOff.FormCode;
 					}
 					return formCode;
@@ -169,7 +169,7 @@ namespace Talratix.Data {
 			private AggregateParameter isOnLoan;
 			public AggregateParameter IsOnLoan {
 				get {
-					if((object)this.isOnLoan == null) {
+					if(this.isOnLoan == null) {
 						// IsOnLoan, IsOnOrder and IsReserved each register their own parameter.
 						// Reading several of them adds several aggregates, one per flag read.
 						this.isOnLoan = TearOff.IsOnLoan;
@@ -181,7 +181,7 @@ namespace Talratix.Data {
 			private AggregateParameter isOnOrder;
 			public AggregateParameter IsOnOrder {
 				get {
-					if((object)this.isOnOrder == null) {
+					if(this.isOnOrder == null) {
 						this.isOnOrder = TearOff.IsOnOrder;
 					}
 					return isOnOrder;
@@ -191,7 +191,7 @@ namespace Talratix.Data {
 			private AggregateParameter isReserved;
 			public AggregateParameter IsReserved {
 				get {
-					if((object)this.isReserved == null) {
+					if(this.isReserved == null) {
 						this.isReserved = TearOff.IsReserved;
 					}
 					return isReserved;
@@ -201,7 +201,7 @@ namespace Talratix.Data {
 			private AggregateParameter stockitemBarcode;
 			public AggregateParameter StockitemBarcode {
 				get {
-					if((object)this.stockitemBarcode == null) {
+					if(this.stockitemBarcode == null) {
 						this.stockitemBarcode = TearOff.StockitemBarcode;
 					}
 					return stockitemBarcode;
@@ -215,7 +215,7 @@ namespace Talratix.Data {
 			private AggregateParameter key1;
 			public AggregateParameter Key1 {
 				get {
-					if((object)this.key1 == null) {
+					if(this.key1 == null) {
 						this.key1 = TearOff.Key1;
 					}
 					return key1;
@@ -225,7 +225,7 @@ namespace Talratix.Data {
 			private AggregateParameter key2;
 			public AggregateParameter Key2 {
 				get {
-					if((object)this.key2 == null) {
+					if(this.key2 == null) {
 						this.key2 = TearOff.Key2;
 					}
 					return key2;
@@ -235,7 +235,7 @@ namespace Talratix.Data {
 			private AggregateParameter key3;
 			public AggregateParameter Key3 {
 				get {
-					if((object)this.key3 == null) {
+					if(this.key3 == null) {
 						this.key3 = TearOff.Key3;
 					}
 					return key3;
@@ -245,7 +245,7 @@ namespace Talratix.Data {
 			private AggregateParameter key4;
 			public AggregateParameter Key4 {
 				get {
-					if((object)this.key4 == null) {
+					if(this.key4 == null) {
 						this.key4 = TearOff.Key4;
 					}
 					return key4;
@@ -255,7 +255,7 @@ namespace Talratix.Data {
 			private AggregateParameter key5;
 			public AggregateParameter Key5 {
 				get {
-					if((object)this.key5 == null) {
+					if(this.key5 == null) {
 						this.key5 = TearOff.Key5;
 					}
 					return key5;
@@ -265,7 +265,7 @@ namespace Talratix.Data {
 			private AggregateParameter key6;
 			public AggregateParameter Key6 {
 				get {
-					if((object)this.key6 == null) {
+					if(this.key6 == null) {
 						this.key6 = TearOff.Key6;
 					}
 					return key6;
@@ -275,7 +275,7 @@ namespace Talratix.Data {
 			private AggregateParameter lastReservationId;
 			public AggregateParameter LastReservationId {
 				get {
-					if((object)this.lastReservationId == null) {
+					if(this.lastReservationId == null) {
 						this.lastReservationId = TearOff.LastReservationId;
 					}
 					return lastReservationId;
@@ -285,7 +285,7 @@ namespace Talratix.Data {
 			private AggregateParameter lastStockTake;
 			public AggregateParameter LastStockTake {
 				get {
-					if((object)this.lastStockTake == null) {
+					if(this.lastStockTake == null) {
 						this.lastStockTake = TearOff.LastStockTake;
 					}
 					return lastStockTake;
@@ -295,7 +295,7 @@ namespace Talratix.Data {
 			private AggregateParameter lastActive;
 			public AggregateParameter LastActive {
 				get {
-					if((object)this.lastActive == null) {
+					if(this.lastActive == null) {
 						this.lastActive = TearOff.LastActive;
 					}
 					return lastActive;
@@ -305,7 +305,7 @@ namespace Talratix.Data {
 			private AggregateParameter libraryGroupCode;
 			public AggregateParameter LibraryGroupCode {
 				get {
-					if((object)this.libraryGroupCode == null) {
+					if(this.libraryGroupCode == null) {
 						this.libraryGroupCode = TearOff.LibraryGroupCode;
 					}
 					return libraryGroupCode;
@@ -319,7 +319,7 @@ namespace Talratix.Data {
 			private AggregateParameter line1;
 			public AggregateParameter Line1 {
 				get {
-					if((object)this.line1 == null) {
+					if(this.line1 == null) {
 						this.line1 = TearOff.Line1;
 					}
 					return line1;
@@ -329,7 +329,7 @@ namespace Talratix.Data {
 			private AggregateParameter line2;
 			public AggregateParameter Line2 {
 				get {
-					if((object)this.line2 == null) {
+					if(this.line2 == null) {
 						this.line2 = TearOff.Line2;
 					}
 					return line2;
@@ -339,7 +339,7 @@ namespace Talratix.Data {
 			private AggregateParameter line3;
 			public AggregateParameter Line3 {
 				get {
-					if((object)this.line3 == null) {
+					if(this.line3 == null) {
 						this.line3 = TearOff.Line3;
 					}
 					return line3;
@@ -349,7 +349,7 @@ namespace Talratix.Data {
 			private AggregateParameter line4;
 			public AggregateParameter Line4 {
 				get {
-					if((object)this.line4 == null) {
+					if(this.line4 == null) {
 						this.line4 = TearOff.Line4;
 					}
 					return line4;
@@ -359,7 +359,7 @@ namespace Talratix.Data {
 			private AggregateParameter line5;
 			public AggregateParameter Line5 {
 				get {
-					if((object)this.line5 == null) {
+					if(this.line5 == null) {
 						this.line5 = TearOff.Line5;
 					}
 					return line5;
@@ -369,7 +369,7 @@ namespace Talratix.Data {
 			private AggregateParameter line6;
 			public AggregateParameter Line6 {
 				get {
-					if((object)this.line6 == null) {
+					if(this.line6 == null) {
 						this.line6 = TearOff.Line6;
 					}
 					return line6;
@@ -383,7 +383,7 @@ namespace Talratix.Data {
 			private AggregateParameter floorLocationCode;
 			public AggregateParameter FloorLocationCode {
 				get {
-					if((object)this.floorLocationCode == null) {
+					if(this.floorLocationCode == null) {
 						this.floorLocationCode = TearOff.FloorLocationCode;
 					}
 					return floorLocationCode;
@@ -393,7 +393,7 @@ namespace Talratix.Data {
 			private AggregateParameter permanentLocationCode;
 			public AggregateParameter PermanentLocationCode {
 				get {
-					if((object)this.permanentLocationCode == null) {
+					if(this.permanentLocationCode == null) {
 						this.permanentLocationCode = TearOff.PermanentLocationCode;
 					}
 					return permanentLocationCode;
@@ -403,7 +403,7 @@ namespace Talratix.Data {
 			private AggregateParameter temporaryLocationCode;
 			public AggregateParameter TemporaryLocationCode {
 				get {
-					if((object)this.temporaryLocationCode == null) {
+					if(this.temporaryLocationCode == null) {
 						this.temporaryLocationCode = TearOff.TemporaryLocationCode;
 					}
 					return temporaryLocationCode;
@@ -413,7 +413,7 @@ namespace Talratix.Data {
 			private AggregateParameter user;
 			public AggregateParameter User {
 				get {
-					if((object)this.user == null) {
+					if(this.user == null) {
 						this.user = TearOff.User;
 					}
 					return user;
@@ -423,7 +423,7 @@ namespace Talratix.Data {
 			private AggregateParameter originalCost;
 			public AggregateParameter OriginalCost {
 				get {
-					if((object)this.originalCost == null) {
+					if(this.originalCost == null) {
 						// Registered independently of Cost, so selecting both adds two parameters
 						// to the query.
 						this.originalCost = TearOff.OriginalCost;
@@ -435,7 +435,7 @@ namespace Talratix.Data {
 			private AggregateParameter statsCode;
 			public AggregateParameter StatsCode {
 				get {
-					if((object)this.statsCode == null) {
+					if(this.statsCode == null) {
 						this.statsCode = TearOff.StatsCode;
 					}
 					return statsCode;
@@ -445,7 +445,7 @@ namespace Talratix.Data {
 			private AggregateParameter stockTake;
 			public AggregateParameter StockTake {
 				get {
-					if((object)this.stockTake == null) {
+					if(this.stockTake == null) {
 						this.stockTake = TearOff.StockTake;
 					}
 					return stockTake;
@@ -459,7 +459,7 @@ namespace Talratix.Data {
 			private AggregateParameter timesBorrowed;
 			public AggregateParameter TimesBorrowed {
 				get {
-					if((object)this.timesBorrowed == null) {
+					if(this.timesBorrowed == null) {
 						this.timesBorrowed = TearOff.TimesBorrowed;
 					}
 					return timesBorrowed;
@@ -469,7 +469,7 @@ namespace Talratix.Data {
 			private AggregateParameter timesRenewed;
 			public AggregateParameter TimesRenewed {
 				get {
-					if((object)this.timesRenewed == null) {
+					if(this.timesRenewed == null) {
 						this.timesRenewed = TearOff.TimesRenewed;
 					}
 					return timesRenewed;
@@ -479,7 +479,7 @@ namespace Talratix.Data {
 			private AggregateParameter timesReserved;
 			public AggregateParameter TimesReserved {
 				get {
-					if((object)this.timesReserved == null) {
+					if(this.timesReserved == null) {
 						this.timesReserved = TearOff.TimesReserved;
 					}
 					return timesReserved;
@@ -489,7 +489,7 @@ namespace Talratix.Data {
 			private AggregateParameter volume;
 			public AggregateParameter Volume {
 				get {
-					if((object)this.volume == null) {
+					if(this.volume == null) {
 						this.volume = TearOff.Volume;
 					}
 					return volume;
@@ -503,7 +503,7 @@ namespace Talratix.Data {
 			private AggregateParameter stockitemId;
 			public AggregateParameter StockitemId {
 				get {
-					if((object)this.stockitemId == null) {
+					if(this.stockitemId == null) {
 						this.stockitemId = TearOff.StockitemId;
 					}
 					return stockitemId;
@@ -995,7 +995,7 @@ namespace Talratix.Data {
 				get {
 					// The object cast keeps this a reference test, independent of any == operator
 					// defined on HavingParameter.
-					if((object)this.type == null) {
+					if(this.type == null) {
 						this.type = TearOff.Type;
 					}
 					return type;
@@ -1005,7 +1005,7 @@ namespace Talratix.Data {
 			private HavingParameter catalogueId;
 			public HavingParameter CatalogueId {
 				get {
-					if((object)this.catalogueId == null) {
+					if(this.catalogueId == null) {
 						this.catalogueId = TearOff.CatalogueId;
 					}
 					return catalogueId;
@@ -1015,7 +1015,7 @@ namespace Talratix.Data {
 			private HavingParameter convertValue;
 			public HavingParameter ConvertValue {
 				get {
-					if((object)this.convertValue == null) {
+					if(this.convertValue == null) {
 						this.convertValue = TearOff.ConvertValue;
 					}
 					return convertValue;
@@ -1029,7 +1029,7 @@ namespace Talratix.Data {
 			/// </summary>
 			public HavingParameter Cost {
 				get {
-					if((object)this.cost == null) {
+					if(this.cost == null) {
 						this.cost = TearOff.Cost;
 					}
 					return cost;
@@ -1039,7 +1039,7 @@ namespace Talratix.Data {
 			private HavingParameter dateAccessioned;
 			public HavingParameter DateAccessioned {
 				get {
-					if((object)this.dateAccessioned == null) {
+					if(this.dateAccessioned == null) {
 						this.dateAccessioned = TearOff.DateAccessioned;
 					}
 					return dateAccessioned;
@@ -1049,7 +1049,7 @@ namespace Talratix.Data {
 			private HavingParameter dateDue;
 			public HavingParameter DateDue {
 				get {
-					if((object)this.dateDue == null) {
+					if(this.dateDue == null) {
 						this.dateDue = TearOff.DateDue;
 					}
 					return dateDue;
@@ -1059,7 +1059,7 @@ namespace Talratix.Data {
 			private HavingParameter dateReceived;
 			public HavingParameter DateReceived {
 				get {
-					if((object)this.dateReceived == null) {
+					if(this.dateReceived == null) {
 						this.dateReceived = TearOff.DateReceived;
 					}
 					return dateReceived;
@@ -1069,7 +1069,7 @@ namespace Talratix.Data {
 			private HavingParameter date;
 			public HavingParameter Date {
 				get {
-					if((object)this.date == null) {
+					if(this.date == null) {
 						this.date = TearOff.Date;
 					}
 					return date;
@@ -1079,7 +1079,7 @@ namespace Talratix.Data {
 			private HavingParameter description;
 			public HavingParameter Description {
 				get {
-					if((object)this.description == null) {
+					if(this.description == null) {
 						this.description = TearOff.Description;
 					}
 					return description;
