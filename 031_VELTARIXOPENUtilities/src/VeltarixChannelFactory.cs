@@ -109,8 +109,7 @@ namespace VELTARIX.OPEN.Utilities
             foreach (OperationDescription op in this.Endpoint.Contract.Operations)
             {
                 DataContractSerializerOperationBehavior dataContractBehavior =
-                    op.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                    as DataContractSerializerOperationBehavior;
+                    op.Behaviors.Find<DataContractSerializerOperationBehavior>();
 
                 if (dataContractBehavior != null)
                 {

@@ -121,8 +121,7 @@ namespace VELTARIX.OPEN.Utilities
                     foreach (OperationDescription op in se.Contract.Operations)
                     {
                         dataContractBehavior =
-                            op.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                            as DataContractSerializerOperationBehavior;
+                            op.Behaviors.Find<DataContractSerializerOperationBehavior>();
 
                         if (dataContractBehavior != null)
                         {
