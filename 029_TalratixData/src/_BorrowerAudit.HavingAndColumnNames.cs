@@ -23,9 +23,8 @@ namespace Talratix.Data
 			{
 				get
 				{ 
-				    // The cast to object makes this a reference check, so any == overload on
-				    // HavingParameter is bypassed. On the first read the tear-off creates the
-				    // parameter and registers it with the query. Later reads return the cached
+				    // On the first read the tear-off creates the parameter and registers it with the
+				    // query. Later reads return the cached
 				    // instance, so the column is added to this clause's query only once, however
 				    // often the property is read.
 				    if (address3Id == null)

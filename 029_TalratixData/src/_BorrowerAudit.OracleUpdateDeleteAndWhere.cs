@@ -347,9 +347,6 @@ namespace Talratix.Data
             {
                 get
                 {
-                    // The cast to object makes this a plain reference check against null. It
-                    // bypasses any == operator that WhereParameter may define, so the lazy fetch
-                    // depends only on whether the field is unset.
                     if (this.type == null)
                     {
                         // The fetch runs only once per clause instance. Later reads return the

@@ -796,9 +796,8 @@ namespace Talratix.Data
 			{
 				get
 				{
-					// The cast to object makes this a plain reference check, so any == operator
-					// that WhereParameter may define is never called here. The cached field is
-					// filled once. After that the same parameter is returned, and it stays added
+					// The cached field is filled once. After that the same parameter is returned, and
+					// it stays added
 					// to the query only once.
 					if(changeType == null)
 					{

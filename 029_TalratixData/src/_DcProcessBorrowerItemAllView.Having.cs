@@ -184,9 +184,6 @@ namespace Talratix.Data
             {
                 get
                 {
-                   // The cast to object makes this a reference test against null. Any == operator
-                   // that HavingParameter defines is skipped, so the check only asks whether a
-                   // parameter has been cached yet.
                    if (borrowerBarcode == null)
                    {
                    // The parameter is read from TearOff only on the first call. After that the

@@ -1130,8 +1130,6 @@ namespace Talratix.Data
             {
                 get
                 {
-                    // The cast to object makes this a reference test, so any == operator on
-                    // AggregateParameter is not used for the null check.
                     if (day == null)
                     {
                         day = TearOff.Day;

@@ -156,8 +156,6 @@ namespace Talratix.Data
 			{
 				get
 				{
-					// The cast to object compares references. It avoids any == operator that
-					// WhereParameter may overload.
 					if(copyId == null)
 					{
 						copyId =	TearOff.CopyId;

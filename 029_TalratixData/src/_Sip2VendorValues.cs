@@ -176,8 +176,6 @@ namespace Talratix.Data
 			{
 			    get
 			    {
-					// Casting to object forces a reference comparison, so an overloaded == on the
-					// parameter type is not used.
 					if(id == null)
 					{
 					    id = TearOff.Id;

@@ -39,10 +39,6 @@ namespace Talratix.Data {
 			/// </summary>
 			public AggregateParameter Type {
 				get {
-					// The cast to object makes this a reference null check. It bypasses any ==
-					// operator AggregateParameter may overload to build query expressions, which
-					// could otherwise treat a null comparison as a clause to build rather than a
-					// plain test.
 					if(this.type == null) {
 						this.type = TearOff.Type;
 					}
@@ -520,8 +516,6 @@ namespace Talratix.Data {
 			/// </summary>
 			public AggregateParameterTearOff TearOff {
 				get {
-					// No cast is needed here, because only a plain reference comparison is
-					// intended for the tear-off type.
 					if(this.tearOff == null) {
 						// Passes this clause so the tear-off can reach the entity held in the
 						// private field.
@@ -993,8 +987,6 @@ namespace Talratix.Data {
 			/// </summary>
 			public HavingParameter Type {
 				get {
-					// The object cast keeps this a reference test, independent of any == operator
-					// defined on HavingParameter.
 					if(this.type == null) {
 						this.type = TearOff.Type;
 					}
