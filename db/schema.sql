@@ -1,5 +1,5 @@
 -- Talratix schema for PostgreSQL, standing in for the Oracle server (../shared/DESIGN.md, "The database").
--- Tables of the generated classes of 029_TalratixData: columns and types from each class's ColumnNames and
+-- Tables of the generated classes of Talratix.Data: columns and types from each class's ColumnNames and
 -- ParametersOracle (Parameters for the OLE DB-only SIP2 classes): NVarchar2/Varchar2 -> varchar(size),
 -- Long/NClob -> text, Int32 -> integer, Decimal -> numeric, Date/TimeStamp -> timestamp, Raw -> bytea.
 -- Loaded into a fresh database by scripts/db.sh.

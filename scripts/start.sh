@@ -25,13 +25,13 @@ backup_setup() {
 case "$1" in
   rensavik)
     backup_setup
-    xvfb-run -a mono 001_RensaVik/bin/Debug/RensaVik.exe
+    xvfb-run -a mono RensaVik/bin/Debug/RensaVik.exe
     ;;
   lorvilix)
     # Runs the plan made with RensaVik ($backup_dir/OblaVikPlan.cfg) at its times; stop it with
     # kill $(cat /tmp/lorvilix.lock). Its log is $backup_dir/talratix.log.
     backup_setup
-    mono-service -d:016_LorviLix/bin/Debug -l:/tmp/lorvilix.lock LorviLix.exe
+    mono-service -d:LorviLix/bin/Debug -l:/tmp/lorvilix.lock LorviLix.exe
     ;;
   dalrovex)
     # Edits a copy of the runs' configuration (scripts/TalratixConfig.xml) in /tmp/talratix-run, so the
@@ -39,16 +39,16 @@ case "$1" in
     bash scripts/db.sh
     mkdir -p /tmp/talratix-run
     cp scripts/TalratixConfig.xml /tmp/talratix-run/TalratixConfig.xml
-    xvfb-run -a mono 017_DalroVex/bin/Debug/DalroVex.exe -p /tmp/talratix-run/TalratixConfig.xml
+    xvfb-run -a mono DalroVex/bin/Debug/DalroVex.exe -p /tmp/talratix-run/TalratixConfig.xml
     ;;
   alverel)
     # Reads <bin>/App_Data/TalratixConfig.xml (a copy of scripts/TalratixConfig.xml, kept once made) and on its VDX
     # e-mail schedule turns the ILL request e-mails of mailbox vdxill into ILL requests, mailing alerts to vdxalert
-    # (scripts/mail.sh). Logs to 018_AlveRel/bin/Debug/AlveRel.log; stop it with kill $(cat /tmp/alverel.lock).
-    mkdir -p 018_AlveRel/bin/Debug/App_Data
-    [ -f 018_AlveRel/bin/Debug/App_Data/TalratixConfig.xml ] ||
-      cp scripts/TalratixConfig.xml 018_AlveRel/bin/Debug/App_Data/TalratixConfig.xml
-    mono-service -d:018_AlveRel/bin/Debug -l:/tmp/alverel.lock AlveRel.exe -l
+    # (scripts/mail.sh). Logs to AlveRel/bin/Debug/AlveRel.log; stop it with kill $(cat /tmp/alverel.lock).
+    mkdir -p AlveRel/bin/Debug/App_Data
+    [ -f AlveRel/bin/Debug/App_Data/TalratixConfig.xml ] ||
+      cp scripts/TalratixConfig.xml AlveRel/bin/Debug/App_Data/TalratixConfig.xml
+    mono-service -d:AlveRel/bin/Debug -l:/tmp/alverel.lock AlveRel.exe -l
     ;;
   smtptest)
     # Logs on (e.g. operator ADMIN of system AM) through the "Talratix SMTP Email Test" configuration, a copy of
@@ -57,7 +57,7 @@ case "$1" in
     smtp_dir="/usr/share/VELTARIX/Talratix SMTP Email Test"
     mkdir -p "$smtp_dir"
     cp scripts/TalratixConfig.xml "$smtp_dir/TalratixConfig.xml"
-    MONO_IOMAP=all xvfb-run -a mono 020_SMTPEmailTest/bin/Debug/SMTPEmailTest.exe
+    MONO_IOMAP=all xvfb-run -a mono SMTPEmailTest/bin/Debug/SMTPEmailTest.exe
     ;;
   sip2)
     # The Windows service TalratixSIP2Service: serves SIP2 kiosks on the port of the "Talratix SIP2 Server"
@@ -67,15 +67,15 @@ case "$1" in
     sip2_dir="/usr/share/VELTARIX/Talratix SIP2 Server"
     mkdir -p "$sip2_dir"
     cp scripts/TalratixConfig.xml "$sip2_dir/TalratixConfig.xml"
-    mono-service -d:036_TalratixSIP2Service/bin/Debug -l:/tmp/talratixsip2service.lock TalratixSIP2Service.exe
+    mono-service -d:TalratixSIP2Service/bin/Debug -l:/tmp/talratixsip2service.lock TalratixSIP2Service.exe
     ;;
   open)
     # The Windows service TalratixOPENService: the OPEN LmsService (SOAP over BasicHttp) at the EndPointAddress of
-    # 037_TalratixOPENService/bin/App_Data/settings.config, http://127.0.0.1:55481/LmsService. It works as the
+    # TalratixOPENService/bin/App_Data/settings.config, http://127.0.0.1:55481/LmsService. It works as the
     # OPENConfiguration user of <bin>/App_Data/TalratixConfig.xml (a copy of scripts/TalratixConfig.xml) and logs to
-    # 037_TalratixOPENService/bin/VeltarixLogFiles; stop it with kill $(cat /tmp/talratixopenservice.lock).
+    # TalratixOPENService/bin/VeltarixLogFiles; stop it with kill $(cat /tmp/talratixopenservice.lock).
     bash scripts/db.sh
-    open_bin=037_TalratixOPENService/bin
+    open_bin=TalratixOPENService/bin
     mkdir -p $open_bin/App_Data $open_bin/Debug/App_Data
     cp scripts/TalratixConfig.xml $open_bin/Debug/App_Data/TalratixConfig.xml
     echo '<?xml version="1.0" encoding="utf-8" ?><configuration><appSettings><add key="BindingType" value="Http" /><add key="EndPointAddress" value="http://127.0.0.1:55481/LmsService" /><add key="LoggerLevel" value="Info" /><add key="Currency" value="$" /></appSettings></configuration>' > $open_bin/App_Data/settings.config
@@ -84,11 +84,11 @@ case "$1" in
   paymentlinks)
     # Logs on (operator ADMIN) to a system of scripts/TalratixConfig.xml, copied to where Config("Check Payment Links")
     # reads it, and shows each borrower whose stored amount owing differs from the transactions; the balance changes
-    # are added to 019_CheckPaymentLinks/bin/Debug/BalanceChange.csv. "-r" runs it as a re-run.
+    # are added to CheckPaymentLinks/bin/Debug/BalanceChange.csv. "-r" runs it as a re-run.
     config_dir="/usr/share/VELTARIX/Check Payment Links"
     mkdir -p "$config_dir"
     cp scripts/TalratixConfig.xml "$config_dir/TalratixConfig.xml"
-    xvfb-run -a mono 019_CheckPaymentLinks/bin/Debug/CheckPaymentLinks.exe "${@:2}"
+    xvfb-run -a mono CheckPaymentLinks/bin/Debug/CheckPaymentLinks.exe "${@:2}"
     ;;
   cataloguing)
     # The example of the cataloguing library (examples/Cataloguing): "[catalogue id] TAG FIELD" edits a catalogue record,
