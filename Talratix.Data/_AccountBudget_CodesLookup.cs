@@ -32,15 +32,15 @@ namespace Talratix.Data
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
             {
                 // The comparison is ordinal and case-sensitive, so "CODE" and "code" take the
-                // DisplayValue branch.
+                // key-and-value branch.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.KeyAndValue);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.Value);
 
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.Value);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -40,15 +40,15 @@ namespace Talratix.Data
 
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
             {
-                // When key and value are the same column, the list is built in key-and-value
-                // display mode rather than value only.
+                // When key and value are the same column, the list shows the value alone
+                // rather than key and value.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
+                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
+                    lookup = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
             return lookup;

@@ -36,7 +36,7 @@ namespace Talratix.Data
                 // Use the same key and value columns
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Key);
                 }
                 else
                 {

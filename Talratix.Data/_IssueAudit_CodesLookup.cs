@@ -22,12 +22,12 @@ namespace Talratix.Data {
             // Table and key column are spliced into the SQL text, so both must pass IsIdentifier
             // first; valueColumn is never checked because it is not part of the query.
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn)) {
-                // Equal key and value columns would show the same text twice, so KeyAndValue is
-                // used; otherwise only the value is displayed.
+                // Equal key and value columns would show the same text twice in KeyAndValue, so
+                // only the value is displayed; otherwise key and value.
                 if (keyColumn.Equals(valueColumn)) {
-                    ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
-                } else {
                     ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.Value);
+                } else {
+                    ret = base.GetLookup(keyColumn, valueColumn, Talratix.Data.Core.LookupDisplayMode.KeyAndValue);
                 }
             }
             // Returns an empty dictionary when the load fails.

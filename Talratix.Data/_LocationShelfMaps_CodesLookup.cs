@@ -39,11 +39,11 @@ namespace Talratix.Data
             }
             if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn, new object[0]))
             {
-                // When both columns are the same, KeyValue mode is used instead of KeyPipeValue,
-                // presumably so the one column's text is not shown twice around a pipe.
+                // When both columns are the same, the key alone is shown, so the one
+                // column's text is not shown twice.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
                 }
                 else
                 {

@@ -33,7 +33,7 @@ namespace Talratix.Data
 				// value is not shown twice.
 				if (keyColumn.Equals(valueColumn)) 
 				{
-					values = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue); 
+					values = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key); 
 				}
 				else
 				{

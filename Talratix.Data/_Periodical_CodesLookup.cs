@@ -31,13 +31,13 @@ namespace Talratix.Data
             }
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn + ""))
             {
-                // Equal columns show the key alongside the value, since value alone would just
-                // repeat it.
+                // Equal columns show the value alone, since key and value would just repeat
+                // it.
                 if (keyColumn.Equals(valueColumn)){
-                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
+                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 }
                 else{
-                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
+                    Result = this.GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }
             }
 

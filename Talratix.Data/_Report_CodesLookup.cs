@@ -32,13 +32,14 @@ namespace Talratix.Data
             // names.
             if (Query.LoadFromSql("Select * from " + Table + " order by " + keyColumn))
             {
-                // Asking for the key as its own value selects the combined key-and-value display.
+                // Asking for the key as its own value shows the value alone; other columns show the
+                // combined key and value.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
                 } else
                 {
-                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Value);
+                    lookup = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
                 }                
             }
 

@@ -45,7 +45,7 @@ namespace Talratix.Data {
 		    {
 		        //get the Table info here
 				if (keyColumn.Equals(valueColumn))
-				    result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);
+				    result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.Key);
 				else    
 		            result = GetLookup(keyColumn, valueColumn, LookupDisplayMode.KeyAndValue);		        
 		    }

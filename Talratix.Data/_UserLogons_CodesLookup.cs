@@ -29,15 +29,15 @@ namespace Talratix.Data
             // first. The value column is never checked here.
             if (this.Query.LoadFromSql("Select * from " + this.Table + " order by " + keyColumn))
             {
-                // Matching column names select key-and-value display; the comparison is
+                // Matching column names show the value alone; the comparison is
                 // case-sensitive.
                 if (keyColumn.Equals(valueColumn))
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.KeyAndValue);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.Value);
                 }
                 else
                 {
-                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.Value);
+                    lookup = this.GetLookup(keyColumn, valueColumn, Core.LookupDisplayMode.KeyAndValue);
                 }
             }
 

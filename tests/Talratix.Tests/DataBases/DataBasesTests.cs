@@ -175,6 +175,8 @@ namespace Talratix.Tests.DataBases
             string cs = TestDb.ConnectionString;
             _LocationHours._LocationHoursCodeValues values = new _LocationHours._LocationHoursCodeValues(cs, cs, cs, cs);
             Assert.Equal("MAIN - Main library", values.LocationCode["MAIN"]);
+            Assert.Equal("MAIN - Main library", new _IssueAudit._IssueAuditCodeValues(cs, cs, cs, cs).LocationCode["MAIN"]);
+            Assert.Equal("MAIN", new _IssueAudit_CodesLookup("LIB_LOCATIONS").GetLookup(cs, "LL_CODE", "LL_CODE")["MAIN"]);
         }
     }
 }
