@@ -65,6 +65,7 @@ namespace RensaVik
 			// The button is enabled again after both success and failure. This undoes the disable
 			// done on click.
 			buttonAction.Enabled = true;
+			Initialise();
 		}
 		
 		private bool Run(object sender, DoWorkEventArgs e)
@@ -271,7 +272,6 @@ namespace RensaVik
 			// BackgroundWorker would reject.
 			buttonAction.Enabled = false;
 			bw.RunWorkerAsync();
-			Initialise();
 		}
 
 		#region Windows Form Code
