@@ -11,7 +11,7 @@ namespace Talratix.Business
     public class BorrowerAudit : _BorrowerAudit
     {
         /// <summary>
-        /// The Description value is what is stored in Type; Delete is also written as "U".
+        /// The Description value is what is stored in Type.
         /// </summary>
         public enum AuditType
         {
@@ -19,7 +19,7 @@ namespace Talratix.Business
             Insert,
             [Description("U")]
             Update,
-            [Description("U")]
+            [Description("D")]
             Delete
         }
 

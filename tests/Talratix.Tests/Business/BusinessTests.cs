@@ -59,6 +59,22 @@ namespace Talratix.Tests.Business
         }
 
         [Fact]
+        public void BorrowerAuditOfADeleteIsStoredAsADelete()
+        {
+            Borrower borrower = AddBorrower(GoodBarcode);
+            TestDb.Execute("delete from AD_BORROWER where BOR_NO = :1", borrower.Id.Value);
+            TestDb.Execute("delete from LIB_OPTIONS where LL_CODE = 'T025A' and LO_CODE = 'INST_AUDIT_BOR'");
+            TestDb.Execute("insert into LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) values ('T025A', 'INST_AUDIT_BOR', 'Y')");
+
+            Assert.True(new BorrowerAudit("T025A") { ConnectionString = TestDb.ConnectionString }.CreateAudit(BorrowerAudit.AuditType.Delete, borrower.Id.Value));
+
+            BorrowerAudit audit = new BorrowerAudit { ConnectionString = TestDb.ConnectionString };
+            audit.Where.BorrowerId.Value = borrower.Id.Value;
+            Assert.True(audit.Query.Load());
+            Assert.Equal("D", audit.Type);
+        }
+
+        [Fact]
         public void LibraryOptionsFallBackToDefault()
         {
             TestDb.Execute("delete from LIB_OPTIONS where LO_CODE in ('EMAIL_MAX_ATTACHMENT_SIZE', 'STK_PRICE_INCL_10%GST')");
