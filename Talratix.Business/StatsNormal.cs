@@ -68,13 +68,13 @@ namespace Talratix.Business
 
                         if (first)
                         {
-                            // Only the first row is deleted here.
+                            // Only the first row is deleted here: the delete matches on the whole
+                            // key, so it removes every row that shares it.
                             this.DeleteRow();
                             first = false;
                         }
                     } while (this.MoveNext());
-                    // InsertStatistic calls Clear, which drops the loaded rows, including the
-                    // pending delete.
+                    // The new row is added beside the pending delete, so both are saved together.
                     this.InsertStatistic(count, amount);
                 }
                 else
@@ -104,8 +104,6 @@ namespace Talratix.Business
 
         private void InsertStatistic(int count, decimal amount)
         {
-            // Clears loaded rows so the new row is the only one saved.
-            this.Clear();
             this.AddNew();
             this.Type      = statistics.StatsType;
             this.Count     = count;

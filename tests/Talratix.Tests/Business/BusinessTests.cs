@@ -184,6 +184,30 @@ namespace Talratix.Tests.Business
         }
 
         [Fact]
+        public void NormalStatisticMergesRowsThatShareItsKeyIntoOne()
+        {
+            int issue = (int)StatisticsCodes.StatsType.Issue;
+            TestDb.Execute("delete from STATS_NORMAL where SN_LOCATION = 'T025S'");
+            TestDb.Execute("insert into STATS_NORMAL (SN_TYPE, SN_YEAR, SN_MONTH, SN_DAY, SN_HOUR, SN_BOR_TYPE, SN_BOR_GROUP, SN_BOR_CLASS, SN_BOR_SUBURB, SN_BOR_WARD, SN_BOR_AREA, SN_LOCATION, SN_STK_FORM, SN_STK_STATS, SN_COUNT, SN_AMOUNT) " +
+                "values (:1, 0, 0, 0, 0, '*', '*', '*', '*', '*', '*', 'T025S', '*', '*', 2, 1.00), (:2, 0, 0, 0, 0, '*', '*', '*', '*', '*', '*', 'T025S', '*', '*', 3, 2.00)", issue, issue);
+            StatisticsCodes codes = new StatisticsCodes { ConnectionString = TestDb.ConnectionString };
+            codes.AddNew();
+            codes.Type = issue;
+            codes.Count = "Y";
+            codes.Money = "Y";
+            codes.Location = "Y";
+
+            new Statistics(codes, false, TestDb.ConnectionString).WriteStatistic(StatisticsCodes.StatsType.Issue, "T025S", "BK", "AD", 1, 0.50M);
+
+            StatsNormal stats = new StatsNormal { ConnectionString = TestDb.ConnectionString };
+            stats.Where.LocationCode.Value = "T025S";
+            Assert.True(stats.Query.Load());
+            Assert.Equal(1, stats.RowCount);
+            Assert.Equal(6, stats.Count);
+            Assert.Equal(3.50M, stats.Amount);
+        }
+
+        [Fact]
         public void OpenTransactionRecordsTheCatalogueBesideItsItem()
         {
             TestDb.Execute("delete from OPEN_TRANSACTION where CATALOGUEID = 9025");
