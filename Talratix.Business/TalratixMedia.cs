@@ -29,7 +29,13 @@ namespace Talratix.Business
             // Only select media if library group matches media or media group is blank (applies to all groups)
             if(!string.IsNullOrEmpty(libGroup))
             {
+                this.Query.AddWhereConjunction(WhereParameter.ConjunctionType.And);
+                this.Query.OpenWhereParenthesis();
                 this.Where.LibraryGroupCode.Value = libGroup;
+                WhereParameter blankGroup = this.Where.TearOff.LibraryGroupCode;
+                blankGroup.Operator = WhereParameter.OperatorType.IsNull;
+                blankGroup.Conjunction = WhereParameter.ConjunctionType.Or;
+                this.Query.CloseWhereParenthesis();
             }
             this.Query.AddOrderBy(ColumnNames.Sequence, WhereParameter.DirectionType.ASC);
             if (this.Query.Load())

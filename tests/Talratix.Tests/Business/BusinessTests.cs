@@ -208,6 +208,19 @@ namespace Talratix.Tests.Business
         }
 
         [Fact]
+        public void MediaOfABlankLibraryGroupIsFoundForEveryGroup()
+        {
+            TestDb.Execute("delete from TALRATIX_MEDIA where AS_ENTITY = 9025");
+            TestDb.Execute("insert into TALRATIX_MEDIA (AS_ENTITY, AS_TYPE, AS_FILENAME, AS_LIB_GROUP, AS_SEQUENCE) values " +
+                "(9025, 'C', 'all.jpg', null, 1), (9025, 'C', 'own.jpg', 'G025A', 2), (9025, 'C', 'other.jpg', 'G025B', 3)");
+            TalratixMedia media = new TalratixMedia { ConnectionString = TestDb.ConnectionString };
+
+            System.Collections.Generic.List<string> files;
+            Assert.True(media.GetImageFiles(9025, "C", "G025A", out files, false));
+            Assert.Equal(new[] { "all.jpg", "own.jpg" }, files);
+        }
+
+        [Fact]
         public void OpenTransactionRecordsTheCatalogueBesideItsItem()
         {
             TestDb.Execute("delete from OPEN_TRANSACTION where CATALOGUEID = 9025");
