@@ -51,14 +51,21 @@ namespace Talratix.Business
                 //update stats
                 if (RowCount > 1)
                 {
-                    // When duplicates exist, all their totals are summed, each row is deleted, and
+                    // When duplicates exist, all their totals are summed, the rows are deleted, and
                     // one merged row is inserted. Example: rows of 2 and 3 plus a new count of 1
                     // give a single row of 6.
+                    bool first = true;
                     do
                     {
                         count += Count.Value;
                         amount += Amount.Value;
-                        DeleteRow();
+                        if (first)
+                        {
+                            // The delete matches on the unique key, so it removes every row that
+                            // shares it.
+                            DeleteRow();
+                            first = false;
+                        }
                     } while (MoveNext());
 
                     InsertStatistic(count, amount, unique);
@@ -119,9 +126,7 @@ namespace Talratix.Business
 
         private void InsertStatistic(int count, decimal amount, string unique)
         {
-            // Clear also drops the rows marked for deletion above; whether those deletes still
-            // reach Save depends on FlushData, which is not shown.
-            Clear();
+            // The new row is added beside the pending delete, so both are saved together.
             AddNew();
             Type = statistics.StatsType;
             Count = count;

@@ -208,6 +208,30 @@ namespace Talratix.Tests.Business
         }
 
         [Fact]
+        public void UniqueStatisticMergesRowsThatShareItsKeyIntoOne()
+        {
+            TestDb.Execute("delete from STATS_UNIQUE where SU_LOCATION = 'T025U'");
+            StatisticsCodes codes = new StatisticsCodes { ConnectionString = TestDb.ConnectionString };
+            codes.AddNew();
+            codes.Type = (int)StatisticsCodes.StatsType.Issue;
+            codes.Count = "Y";
+            codes.Money = "Y";
+            codes.Location = "Y";
+            Statistics statistics = new Statistics(codes, true, TestDb.ConnectionString);
+            statistics.WriteStatistic(StatisticsCodes.StatsType.Issue, "T025U", "BK", "AD", 2, 1.00M);
+            TestDb.Execute("insert into STATS_UNIQUE select * from STATS_UNIQUE where SU_LOCATION = 'T025U'");
+
+            statistics.WriteStatistic(StatisticsCodes.StatsType.Issue, "T025U", "BK", "AD", 1, 0.50M);
+
+            StatsUnique stats = new StatsUnique { ConnectionString = TestDb.ConnectionString };
+            stats.Where.LocationCode.Value = "T025U";
+            Assert.True(stats.Query.Load());
+            Assert.Equal(1, stats.RowCount);
+            Assert.Equal(5, stats.Count.Value);
+            Assert.Equal(2.50M, stats.Amount.Value);
+        }
+
+        [Fact]
         public void MediaOfABlankLibraryGroupIsFoundForEveryGroup()
         {
             TestDb.Execute("delete from TALRATIX_MEDIA where AS_ENTITY = 9025");
