@@ -129,6 +129,7 @@ namespace Talratix.OpenWebservices.LmsService
         public TalratixSettingsManager(int targetId, string catConnectionString)
         {
             _catConnectionString = catConnectionString;
+            ConnectionStringCat = catConnectionString;
             // Only a change of target id drops the cached row and the runtime cache entry;
             // constructing again with the same id keeps both.
             if (_openTargetId != targetId)
@@ -319,13 +320,18 @@ namespace Talratix.OpenWebservices.LmsService
         }
 
         /// <summary>
-        /// An empty group is returned when group restrictions are off or the user is in a super
-        /// group.
+        /// An instance built for a target id has no circulation parameters and returns the group of
+        /// its target. An empty group is returned when group restrictions are off or the user is in
+        /// a super group.
         /// </summary>
         private string GetGroup()
         {
             string group = string.Empty;
-            if (CircParams.GroupRestrictions && !CircParams.GroupSecurity.IsSuperGroup)
+            if (CircParams == null)
+            {
+                group = _openTarget.LibraryGroupCode;
+            }
+            else if (CircParams.GroupRestrictions && !CircParams.GroupSecurity.IsSuperGroup)
             {
                 group = CircParams.GroupSecurity.LibGroup;
             }

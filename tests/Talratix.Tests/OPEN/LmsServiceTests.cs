@@ -14,6 +14,7 @@ using Talratix.Cataloguing;
 using Talratix.Circulation;
 using Talratix.Circulation.Parameters;
 using Talratix.Marc;
+using Talratix.OpenWebservices.LmsService;
 using VELTARIX.OPEN.Contracts.Datacontracts;
 using VELTARIX.OPEN.Contracts.Datacontracts.CallResults;
 using VELTARIX.OPEN.Contracts.ServiceContract;
@@ -397,6 +398,18 @@ namespace Talratix.Tests.OPEN
             Thread.Sleep(1000);
 
             Assert.True(client.IsAvailable());
+        }
+
+        [Fact]
+        public void TargetSettingIsSavedOnTheRowOfItsTarget()
+        {
+            TestDb.Execute("delete from OPEN_TARGET where ID = 9401 or LIBRARYGROUPCODE = 'OPG'");
+            TestDb.Execute("insert into OPEN_TARGET (ID, LIBRARYGROUPCODE, TARGET, URL, BINDINGTYPE) values (9401, 'OPG', 'OPEN for OPG', 'http://127.0.0.1:1/Old', 'Http')");
+            TalratixSettingsManager settings = new TalratixSettingsManager(9401, TestDb.ConnectionString);
+
+            Assert.True(settings.SetSetting(ConfigSettingsType.EndPointAddress, "http://127.0.0.1:2/New"));
+
+            Assert.Equal("http://127.0.0.1:2/New", settings.GetSetting(ConfigSettingsType.EndPointAddress));
         }
 
         [Fact]
