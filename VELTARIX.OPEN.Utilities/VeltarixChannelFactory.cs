@@ -4,6 +4,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using VELTARIX.OPEN.Contracts.Datacontracts;
+using VELTARIX.OPEN.Contracts.Datacontracts.CallResults;
 using VELTARIX.OPEN.Contracts.ServiceContract;
 using System.Runtime.Caching;
 
@@ -76,15 +77,23 @@ namespace VELTARIX.OPEN.Utilities
         {
             //get the Central Endpoints from the Central ChannelFactory
             var svc = GetChannelFactoryCentralFrontendService().CreateChannel();
-
-            //service unavailable at startup
-            if (!svc.IsAvailable())
+            CallResultDto<ServiceEndpointDetailsDto> serviceEndpointDetails;
+            try
             {
-                throw new ServiceActivationException("Central Service is not available in VeltarixChannelFactory - CreateChannel");
-            }
+                //service unavailable at startup
+                if (!svc.IsAvailable())
+                {
+                    throw new ServiceActivationException("Central Service is not available in VeltarixChannelFactory - CreateChannel");
+                }
 
-            //get from central
-            var serviceEndpointDetails = svc.GetServiceEndpointDetails(transportDirection);
+                //get from central
+                serviceEndpointDetails = svc.GetServiceEndpointDetails(transportDirection);
+            }
+            finally
+            {
+                //the channel to central is needed for these two calls only
+                ((IClientChannel)svc).Abort();
+            }
 
             //errors
             if (serviceEndpointDetails.HasErrors)
