@@ -99,7 +99,7 @@ namespace VELTARIX.OPEN.Utilities
             httpBinding.ReaderQuotas = new XmlDictionaryReaderQuotas();
             httpBinding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
             httpBinding.ReaderQuotas.MaxBytesPerRead = Int32.MaxValue;
-            httpBinding.ReaderQuotas.MaxDepth = Int32.MaxValue;
+            httpBinding.ReaderQuotas.MaxDepth = 32;
             httpBinding.ReaderQuotas.MaxNameTableCharCount = Int32.MaxValue;
             httpBinding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
 
