@@ -105,9 +105,9 @@ namespace Talratix.Cataloguing
                 {
                     string parameters = tag.Substring(openParen + 1);
                     int closeParen = parameters.IndexOf(")");
-                    // Only the three characters after "(" are read, so each separator is a single
-                    // character: "245(-,/)" yields "-" and "/".
-                    parameters = parameters.Substring(0, 3);
+                    // The text up to ")" (or the end of the token) is read: "245(-,/)" yields "-"
+                    // and "/", and "245(,)" two empty separators.
+                    parameters = parameters.Substring(0, closeParen < 0 ? parameters.Length : closeParen);
                     string[] sep = parameters.Split(',');
                     // Anything other than exactly two parts keeps the tag but drops the
                     // separators.

@@ -130,6 +130,18 @@ namespace Talratix.Tests.Cataloguing
         }
 
         [Fact]
+        public void DisplayTagWithEmptyIndicatorsIsRead()
+        {
+            DisplayTags tags = new DisplayTags(TestDb.ConnectionString);
+            typeof(DisplayTags).GetMethod("ParseDisplayTag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(tags, new object[] { "245(,) 100(1,)", CatalogueDisplayLineType.Line1 });
+
+            Assert.Equal(new[] { 245, 100 }, tags.Line1DisplayTags.ConvertAll(t => t.Tag).ToArray());
+            Assert.Equal(new[] { "", "", "1", "" }, new[] { tags.Line1DisplayTags[0].Indicator1, tags.Line1DisplayTags[0].Indicator2,
+                tags.Line1DisplayTags[1].Indicator1, tags.Line1DisplayTags[1].Indicator2 });
+        }
+
+        [Fact]
         public void TagWithoutParametersIsRefused()
         {
             int catalogueId = NewCatalogue();
