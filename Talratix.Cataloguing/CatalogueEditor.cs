@@ -382,8 +382,20 @@ namespace Talratix.Cataloguing
 									DeleteAuthorityKeywords(authorityId);
 									CreateAuthorityKeywords(authorityId);
 
-									// Catalogue keyword rows for this authority are added without
-									// removing the existing ones first.
+									// Catalogue keyword rows for this authority are rebuilt the same way.
+									if (catalogueAllWords.RowCount > 0)
+									{
+										catalogueAllWords.Rewind();
+										do
+										{
+											if (catalogueAllWords.AuthorityId.Equals(authorityId))
+											{
+												catalogueAllWords.DeleteRow();
+											}
+										}
+										while (catalogueAllWords.MoveNext());
+										catalogueAllWords.Rewind();
+									}
 									CreateCatalogueKeywordsFromAuthority(authorityId);
 								}
 								else

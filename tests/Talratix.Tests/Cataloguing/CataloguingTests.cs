@@ -130,6 +130,32 @@ namespace Talratix.Tests.Cataloguing
         }
 
         [Fact]
+        public void UpdatedAuthorityTagKeepsOneSetOfKeywords()
+        {
+            int catalogueId = NewCatalogue();
+            CatalogueEditor editor = NewEditor();
+            editor.LoadCatalogueRecord(catalogueId);
+            int authorityId, tagId;
+            string error;
+            Assert.True(editor.InsertTag(Field("100", "1", " ", "a", Heading("Writer, Anna,")), out authorityId, out tagId, out error), error);
+            Assert.True(editor.Save(out error), error);
+
+            editor = NewEditor();
+            Assert.True(editor.LoadCatalogueRecord(catalogueId));
+            Assert.True(editor.UpdateTag(Field("100", "1", " ", "a", Heading("Writer, Hanna,")), authorityId, 0, out error), error);
+            Assert.True(editor.Save(out error), error);
+
+            CatalogueAllWords words = new CatalogueAllWords { ConnectionString = TestDb.ConnectionString };
+            words.Where.CatalogueId.Value = catalogueId;
+            Assert.True(words.Query.Load());
+            List<string> keywords = new List<string>();
+            do { keywords.Add(words.Keyword); } while (words.MoveNext());
+            Assert.Contains("HANNA", keywords);
+            Assert.DoesNotContain("ANNA", keywords);
+            Assert.Single(keywords.FindAll(k => k == "WRITER"));
+        }
+
+        [Fact]
         public void DisplayTagWithEmptyIndicatorsIsRead()
         {
             DisplayTags tags = new DisplayTags(TestDb.ConnectionString);
