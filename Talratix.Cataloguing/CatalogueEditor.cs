@@ -1142,10 +1142,10 @@ namespace Talratix.Cataloguing
 						searchClause = _AuthoritySubfield.ColumnNames.AuthorityId + " = " + authorityId.ToString();
 						// Subfields are added to the display field in their stored order.
 						searchOrder = _AuthoritySubfield.ColumnNames.Sequence + " " + WhereParameter.DirectionType.ASC.ToString();
-						// Only added rows and the original versions of modified rows are selected;
-						// deleted rows drop out, so a tag removed in this session does not
+						// Added and unchanged rows and the original versions of modified rows are
+						// selected; deleted rows drop out, so a tag removed in this session does not
 						// reappear on a display line.
-						DataRow[] subfieldResults = authoritySubfields.Select(searchClause, searchOrder, DataViewRowState.Added | DataViewRowState.ModifiedOriginal);
+						DataRow[] subfieldResults = authoritySubfields.Select(searchClause, searchOrder, DataViewRowState.Added | DataViewRowState.Unchanged | DataViewRowState.ModifiedOriginal);
 						if (subfieldResults.Length > 0)
 						{
 							authority.FindRow(_Authority.ColumnNames.Id, authorityId);
@@ -1169,7 +1169,7 @@ namespace Talratix.Cataloguing
 					{
 						searchClause = _CatalogueSubfield.ColumnNames.CatalogueTagId + " = " + nonAuthorityId.ToString();
 						searchOrder = _CatalogueSubfield.ColumnNames.Sequence + " " + WhereParameter.DirectionType.ASC.ToString();
-						DataRow[] subfieldResults = catalogueSubfields.Select(searchClause, searchOrder, DataViewRowState.Added | DataViewRowState.ModifiedOriginal);
+						DataRow[] subfieldResults = catalogueSubfields.Select(searchClause, searchOrder, DataViewRowState.Added | DataViewRowState.Unchanged | DataViewRowState.ModifiedOriginal);
 						if (subfieldResults.Length > 0)
 						{
 							catalogueTag.FindRow(_CatalogueTag.ColumnNames.Id, nonAuthorityId);

@@ -215,6 +215,10 @@ namespace Talratix.Tests.Cataloguing
             Assert.Equal(authorityId, references.AuthorityId);
             Assert.Equal(100, references.TagNumber);
             Assert.Equal(name, FindField(new CatalogueRecord(TestDb.ConnectionString).Query(catalogueId), "100").SubFields[0].Value);
+            // The held heading gives the record its author display line.
+            Catalogue catalogue = new Catalogue { ConnectionString = TestDb.ConnectionString };
+            Assert.True(catalogue.LoadById(catalogueId));
+            Assert.Equal(name + " 1775-1817.", catalogue.Line2);
         }
     }
 }
