@@ -599,10 +599,22 @@ namespace SMTPEmailTest
 							checkBoxSMTPMailer.Checked = libOptions.GetEmailClient(locationCode).Equals(amb.LibraryOptions.EmailClientType.SMTP);
 
 							textBoxSMTPServer.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_SERVER, locationCode);
-							// Setting Checked raises CheckedChanged, which can reset the port to
-							// 25. So the port is assigned after this, and the security index after
-							// both.
+							// Setting Checked raises CheckedChanged, and setting the security index
+							// raises SelectedIndexChanged; both can reset the port to 25. So the
+							// port is assigned after both.
 							checkBoxAuthentication.Checked = libOptions.GetBoolParameter(amb.LibraryOptions.OtherParameterType.SMTP_REQUIRE_LOGIN, locationCode);
+							if (checkBoxAuthentication.Checked)
+							{
+								textBoxUserName.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_LOGIN, locationCode);
+								textBoxPassword.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_PASSWORD, locationCode);
+								SetSecurityIndex(libOptions.GetSMTPTransportSecurity(locationCode).ToString());
+							}
+							else
+							{
+								textBoxUserName.Text = string.Empty;
+								textBoxPassword.Text = string.Empty;
+								SetSecurityIndex("None");
+							}
 							// A missing port or one of zero or less falls back to 25, the minimum
 							// of the port control. A stored port above 999 would be rejected by
 							// the control and caught below.
@@ -621,18 +633,6 @@ namespace SMTPEmailTest
 							else
 							{
 								numericUpDownPort.Value = 25;
-							}
-							if (checkBoxAuthentication.Checked)
-							{
-								textBoxUserName.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_LOGIN, locationCode);
-								textBoxPassword.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_PASSWORD, locationCode);
-								SetSecurityIndex(libOptions.GetSMTPTransportSecurity(locationCode).ToString());
-							}
-							else
-							{
-								textBoxUserName.Text = string.Empty;
-								textBoxPassword.Text = string.Empty;
-								SetSecurityIndex("None");
 							}
 							textBoxFrom.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_SENDER_ADDRESS, locationCode);
 							textBoxBcc.Text = libOptions.GetStringParameter(amb.LibraryOptions.OtherParameterType.SMTP_BCC_ADDRESS, locationCode);
@@ -917,8 +917,7 @@ namespace SMTPEmailTest
 			{
 				case 0:
 					checkBoxSMTPMailer.Enabled = true;
-					// Choosing "None" always resets the port to 25, which overwrites a port loaded
-					// from the database.
+					// Choosing "None" resets the port to 25.
 					numericUpDownPort.Value = 25;
 					break;
 				case 1:

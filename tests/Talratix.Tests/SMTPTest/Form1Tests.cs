@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -104,6 +105,82 @@ namespace Talratix.Tests.SMTPTest
                 bool sent = (bool)typeof(Form1).GetMethod("SendSMTPMailer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
                 Assert.False(sent);
                 Assert.NotEqual(string.Empty, (string)args[1]);
+            }
+        }
+
+        // Runs the call with a timer that answers each dialog it opens (logon, location, message box); returns their titles.
+        private static List<string> Answer(Form form, Action call, Action<Form> answer)
+        {
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form other in new ArrayList(Application.OpenForms))
+                    {
+                        if (other != form && other.Visible && other.DialogResult == DialogResult.None)
+                        {
+                            shown.Add(other.Text);
+                            answer(other);
+                        }
+                    }
+                };
+                timer.Start();
+                call();
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void LogonKeepsTheStoredPortOfTheLocation()
+        {
+            string configPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VELTARIX", "Talratix SMTP Email Test", "TalratixConfig.xml");
+            if (!File.Exists(configPath))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(configPath));
+                File.Copy(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Form1Tests).Assembly.Location), "../../../../scripts/TalratixConfig.xml")), configPath);
+            }
+            TestDb.Execute("delete from LIB_LOCATIONS where LL_CODE = 'T020P'");
+            TestDb.Execute("delete from LIB_OPTIONS where LL_CODE = 'T020P'");
+            TestDb.Execute("insert into LIB_LOCATIONS (LL_CODE, LL_GROUP, LL_NAME) values ('T020P', 'MAIN', 'Port test')");
+            TestDb.Execute("insert into LIB_OPTIONS (LL_CODE, LO_CODE, LO_VALUE) values ('T020P', 'EMAIL_CLIENT', 'S'), ('T020P', 'SMTP_SERVER', '127.0.0.1'), " +
+                "('T020P', 'SMTP_PORT', '587'), ('T020P', 'SMTP_REQUIRE_LOGIN', 'N')");
+            try
+            {
+                using (Form1 form = new Form1())
+                {
+                    form.Show();
+                    MethodInfo doLogon = typeof(Form1).GetMethod("DoLogon", BindingFlags.NonPublic | BindingFlags.Instance);
+                    bool loggedOn = false;
+                    List<string> shown = Answer(form, () => loggedOn = (bool)doLogon.Invoke(form, null), other =>
+                    {
+                        Control[] name = other.Controls.Find("textBoxUserName", true);
+                        Control[] list = other.Controls.Find("listBoxLocations", true);
+                        if (name.Length > 0)
+                        {
+                            name[0].Text = "ADMIN";
+                        }
+                        else if (list.Length > 0)
+                        {
+                            ((ListBox)list[0]).SelectedIndex = ((ListBox)list[0]).FindStringExact("T020P - Port test");
+                        }
+                        else
+                        {
+                            other.Close();
+                            return;
+                        }
+                        ((Button)other.Controls.Find("buttonOK", true)[0]).PerformClick();
+                    });
+                    Assert.True(loggedOn);
+                    Assert.Equal(2, shown.Count);
+                    Assert.Equal(587M, ((NumericUpDown)form.Controls.Find("numericUpDownPort", true)[0]).Value);
+                    Assert.Equal("None", form.Controls.Find("comboBoxSecurity", true)[0].Text);
+                }
+            }
+            finally
+            {
+                TestDb.Execute("delete from LIB_OPTIONS where LL_CODE = 'T020P'");
+                TestDb.Execute("delete from LIB_LOCATIONS where LL_CODE = 'T020P'");
             }
         }
 
