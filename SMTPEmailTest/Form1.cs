@@ -825,6 +825,8 @@ namespace SMTPEmailTest
 
 			// Every action button is disabled while the send is running and re-enabled afterwards
 			// whatever the result, so a second send cannot start while one is still in progress.
+			// The sample request button goes back to the state it had, as only a login enables it.
+			bool vdxEnabled = buttonVDXILLEmail.Enabled;
 			SetLoadingCircle(loadingCircle, true);
 			this.EnableItem(buttonLogin, false);
 			this.EnableItem(buttonAttachment, false);
@@ -858,8 +860,7 @@ namespace SMTPEmailTest
 			this.EnableItem(buttonAttachment, true);
 			this.EnableItem(buttonExit, true);
 			this.EnableItem(buttonSend, true);
-			// This re-enables the sample request button even if no login has happened yet.
-			this.EnableItem(buttonVDXILLEmail, true);
+			this.EnableItem(buttonVDXILLEmail, vdxEnabled);
 		}
 
 		private void OpenAttachment()

@@ -132,6 +132,26 @@ namespace Talratix.Tests.SMTPTest
         }
 
         [Fact]
+        public void SendWithoutLogonLeavesTheSampleRequestButtonOff()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            SMTPSettings settings = new SMTPSettings { Server = "127.0.0.1", Port = port, SmtpMailer = true, Security = "None",
+                To = "a@library.test", From = "b@library.test", Subject = "s", Message = "m" };
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                MethodInfo trySend = typeof(Form1).GetMethod("TrySend", BindingFlags.NonPublic | BindingFlags.Instance);
+                List<string> shown = Answer(form, () => trySend.Invoke(form, new object[] { settings }), other => other.Close());
+                Assert.Equal(new[] { "Error sending email" }, shown);
+                Assert.False(form.Controls.Find("buttonVDXILLEmail", true)[0].Enabled);
+            }
+        }
+
+        [Fact]
         public void LogonKeepsTheStoredPortOfTheLocation()
         {
             string configPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VELTARIX", "Talratix SMTP Email Test", "TalratixConfig.xml");
