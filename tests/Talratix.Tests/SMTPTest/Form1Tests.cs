@@ -89,14 +89,20 @@ namespace Talratix.Tests.SMTPTest
             Assert.Contains("RCPT TO:<monitor@library.test>", session);
         }
 
-        [Fact]
-        public void SmtpMailerPathReportsAnUnreachableServer()
+        // A loopback port that nothing listens on.
+        private static int ClosedPort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            return port;
+        }
 
+        [Fact]
+        public void SmtpMailerPathReportsAnUnreachableServer()
+        {
+            int port = ClosedPort();
             SMTPSettings settings = new SMTPSettings { Server = "127.0.0.1", Port = port, To = "a@library.test",
                 From = "b@library.test", Subject = "s", Message = "m" };
             using (Form1 form = new Form1())
@@ -134,11 +140,7 @@ namespace Talratix.Tests.SMTPTest
         [Fact]
         public void SendWithoutLogonLeavesTheSampleRequestButtonOff()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
+            int port = ClosedPort();
             SMTPSettings settings = new SMTPSettings { Server = "127.0.0.1", Port = port, SmtpMailer = true, Security = "None",
                 To = "a@library.test", From = "b@library.test", Subject = "s", Message = "m" };
             using (Form1 form = new Form1())
