@@ -707,10 +707,12 @@ namespace SMTPEmailTest
 		{
 			errorMessage = string.Empty;
 
-			// Create instance of DLL object
-			SMTPMailerLib.SMTPMailerCom objSMTPMailerCom = new SMTPMailerLib.SMTPMailerCom();
+			SMTPMailerLib.SMTPMailerCom objSMTPMailerCom = null;
 			try
 			{
+				// Create instance of DLL object; where the component can't be created, the catch
+				// below reports it as the send's error.
+				objSMTPMailerCom = new SMTPMailerLib.SMTPMailerCom();
 				string errorString = string.Empty;
 				// Clears any message state left on the mail component before the new server,
 				// recipients and body are set.
@@ -773,7 +775,10 @@ namespace SMTPEmailTest
 			finally
 			{
 				// Disconnect from the SMTP Server
-				objSMTPMailerCom.DisconnectRemoteServerS();
+				if (objSMTPMailerCom != null)
+				{
+					objSMTPMailerCom.DisconnectRemoteServerS();
+				}
 			}
 			// Success means no error text was captured. An exception with an empty message would
 			// also count as success.
